@@ -2,7 +2,7 @@ using System;
 
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         #region "Set Defaults for Table Creation"
         /// <summary>

@@ -3,7 +3,7 @@ using System.Data.OleDb;
 
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         /// <summary>
         /// Brings every point-of-sale table in line with the layout declared here, one table per

@@ -5,7 +5,7 @@ namespace NetErpDll
     using System.Web;
     using System.Windows;
 
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         /// <summary>
         /// Creates the shared routines from SQL text kept in C# strings. Each string is one

@@ -5,7 +5,7 @@ using System.Security.Principal;
 
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         /// <summary>
         /// This method describes each inventory table in turn through shared member arrays and

@@ -2,7 +2,7 @@ using System;
 using System.Data.Common;
 
 namespace NetErpDll {
-    public partial class ErpDll : iErpDll {
+    public partial class ErpDll : IErpDll {
         #region Table UPDATED
         /// <summary>
         /// Brings every front-office table up to its expected layout, one table at a time, then

@@ -4,7 +4,7 @@ using System.Data.OleDb;
 
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         /// <summary>
         /// Builds the T-SQL text of each front office procedure in turn and hands it, with the

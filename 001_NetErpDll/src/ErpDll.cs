@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 namespace NetErpDll
 {
 
-    public partial class ErpDll : NetErpDll.iErpDll
+    public partial class ErpDll : NetErpDll.IErpDll
     {
         SqlConnection sqlconn;
         string connectionstring;

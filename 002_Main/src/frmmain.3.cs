@@ -1,8 +1,3 @@
-using Library;
-using Main.Masters;
-using Main.MasterSearch;
-using Main.Settings;
-using Main.Transactions;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Net.Mail;
 
 
-using DbDll;
-using QRCoder;
 using System.IO.Ports;
 
 using CrystalDecisions.CrystalReports.Engine;

@@ -1,4 +1,3 @@
-using QRCoder;
 using System;
 using System.Collections;
 using System.Data;

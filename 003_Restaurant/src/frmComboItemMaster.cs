@@ -424,7 +424,7 @@ namespace Restaurant
             DataSet ds = new DataSet();
             // Single quotes are doubled before the code is placed inside the quoted literal. An
             // unknown code returns no rows and leaves the item name unchanged.
-            ds = dbclass.getDataset("Select * from POS_Item_Mst where ID='" + txtcodeopen.Text.Replace("'", "''") + "'");
+            ds = global.GetDataset("Select * from POS_Item_Mst where ID='" + txtcodeopen.Text.Replace("'", "''") + "'", "tbl");
             foreach (DataRow row in ds.Tables[0].Rows)
             {
 

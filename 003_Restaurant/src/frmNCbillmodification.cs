@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Collections;
 using Restaurant;
 using System.Drawing.Drawing2D;
-using QRCoder;
 using System.Linq;
 
 #endregion

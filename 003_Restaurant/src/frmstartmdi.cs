@@ -179,7 +179,7 @@ namespace Restaurant
                 // form opens, because the form relies on them.
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
-                Restaurant.Bill.frmKotModify frm = new Restaurant.Bill.frmKotModify();
+                Restaurant.frmKotModify frm = new Restaurant.frmKotModify();
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
@@ -213,7 +213,7 @@ namespace Restaurant
             {
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
-                Restaurant.Bill.frmKotCancel frm = new Restaurant.Bill.frmKotCancel();
+                Restaurant.frmKotCancel frm = new Restaurant.frmKotCancel();
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
@@ -248,7 +248,7 @@ namespace Restaurant
             {
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
-                Restaurant.Bill.frmOrderSplit frm = new Restaurant.Bill.frmOrderSplit();
+                Restaurant.frmOrderSplit frm = new Restaurant.frmOrderSplit();
                 frm.ShowDialog();
             }
             else
@@ -277,7 +277,7 @@ namespace Restaurant
 
                 }
             }
-            Restaurant.Bill.frmTabletransfer frm = new Restaurant.Bill.frmTabletransfer();
+            Restaurant.frmTabletransfer frm = new Restaurant.frmTabletransfer();
             frm.ShowDialog();
         }
 
@@ -302,7 +302,7 @@ namespace Restaurant
             }
             if (global.objmain.Get_RESPOSCOUNT() == 1)
             {
-                Restaurant.Bill.frmBillGen frm = new Restaurant.Bill.frmBillGen();
+                Restaurant.frmBillGen frm = new Restaurant.frmBillGen();
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
@@ -336,7 +336,7 @@ namespace Restaurant
             // use Get_RESPOSCOUNT.
             if (global.objmain.Get_POSCOUNT() == 1)
             {
-                Restaurant.Bill.frmbillmodification frm = new Restaurant.Bill.frmbillmodification();
+                Restaurant.frmbillmodification frm = new Restaurant.frmbillmodification();
                 frm.dateTimePicker1.Enabled = false;
                 frm.Show();
             }
@@ -368,7 +368,7 @@ namespace Restaurant
             }
             if (global.objmain.Get_POSCOUNT() == 1)
             {
-                Restaurant.Bill.frmBillSplit frm = new Restaurant.Bill.frmBillSplit();
+                Restaurant.frmBillSplit frm = new Restaurant.frmBillSplit();
                 frm.ShowDialog();
             }
             else
@@ -397,7 +397,7 @@ namespace Restaurant
 
                 }
             }
-            Restaurant.Bill.frmBillSettlement frm = new Restaurant.Bill.frmBillSettlement();
+            Restaurant.frmBillSettlement frm = new Restaurant.frmBillSettlement();
             frm.dtpSettDate.Enabled = true;
             // Removing index 2 and then 1 leaves the settlement pages; the cancel handler removes
             // 3 and then 0. Removal goes from the higher index down so the earlier index stays
@@ -429,7 +429,7 @@ namespace Restaurant
 
                 }
             }
-            Restaurant.Bill.frmBillSettlement frm = new Restaurant.Bill.frmBillSettlement();
+            Restaurant.frmBillSettlement frm = new Restaurant.frmBillSettlement();
             frm.dtpSettDate.Enabled = true;
             frm.Text = "Bill Cancellation";
             // Page 3 goes before page 0 for the same index-shift reason.
@@ -459,7 +459,7 @@ namespace Restaurant
 
                 }
             }
-            Restaurant.Bill.frmDashboard frm = new Restaurant.Bill.frmDashboard();
+            Restaurant.frmDashboard frm = new Restaurant.frmDashboard();
             frm.ShowDialog();
         }
 
@@ -481,7 +481,7 @@ namespace Restaurant
 
                 }
             }
-            Restaurant.Bill.frmexplorer frm = new Restaurant.Bill.frmexplorer();
+            Restaurant.frmexplorer frm = new Restaurant.frmexplorer();
             frm.ShowDialog();
         }
 
@@ -580,7 +580,7 @@ namespace Restaurant
                 // branch. Anything other than "K", including closing the dialog, leads to bill
                 // generation.
                 global.returnval = "";
-                Restaurant.Bill.frmSelectonTable frms = new Restaurant.Bill.frmSelectonTable();
+                Restaurant.frmSelectonTable frms = new Restaurant.frmSelectonTable();
                 frms.ShowDialog();
                 if (global.returnval == "K")
                 {
@@ -597,7 +597,7 @@ namespace Restaurant
                     //---------------------------KOT With Bill-------------------
                     global.objmain.Set_strPosCode(posid.ToString());
                     global.objmain.Set_strPosName(posname);
-                    Restaurant.Bill.frmBillGen frm = new Restaurant.Bill.frmBillGen();
+                    Restaurant.frmBillGen frm = new Restaurant.frmBillGen();
                     frm.MdiParent = this.MdiParent;
                     frm.cbotable.Text = btn_table.Tag.ToString();
                     frm.Show();
@@ -606,7 +606,7 @@ namespace Restaurant
             else if (btn_table.BackColor == Color.Blue)
             {
                 //--------------------Bill Settlement-----------------------------
-                Restaurant.Bill.frmBillSettlement frm = new Restaurant.Bill.frmBillSettlement();
+                Restaurant.frmBillSettlement frm = new Restaurant.frmBillSettlement();
                 // Unlike the Bill Settlement button, the settlement date cannot be changed when
                 // settling from the chart.
                 frm.dtpSettDate.Enabled = false;

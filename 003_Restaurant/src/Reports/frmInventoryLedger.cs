@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using Restaurant.Dinning;
 
 namespace Restaurant.Reports
 {

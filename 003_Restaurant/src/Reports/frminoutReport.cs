@@ -5,9 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Restaurant.BLL;
-using Restaurant.DAL;
-using Restaurant.Reports.Reportclass;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using Order_Booking;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 #endregion

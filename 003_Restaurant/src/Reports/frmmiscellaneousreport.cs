@@ -115,7 +115,7 @@ namespace Restaurant.Reports
 
         private void frmmiscellaneousreport_Load(object sender, EventArgs e)
         {
-            global::global.setFormLabel(this);
+            global.setFormLabel(this);
             ColorButton();
             // Yields the first day of the system date's month: month 3 gives "01/3/" plus the
             // year. Convert.ToDateTime reads that string in the current culture's date order.

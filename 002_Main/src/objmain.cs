@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace Main
 {
@@ -109,15 +108,6 @@ namespace Main
         public void Set_ReturnValue(string s) { ReturnValue = s; }
         public string Get_TrnType() { return null; }
         public void Set_TrnType(string s) { }
-        public void Set_Numkey(string mode) { }
-        public string Get_NumkeyVal() { return ""; }
-        public void Set_DiscFlag(string s) { }
-        public string Get_g_DiscountType() { return ""; }
-        public string Get_g_CouponType() { return ""; }
-        public int Get_g_couponNo() { return 0; }
-        public string Get_g_DiscountCode() { return ""; }
-        public double Get_g_discPercent() { return 0; }
-        public string Get_reportflag() { return ""; }
 
         // ---- tax / money ----
         public string CalculateTax(string taxStru, string amount, string discount, List<string> taxCodes) { return ""; }
@@ -153,11 +143,6 @@ namespace Main
         public string Help_MultiColumnItem(string sql, ArrayList cols, ArrayList headers, string title, int w1, int w2, ArrayList widths) { return ""; }
 
         // ---- reports / progress / mail ----
-        public void showReportViewer(ReportDocument rpt) { }
-        public void showProgressBar(int max) { }
-        public void incProgressBar() { }
-        public void CancelProgressBar() { }
-        public bool sendEmail(string subject, string body, string to, string cc, string attachments) { return false; }
 
         // ---- key filters ----
         public bool Check_Integer(char c) { return false; }

@@ -783,7 +783,7 @@ namespace Restaurant
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtcover;
         private System.Windows.Forms.ComboBox cbosteward;
-        private System.Windows.Forms.ComboBox cbotable;
+        protected System.Windows.Forms.ComboBox cbotable;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label lblposName;
         private System.Windows.Forms.Label lblamt;

@@ -1261,6 +1261,12 @@ namespace Restaurant
             return ds;
         }
 
+        /// <summary>
+        /// A derived form that saves the lines itself returns true when saved and false when it
+        /// refused them; null (here) lets btnprint_Click save the KOT and the bill together.
+        /// </summary>
+        protected virtual bool? SaveOrder(DataTable itemtable, DataTable Varianttbl) { return null; }
+
         private void btnprint_Click(object sender, EventArgs e)
         {
             try
@@ -1360,6 +1366,9 @@ namespace Restaurant
                 frmmsgok.ShowDialog();
                 return;
             }
+            // The dine-in and room forms built on this one save the lines as a KOT only.
+            bool? saved = SaveOrder(itemtable, Varianttbl);
+            if (saved != null) { if (saved == true) btnclear_Click(this, new EventArgs()); return; }
 
 
 

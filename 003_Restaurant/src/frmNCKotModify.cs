@@ -16,6 +16,11 @@ namespace Restaurant
         private DataTable dttaxes;
         public static string[,] m_strTax;
        
+        /// <summary>
+        /// Status of the orders this form lists and modifies: 'Q' NC orders here, 'O' open orders
+        /// in frmKotModify.
+        /// </summary>
+        protected string OrderSts = "Q";
         bool bolmodprint = false;
         bool bolitemdelete = false;
         bool DiscReason = false;
@@ -91,7 +96,7 @@ namespace Restaurant
         private Label label12;
         private Button btnselectitem;
         private Button btndeleteitem;
-        private Label lblposName;
+        protected Label lblposName;
         private Label lblamt;
         private Label label8;
         private Button btnclear;
@@ -124,7 +129,7 @@ namespace Restaurant
         private DataGridViewTextBoxColumn MainItem;
         private DataGridViewTextBoxColumn ItemType;
         private DataGridViewTextBoxColumn STS;
-        private ComboBox cbooutlet;
+        protected ComboBox cbooutlet;
         private Label label10;
         #endregion UI Class
         #region Constructor
@@ -166,9 +171,10 @@ namespace Restaurant
                 SqlCommand objSqlCommand = new SqlCommand();
 
                 if (dateTimePicker1.Value == @global.objmain.Get_SYSDATE())
-                    objSqlCommand.CommandText = "Select distinct tbl from POS_Order_Trn where STS='Q' and (BILL_NO IS NULL OR BILL_NO='') AND  POSID='" + cbooutlet.SelectedValue.ToString() + "'  order by tbl";
+                    objSqlCommand.CommandText = "Select distinct tbl from POS_Order_Trn where STS=@sts and (BILL_NO IS NULL OR BILL_NO='') AND  POSID='" + cbooutlet.SelectedValue.ToString() + "'  order by tbl";
                 else
-                    objSqlCommand.CommandText = "Select distinct tbl from POS_Order_Trn_His where  STS='Q' and (BILL_NO IS NULL OR BILL_NO='') AND POSID='" + cbooutlet.SelectedValue.ToString() + "'  order by tbl";
+                    objSqlCommand.CommandText = "Select distinct tbl from POS_Order_Trn_His where  STS=@sts and (BILL_NO IS NULL OR BILL_NO='') AND POSID='" + cbooutlet.SelectedValue.ToString() + "'  order by tbl";
+                objSqlCommand.Parameters.AddWithValue("@sts", OrderSts);
                 objSqlCommand.Connection = @global.conn;
                 SqlDataReader objSqlDataReader = objSqlCommand.ExecuteReader();
                 while (objSqlDataReader.Read())
@@ -1084,7 +1090,8 @@ namespace Restaurant
         public void FillOrdersOrderModify(string tableNo)
         {
             SqlCommand objSqlCommand = new SqlCommand();
-            SqlDataAdapter objSqlDataAdapterHd = new SqlDataAdapter("select top 1 * from POS_ORDER_TRN  where POSID=@pos and Order_No=@ord and sts='Q'", @global.conn);
+            SqlDataAdapter objSqlDataAdapterHd = new SqlDataAdapter("select top 1 * from POS_ORDER_TRN  where POSID=@pos and Order_No=@ord and sts=@sts", @global.conn);
+            objSqlDataAdapterHd.SelectCommand.Parameters.AddWithValue("@sts", OrderSts);
             objSqlDataAdapterHd.SelectCommand.Parameters.AddWithValue("@pos", cbooutlet.SelectedValue.ToString());
             objSqlDataAdapterHd.SelectCommand.Parameters.AddWithValue("@ord", tableNo);
             DataSet objData = new DataSet();
@@ -1097,7 +1104,8 @@ namespace Restaurant
                 txtPhone.Text = objDataRow["COMP_GUEST"].ToString();
             }
 
-            SqlDataAdapter objSqlDataAdapter = new SqlDataAdapter("Select S_NO,Order_No,a.Itemid,Item_rate,Item_qty,TAXID,Item_Remark,a.Item_DISC,Item_DiscTyp,Item_Typ,Main_Item,b.Item_DISC as disc,GrpID,COMP_TYPE,item_typ,b.Item_Desc,b.Item_Open,a.STS from POS_ITEM_TRN a,POS_ITEM_MST b where a.ITEMID=b.ID and POSID=@pos and order_No in (select Order_No from POS_Order_trn where POSID=@pos and Order_No=@ord and sts='Q') order by S_No,Main_Item", @global.conn);
+            SqlDataAdapter objSqlDataAdapter = new SqlDataAdapter("Select S_NO,Order_No,a.Itemid,Item_rate,Item_qty,TAXID,Item_Remark,a.Item_DISC,Item_DiscTyp,Item_Typ,Main_Item,b.Item_DISC as disc,GrpID,COMP_TYPE,item_typ,b.Item_Desc,b.Item_Open,a.STS from POS_ITEM_TRN a,POS_ITEM_MST b where a.ITEMID=b.ID and POSID=@pos and order_No in (select Order_No from POS_Order_trn where POSID=@pos and Order_No=@ord and sts=@sts) order by S_No,Main_Item", @global.conn);
+            objSqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sts", OrderSts);
             objSqlDataAdapter.SelectCommand.Parameters.AddWithValue("@pos", cbooutlet.SelectedValue.ToString());
             objSqlDataAdapter.SelectCommand.Parameters.AddWithValue("@ord", tableNo);
             DataSet objDataSet = new DataSet();
@@ -1163,7 +1171,8 @@ namespace Restaurant
             if (cbotable.Text != "")
             {
                 cboKotNo.Items.Clear();
-                SqlDataAdapter objSqlDataAdapter = new SqlDataAdapter("select Order_No from POS_Order_Trn where Tbl=@tbl and STS='Q' and (Bill_No is null or Bill_NO='') and PosID=@pos", @global.conn);
+                SqlDataAdapter objSqlDataAdapter = new SqlDataAdapter("select Order_No from POS_Order_Trn where Tbl=@tbl and STS=@sts and (Bill_No is null or Bill_NO='') and PosID=@pos", @global.conn);
+                objSqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sts", OrderSts);
                 objSqlDataAdapter.SelectCommand.Parameters.AddWithValue("@tbl", cbotable.Text);
                 objSqlDataAdapter.SelectCommand.Parameters.AddWithValue("@pos", cbooutlet.SelectedValue.ToString());
                 DataSet objData = new DataSet();

@@ -33,6 +33,11 @@ namespace Restaurant
         private bool ItemWiseDiscount = false;
         private bool billupdate = false;
         private string strItemTyp = "";
+        /// <summary>
+        /// Status of the bills this form lists and modifies: 'Q' NC bills here, 'B' billed ones in
+        /// frmbillmodification, which need no NC guest.
+        /// </summary>
+        protected string BillSts = "Q";
         #region Variable
 
         private System.Windows.Forms.Panel PanelRetail;
@@ -78,7 +83,7 @@ namespace Restaurant
         private System.Windows.Forms.Label label59;
         private System.Windows.Forms.TextBox txtcodehd;
         private System.Windows.Forms.Label label60;
-        private System.Windows.Forms.Label lblpos;
+        protected System.Windows.Forms.Label lblpos;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txtNCGuest;
         private System.Windows.Forms.Label label4;
@@ -453,14 +458,16 @@ namespace Restaurant
 
                 if (dateTimePicker1.Value == global.objmain.Get_SYSDATE())
                 {
-                    SqlDataAdapter da1 = new SqlDataAdapter("select Bill_No from POS_BILL_TRN where POSID=@POSID and DT=@DT and sts='Q' ", global.conn);
+                    SqlDataAdapter da1 = new SqlDataAdapter("select Bill_No from POS_BILL_TRN where POSID=@POSID and DT=@DT and sts=@sts ", global.conn);
+                    da1.SelectCommand.Parameters.AddWithValue("@sts", BillSts);
                     da1.SelectCommand.Parameters.AddWithValue("@POSID", strposcode);
                     da1.SelectCommand.Parameters.AddWithValue("@DT", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
                     da1.Fill(dt);
                 }
                 else
                 {
-                    SqlDataAdapter da1 = new SqlDataAdapter("select Bill_No from POS_BILL_TRN_HIS where POSID=@POSID and DT=@DT and sts='Q' ", global.conn);
+                    SqlDataAdapter da1 = new SqlDataAdapter("select Bill_No from POS_BILL_TRN_HIS where POSID=@POSID and DT=@DT and sts=@sts ", global.conn);
+                    da1.SelectCommand.Parameters.AddWithValue("@sts", BillSts);
                     da1.SelectCommand.Parameters.AddWithValue("@POSID", strposcode);
                     da1.SelectCommand.Parameters.AddWithValue("@DT", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
                     da1.Fill(dt);
@@ -1283,7 +1290,7 @@ namespace Restaurant
                         MessageBox.Show("Bill No. Can't be Blank", "Bill No.");
                         return;
                     }
-                    if (txtNCGuest.Text.Trim()=="")
+                    if (txtNCGuest.Text.Trim()=="" && BillSts == "Q")
                     {
                         MessageBox.Show("NC Guest Can't be Blank", "NC Guest"); 
                         txtNCGuest.Focus();
@@ -1560,7 +1567,7 @@ namespace Restaurant
 
         private void btnBillHelp_Click(object sender, EventArgs e)
         {
-            cboBillNo.Text = global.objmain.Help_OneColum("POS_Bill_Trn_Data", "Bill_No", "Bill Number", "Bill Help", 100, 100, "DT='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and POSID='" + strposcode + "' and sts='Q'");
+            cboBillNo.Text = global.objmain.Help_OneColum("POS_Bill_Trn_Data", "Bill_No", "Bill Number", "Bill Help", 100, 100, "DT='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and POSID='" + strposcode + "' and sts='" + BillSts + "'");
             cboBillNo_SelectedIndexChanged(this, new EventArgs());
         }
 

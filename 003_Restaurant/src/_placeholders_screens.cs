@@ -5,9 +5,6 @@ using System.Windows.Forms;
 namespace Restaurant
 {
     public class frmBilling : Form {}
-    public class frmTabletransfer : Form { public Label lblFromPOS = new Label(), lblToPos = new Label(), lblFromTable = new Label(); public string frompos, topos; }
-    public class frmOrderSplit : Form { public string strPOSCode; public Button btnfromtable = new Button(); public void fillgriddata(string t) {} }
-    public class frmBillSplit : Form { public ComboBox cboBillNumber = new ComboBox(); public void fillbilldata() {} }
     public class frmWastageEntry : Form { public ComboBox cboStore = new ComboBox(); public TextBox txtRefNo = new TextBox(); public void fillMRN() {} }
     public class frmTransferinternal : Form { public ComboBox cbofromstore = new ComboBox(); public TextBox txtRefno = new TextBox(); public void fillMRN() {} }
     public class frmMaterialReceiptNote : Form { public ComboBox cboStore = new ComboBox(); public TextBox txtRefNo = new TextBox(); public void fillMRN() {} }

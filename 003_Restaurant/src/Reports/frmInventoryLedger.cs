@@ -644,7 +644,7 @@ namespace Restaurant.Reports
                 {
                     // The matching is done on the display text from findtrnType. Only texts equal
                     // to these strings open a window, and "Issue Entry" does nothing.
-                    if (grd.Rows[e.RowIndex].Cells[4].FormattedValue.ToString() == "Purchase Entry")
+                    if (grd.Rows[e.RowIndex].Cells[4].FormattedValue.ToString() == "Stock Purchase")
                     {
                         frmMaterialReceiptNote obj = new frmMaterialReceiptNote();
                         obj.MdiParent = this.MdiParent;
@@ -660,7 +660,7 @@ namespace Restaurant.Reports
                     {
 
                     }
-                    if (grd.Rows[e.RowIndex].Cells[4].FormattedValue.ToString() == "Transfer Stock")
+                    if (grd.Rows[e.RowIndex].Cells[4].FormattedValue.ToString() == "Stock Transfer")
                     {
                         frmTransferinternal obj = new frmTransferinternal();
                         obj.MdiParent = this.MdiParent;
@@ -669,7 +669,7 @@ namespace Restaurant.Reports
                         obj.txtRefno.Text = grd.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
                         obj.fillMRN();
                     }
-                    if (grd.Rows[e.RowIndex].Cells[4].FormattedValue.ToString() == "Wastage Entry")
+                    if (grd.Rows[e.RowIndex].Cells[4].FormattedValue.ToString() == "Stock Wastage")
                     {
                         frmWastageEntry obj = new frmWastageEntry();
                         obj.MdiParent = this.MdiParent;

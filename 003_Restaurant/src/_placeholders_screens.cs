@@ -4,5 +4,4 @@ using System.Windows.Forms;
 
 namespace Restaurant
 {
-    public class frmBilling : Form {}
 }

@@ -851,7 +851,7 @@ namespace Main
                                             SqlCommand myBCmd = new SqlCommand("SQLDBBACKUP", globalclass.conn);
                                             myBCmd.CommandType = CommandType.StoredProcedure;
 
-                                            myBCmd.Parameters.Add("@ss", SqlDbType.NVarChar).Value = "A";
+                                            myBCmd.Parameters.Add("@ss", SqlDbType.NVarChar).Value = obj.getCompCode();
                                             myBCmd.ExecuteNonQuery();
 
 

@@ -43,6 +43,7 @@ namespace Main
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            LoginFlag = Login;
         }
 
         private void ColorButton()
@@ -340,7 +341,7 @@ namespace Main
                     cmd.Dispose();
 
                     //Card Cash Recovery
-                    cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETT_CODE,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
+                    cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@propertyid", "" + objmain.propertyID);
                     cmd.Parameters.AddWithValue("@refno", refno);
@@ -431,7 +432,7 @@ namespace Main
                             cmd.Dispose();
 
                             //Card Cash Recovery
-                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETT_CODE,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
+                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@propertyid", "" + objmain.propertyID);
                             cmd.Parameters.AddWithValue("@refno", refno);
@@ -494,7 +495,7 @@ namespace Main
                             cmd.Dispose();
 
                             //Card Cash Recovery
-                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETT_CODE,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
+                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@propertyid", "" + objmain.propertyID);
                             cmd.Parameters.AddWithValue("@refno", refno);
@@ -634,10 +635,10 @@ namespace Main
             string c_drive = "";
             foreach (ManagementObject wmi_HD in manCollection)
             {
-                // The match is a substring test on the WMI object path, so a path such as "C:" is
-                // looked for anywhere in that text. Serials are appended, so more than one match
+                // The match is a substring test on the WMI object path, so a path such as "C:" (or
+                // "/" where the root is one character) is looked for anywhere in that text. Serials are appended, so more than one match
                 // would concatenate them.
-                if (wmi_HD.ToString().Contains(path.Substring(0, 2))) c_drive += Convert.ToString(wmi_HD["VolumeSerialNumber"]);
+                if (wmi_HD.ToString().Contains(path.Substring(0, Math.Min(2, path.Length)))) c_drive += Convert.ToString(wmi_HD["VolumeSerialNumber"]);
             }
             return c_drive;
         }

@@ -1,26 +1,31 @@
-// PLACEHOLDER (phase 0): signatures only; the core runtime work replaces these bodies.
-
-// Signature sketch of the missing core runtime classes, inferred from call sites.
-// Bodies are placeholders; only the shapes are meant to be right.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Runtime.InteropServices;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Main
 {
+    /// <summary>
+    /// The session of the program: connection settings, the logged-in user, the business date, the
+    /// chosen outlet and the shared helpers. Main makes a fresh instance wherever it needs one and
+    /// Restaurant keeps one in global.objmain, so every value lives in static storage and each
+    /// instance only reads and writes it.
+    /// </summary>
     public partial class objmain
     {
-        // ---- static state (Main code uses these through the type name) ----
-        public static string BackEnd;                 // "SQL SERVER" / "MYSQL"
-        public static int updateVersion;              // ProductVersion without dots
+        // ---- session values (Main sets most of them in the login form and frmmain_Load) ----
+        public static string BackEnd;                 // "SQL SERVER" / "MYSQL", from the settings file
+        public static int updateVersion;              // ProductVersion without dots, given to connect
         public static bool connectflag;               // set by the login form
         public static bool updageflag;                // set by the login form
-        public static int clientid;                   // read only (ToString)
+        public static int clientid;                   // POS_COMP.Client_ID
         public static int propertyID;                 // login: POS_COMP.property_id
         public static int PropertyId;                 // frmmain_Load: POS_Comp.Property_ID
         public static DateTime SYSDATE;               // POS_Config.Sys_Date
@@ -28,7 +33,7 @@ namespace Main
         public static string MachineName;
         public static string IPADD;
         public static bool AdminRights;
-        public static string OperationType = "";      // "", O, G, P, T
+        public static string OperationType = "";      // "", O, G, P, T, from the settings file
         public static string SubModule;               // A, S, I, B, P, F, C, H
         public static string ReturnValue;             // BL, KBL, BGN ...
         public static bool g_strBOS;                  // POS_Config.ACT_SHIFT
@@ -46,49 +51,259 @@ namespace Main
         public static string strRESTposName;
         public static string strRESTposType;
         public static int Mobiles;
+        // The module windows. Program.Main sets the ones this build holds; a null one makes the
+        // main menu start the executable again with the module's flag.
         public static Form frmMdiPos, mdifo, MdiInv, FrmPos, billingform, frmCashier,
                            frmBilling, frmMdibnq, MdiPayroll, MdiAccounts, MdiSchool, MdiHospital;
 
-        public static DateTime GetServerDate() { return DateTime.Now; }
-        public static void setFormLabel(Form f) { }
+        // Settings read by connect, and window sizes handed over by frmmain.
+        static string serverName, compCode, sqlUid, sqlPwd, corp = "";
+        static bool deactivateBatch;
+        static double mdiHeight, mdiWidth;
+        static int mainHeight, mainWidth;
+        static string trnType;
+        // The POS_Config row the colours come from, read once when first needed.
+        static DataRow colourRow;
 
-        // ---- startup / connection ----
-        public void connect(string startupPath, int version, string module, string loginFlag) { }
+        /// <summary>The database server's clock (the business date is compared with it).</summary>
+        public static DateTime GetServerDate()
+        {
+            using (SqlCommand cmd = new SqlCommand("select getdate()", globalclass.conn))
+                return Convert.ToDateTime(cmd.ExecuteScalar());
+        }
+
+        /// <summary>
+        /// Gives every label of the form (inside panels and tabs too) the label colour of
+        /// POS_Config. Labels keep their designed colour while none is set.
+        /// </summary>
+        public static void setFormLabel(Form f)
+        {
+            Color c = ConfigColour("Label_FORECOLOR", Color.Empty);
+            if (c == Color.Empty) return;
+            foreach (Label l in AllControls(f).OfType<Label>()) l.ForeColor = c;
+        }
+
+        #region Start and connection
+        /// <summary>
+        /// Reads the connection settings from the executable's settings file (the one beside
+        /// startupPath), opens globalclass.conn and loads the company. An empty loginFlag shows
+        /// the login; "MODULE#uid" is a relaunch by the main menu, whose user already logged in.
+        /// A connection that cannot be opened leaves connectflag false.
+        /// </summary>
+        public void connect(string startupPath, int version, string module, string loginFlag)
+        {
+            updateVersion = version;
+            // The settings file is the executable's own, found through the assembly that holds
+            // this class, so a test runner that loads the executable reads the same file.
+            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(objmain).Assembly.Location);
+            KeyValueConfigurationCollection settings = config.AppSettings.Settings;
+            serverName = Setting(settings, "ServerName");
+            compCode = Setting(settings, "CompCode");
+            sqlUid = Setting(settings, "SqlUid");
+            sqlPwd = Setting(settings, "SqlPwd");
+            BackEnd = Setting(settings, "BackEnd");
+            OperationType = Setting(settings, "OperationType");
+            corp = Setting(settings, "CORP");
+            deactivateBatch = Setting(settings, "DeactivateBatch").ToUpper() == "TRUE";
+            try
+            {
+                if (globalclass.conn != null) globalclass.conn.Dispose();
+                globalclass.conn = new SqlConnection("initial catalog=" + compCode + ";uid=" + sqlUid + ";password=" + sqlPwd + ";server=" + serverName);
+                globalclass.conn.Open();
+            }
+            catch
+            {
+                connectflag = false;
+                return;
+            }
+            colourRow = null;
+            DataSet ds = globalclass.GetDataset("select * from sysobjects where name='POS_COMP'", "tbl");
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
+            {
+                ds = globalclass.GetDataset("select * from POS_COMP", "tbl");
+                if (ds != null && ds.Tables[0].Rows.Count > 0)
+                {
+                    DataRow row = ds.Tables[0].Rows[0];
+                    globalclass.CompName = row["Comp_Name"].ToString();
+                    if (row["Client_ID"].ToString() != "") clientid = Convert.ToInt32(row["Client_ID"]);
+                    if (row["Property_ID"].ToString() != "") propertyID = PropertyId = Convert.ToInt32(row["Property_ID"]);
+                }
+            }
+            if (loginFlag == "")
+            {
+                using (frmloginnontouch login = new frmloginnontouch())
+                    login.ShowDialog();
+            }
+            else
+            {
+                // The flag's user is the one who logged in before the main menu started this
+                // process; the user type is loaded as the login loads it.
+                string[] flag = loginFlag.Split('#');
+                globalclass.UID = flag.Length > 1 ? flag[1] : flag[0];
+                globalclass.UserTyp = 0;
+                if (globalclass.UID.ToUpper() != "ASAPPOS")
+                {
+                    using (SqlCommand cmd = new SqlCommand("select userTyp from POS_EMP_MST where userid=@userid and status='A'", globalclass.conn))
+                    {
+                        cmd.Parameters.AddWithValue("@userid", globalclass.UID);
+                        object typ = cmd.ExecuteScalar();
+                        if (typ != null && typ.ToString() != "") globalclass.UserTyp = Convert.ToInt32(typ);
+                    }
+                }
+                connectflag = true;
+            }
+        }
+
+        static string Setting(KeyValueConfigurationCollection settings, string key)
+        {
+            return settings[key] == null ? "" : settings[key].Value;
+        }
+
         public bool getConnectFlag() { return connectflag; }
         public bool getUpdateflag() { return updageflag; }
-        public string getServerName() { return null; }
-        public string getCompCode() { return null; }
-        public string getSqlUid() { return null; }
-        public string getSqlpwd() { return null; }
+        public string getServerName() { return serverName; }
+        public string getCompCode() { return compCode; }
+        public string getSqlUid() { return sqlUid; }
+        public string getSqlpwd() { return sqlPwd; }
         public string get_BackEnd() { return BackEnd; }
-        public string ServerPath() { return null; }
-        public void showCompInfo() { }
-        public string Enc_Pass(string s) { return s; }
-        public string Dcr_Pass(string s) { return s; }
+        public string Get_OperationType() { return OperationType; }
+        public string Get_CORP() { return corp; }
+        public bool Get_DeactivateBatch() { return deactivateBatch; }
+
+        /// <summary>The company's server folder (POS_COMP.Server_Path), where backups go.</summary>
+        public string ServerPath()
+        {
+            DataSet ds = globalclass.GetDataset("select Server_Path from POS_COMP", "tbl");
+            return ds != null && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0][0].ToString() : "";
+        }
+
+        public void showCompInfo()
+        {
+            using (frmcompinfo fc = new frmcompinfo())
+                fc.ShowDialog();
+        }
+
         public int getClientID() { return clientid; }
         public int getPropertyID() { return propertyID; }
         public int Get_PropertyId() { return PropertyId; }
+        #endregion
 
-        // ---- user / session ----
-        public string GetUID() { return null; }
-        public void SetUID(string uid) { }
-        public void SetUserTyp(int t) { }
-        public string GetUserAdmin() { return null; }
+        #region Stored passwords and serials
+        // Passwords (POS_COMP.pwd, POS_EMP_MST.pwd) and machine serials (POS_system_Detail) are
+        // stored through this encoding. Each printable character is moved along the printable
+        // range by a step that depends on its position, so the text keeps its length (the columns
+        // are 40 and 50 wide) and the same input always gives the same output, which the serial
+        // lookup relies on. Other characters are kept as they are.
+        const string PassSteps = "7319402865";
+
+        public string Enc_Pass(string s)
+        {
+            return ShiftText(s, 1);
+        }
+
+        public string Dcr_Pass(string s)
+        {
+            return ShiftText(s, -1);
+        }
+
+        static string ShiftText(string s, int direction)
+        {
+            if (s == null) return "";
+            StringBuilder sb = new StringBuilder(s.Length);
+            for (int i = 0; i < s.Length; i++)
+            {
+                int c = s[i];
+                if (c < 32 || c > 126) { sb.Append(s[i]); continue; }
+                int step = (PassSteps[i % PassSteps.Length] - '0' + i) % 95;
+                sb.Append((char)(32 + ((c - 32 + direction * step) % 95 + 95) % 95));
+            }
+            return sb.ToString();
+        }
+        #endregion
+
+        #region User and rights
+        public string GetUID() { return globalclass.UID; }
+        public void SetUID(string uid) { globalclass.UID = uid; }
+        public void SetUserTyp(int t) { globalclass.UserTyp = t; }
+
+        /// <summary>
+        /// The current user's id in capitals. Callers compare it with the built-in user names
+        /// that skip the rights checks.
+        /// </summary>
+        public string GetUserAdmin() { return (globalclass.UID ?? "").ToUpper(); }
+
         public bool Get_AdminRights() { return AdminRights; }
-        public bool Get_UserRight(string uid, string op, string module, string right) { return false; }
-        public string CheckUserPermission(string module, string op, string right) { return ""; }
-        public string FindUserName(string uid) { return ""; }
-        public string FindUserID(string name) { return ""; }
 
-        // ---- dates / shift / outlet ----
+        /// <summary>
+        /// Whether the user holds a right (AD, MODI or DEL) on an operation of a module. ASAPPOS
+        /// and users whose type has AdminRights hold every right. Otherwise the user's own row in
+        /// POS_USER_RIGHT decides, and without one the row of the user's type in POS_Menu_Mst.
+        /// </summary>
+        public bool Get_UserRight(string uid, string op, string module, string right)
+        {
+            if ((uid ?? "").ToUpper() == "ASAPPOS") return true;
+            DataTable emp = Query("select e.UserTyp, t.AdminRights from POS_EMP_MST e left join POS_User_Typ t on t.ID=e.UserTyp where e.USERID=@p0 and e.Status='A'", uid);
+            if (emp.Rows.Count == 0) return false;
+            if (emp.Rows[0]["AdminRights"].ToString() != "" && Convert.ToBoolean(emp.Rows[0]["AdminRights"])) return true;
+            DataTable rights = Query("select AD,MODI,DEL from POS_USER_RIGHT where USERID=@p0 and OP=@p1 and MODULE=@p2", uid, op, module);
+            if (rights.Rows.Count == 0)
+                rights = Query("select AD,MODI,DEL from POS_Menu_Mst where ID=@p0 and Menu_Code=@p1 and Module=@p2", emp.Rows[0]["UserTyp"].ToString(), op, module);
+            return rights.Rows.Count > 0 && rights.Rows[0][right].ToString() != "" && Convert.ToBoolean(rights.Rows[0][right]);
+        }
+
+        /// <summary>
+        /// Asks for a user who holds the right (a supervisor approving the action, or the next
+        /// user after a log-off) and returns that user's id; "" when cancelled or refused.
+        /// </summary>
+        public string CheckUserPermission(string module, string op, string right)
+        {
+            using (frmuserpermission f = new frmuserpermission())
+            {
+                while (f.ShowDialog() == DialogResult.OK)
+                {
+                    if (!CheckPassword(f.UserID, f.Password))
+                        MessageBox.Show("Either User ID or Password is Wrong", "Password");
+                    else if (!Get_UserRight(f.UserID, op, module, right))
+                        MessageBox.Show("User has no Permission", "Permission");
+                    else
+                        return f.UserID;
+                }
+            }
+            return "";
+        }
+
+        /// <summary>The same password rule as the login: ASAPPOS against POS_COMP, others against POS_EMP_MST.</summary>
+        bool CheckPassword(string uid, string pwd)
+        {
+            if (uid.ToUpper() == "ASAPPOS")
+            {
+                DataTable comp = Query("select pwd from POS_COMP");
+                string stored = comp.Rows.Count > 0 ? comp.Rows[0]["pwd"].ToString() : "";
+                return stored == "" ? pwd == "master" : Dcr_Pass(stored) == pwd;
+            }
+            DataTable emp = Query("select pwd from POS_EMP_MST where userid=@p0 and status='A'", uid);
+            return emp.Rows.Count > 0 && Dcr_Pass(emp.Rows[0]["pwd"].ToString()) == pwd;
+        }
+
+        public string FindUserName(string uid)
+        {
+            DataTable t = Query("select Name from POS_EMP_MST where USERID=@p0", uid);
+            return t.Rows.Count > 0 ? t.Rows[0][0].ToString() : "";
+        }
+
+        public string FindUserID(string name)
+        {
+            DataTable t = Query("select USERID from POS_EMP_MST where Name=@p0", name);
+            return t.Rows.Count > 0 ? t.Rows[0][0].ToString() : "";
+        }
+        #endregion
+
+        #region Dates, shift, machine and outlet
         public DateTime Get_SYSDATE() { return SYSDATE; }
         public void Set_SYSDATE(DateTime d) { SYSDATE = d; }
         public string Get_Shift() { return Shift; }
         public bool Get_g_strBOS() { return g_strBOS; }
         public int Get_intNoFShift() { return intNoFShift; }
-        public string Get_OperationType() { return OperationType; }
-        public string Get_CORP() { return null; }
-        public bool Get_DeactivateBatch() { return false; }
         public string Get_MachineName() { return MachineName; }
         public string Get_IPADD() { return IPADD; }
         public bool Get_PosConfig() { return PosConfig; }
@@ -102,64 +317,259 @@ namespace Main
         public void Set_StrPosType(int t) { StrPosType = t; }
         public string Get_strRestPosCode() { return strRESTposcode; }
         public string Get_StrRestPosName() { return strRESTposName; }
+        #endregion
 
-        // ---- dialog hand-over values ----
+        #region Values handed between forms
         public string Get_ReturnValue() { return ReturnValue; }
         public void Set_ReturnValue(string s) { ReturnValue = s; }
-        public string Get_TrnType() { return null; }
-        public void Set_TrnType(string s) { }
+        public string Get_TrnType() { return trnType; }
+        public void Set_TrnType(string s) { trnType = s; }
+        #endregion
 
-        // ---- tax / money ----
-        public string CalculateTax(string taxStru, string amount, string discount, List<string> taxCodes) { return ""; }
-        public double GetRoundOff(double amount) { return amount; }
+        #region Tax and money
+        /// <summary>
+        /// The taxes of one amount under a tax structure, by the rules of the SQL function
+        /// dblTax_Calculation: one entry per line of the structure, entries separated by
+        /// character 2, fields by character 1: tax name, tax, taxable amount. taxCodes limits
+        /// the lines to those codes (hand-edited taxes); null takes every line.
+        /// </summary>
+        public string CalculateTax(string taxStru, string amount, string discount, List<string> taxCodes)
+        {
+            double amt = Convert.ToDouble(amount), disc = Convert.ToDouble(discount);
+            DataTable lines = Query("select t.TaxSrNo,t.TaxCodeID,t.TaxOn,t.Factor,t.TaxNo,t.CalculatedOn,t.TaxOnDisc,t.BASE,c.TaxName from POS_TAXSTRUTRN t left join POS_TAXCODE c on c.ID=t.TaxCodeID where t.TaxStruID=@p0 order by t.TaxSrNo", taxStru);
+            List<DataRow> rows = lines.Rows.Cast<DataRow>().Where(r => taxCodes == null || taxCodes.Contains(r["TaxCodeID"].ToString())).ToList();
+            List<string> result = new List<string>();
+            // As in the SQL text, a line whose TaxOn matches no rule keeps the previous line's
+            // values.
+            decimal taxable = 0, tax = 0;
+            foreach (DataRow r in rows)
+            {
+                double factor = Num(r["Factor"]), bas = Num(r["BASE"]);
+                string taxOn = r["TaxOn"].ToString().ToUpper();
+                if (taxOn == "VAL") { taxable = Money(amt); tax = Money(amt * factor / 100); }
+                if (taxOn == "AMOUNT") { taxable = Money(amt); tax = Money(amt); }
+                if (taxOn == "DISC") { tax = Money((amt - disc) * factor / 100); taxable = Money(amt - disc); }
+                if (taxOn == "TAX")
+                {
+                    double dep = (double)DependentTax(rows, Num(r["TaxNo"]), amt, disc, 0);
+                    string on = r["CalculatedOn"].ToString().ToUpper();
+                    if (r["TaxOnDisc"].ToString().ToUpper() == "Y")
+                    {
+                        if (on == "B") { taxable = Money((amt - disc) * bas / 100 + dep); tax = Money(((amt - disc) * bas / 100 + dep) * factor / 100); }
+                        else if (on == "S") { taxable = Money((amt + dep - disc) * bas / 100); tax = Money((amt + dep - disc) * bas / 100 * factor / 100); }
+                        else { taxable = Money(dep); tax = Money(dep * factor / 100); }
+                    }
+                    else
+                    {
+                        if (on == "B") { taxable = Money(amt * bas / 100 + dep); tax = Money((amt * bas / 100 + dep) * factor / 100); }
+                        else if (on == "S") { taxable = Money(amt * bas / 100 + dep); tax = Money((amt + dep) * bas / 100 * factor / 100); }
+                        else { taxable = Money(dep); tax = Money(dep * factor / 100); }
+                    }
+                }
+                tax = Math.Round(tax, 2, MidpointRounding.AwayFromZero);
+                result.Add(r["TaxName"] + Convert.ToChar(1).ToString() + tax.ToString("0.00") + Convert.ToChar(1).ToString() + Math.Round(taxable, 2, MidpointRounding.AwayFromZero).ToString("0.00"));
+            }
+            return string.Join(Convert.ToChar(2).ToString(), result);
+        }
 
-        // ---- colours ----
-        public Color Get_FormBackColor1() { return Color.Empty; }
-        public Color Get_FormBackColor2() { return Color.Empty; }
-        public Color Get_btnbackcolor1() { return Color.Empty; }
-        public Color Get_btnbackcolor2() { return Color.Empty; }
-        public Color Get_btnForecolor() { return Color.Empty; }
-        public Color Get_grdbackcolor() { return Color.Empty; }
-        public Color Get_grdforecolor() { return Color.Empty; }
-        public Color Get_bakcolor() { return Color.Empty; }
-        public Color Get_forcolor() { return Color.Empty; }
+        /// <summary>
+        /// The tax of the structure line numbered taxNo, as the SQL function dblRecTaxonDepend
+        /// gives it: the last such line decides, a line on a tax follows its own TaxNo, and the
+        /// result is rounded to 2 places at every level (0 when no line matches).
+        /// </summary>
+        static decimal DependentTax(List<DataRow> rows, double taxNo, double amt, double disc, int depth)
+        {
+            decimal ret = 0;
+            // SQL Server stops a chain of more than 32 nested calls.
+            if (depth >= 32) throw new InvalidOperationException("Maximum nesting level of tax lines exceeded");
+            foreach (DataRow r in rows.Where(x => Num(x["TaxSrNo"]) == taxNo))
+            {
+                string taxOn = r["TaxOn"].ToString().ToUpper();
+                double factor = Num(r["Factor"]);
+                if (taxOn == "VAL") ret = Money(amt * factor / 100);
+                if (taxOn == "DISC") ret = Money((amt - disc) * factor / 100);
+                if (taxOn == "TAX") ret = DependentTax(rows, Num(r["TaxNo"]), amt, disc, depth + 1);
+            }
+            return Math.Round(ret, 2, MidpointRounding.AwayFromZero);
+        }
 
-        // ---- window management ----
-        public void Set_Mdi_Height(double h) { }
-        public void Set_Mdi_width(double w) { }
-        public double Get_Mdi_width() { return 0; }
-        public void setHeight(int h) { }
-        public void setWidth(int w) { }
-        public Form Get_BillingForm() { return billingform; }
+        /// <summary>
+        /// Rounds a bill total by POS_Config.Round_DBL (the step) and Round_BY (H up, B nearest
+        /// with halves up, L down), as the SQL function GetRoundOff does.
+        /// </summary>
+        public double GetRoundOff(double amount)
+        {
+            DataTable cfg = Query("select Round_DBL,Round_BY from POS_Config");
+            if (cfg.Rows.Count == 0) return amount;
+            return RoundOff(amount, Num(cfg.Rows[0]["Round_DBL"]), cfg.Rows[0]["Round_BY"].ToString());
+        }
+
+        /// <summary>
+        /// The SQL function GetRoundOff(@val money, @Roundby float, @strBy): money values keep 4
+        /// decimals. A step of 1 or more rounds the whole value; a smaller step only the fraction.
+        /// </summary>
+        static double RoundOff(double value, double step, string by)
+        {
+            decimal val = Money(value);
+            double v = (double)val;
+            by = by.ToUpper();
+            if (step == 0) return v;
+            if (Math.Floor(step) > 0)
+            {
+                double i = (double)Money(Math.Floor(v / step));
+                if (by == "H") return (double)(v / step - i > 0 ? Money(i * step + step) : Money(i * step));
+                if (by == "B") return (double)(i * step + step / 2 > v ? Money(i * step) : Money(i * step + step));
+                if (by == "L") return (double)Money(i * step);
+                return v;
+            }
+            double f = (double)(val - Math.Floor(val));
+            double k = Math.Floor(f / step) * step;
+            if (by == "H") return (double)(f - k > 0 ? Money(k + step + Math.Floor(v)) : Money(k + Math.Floor(v)));
+            if (by == "B") return (double)(k + Math.Floor(v) + step / 2 > v ? Money(k + Math.Floor(v)) : Money(k + step + Math.Floor(v)));
+            if (by == "L") return (double)Money(k + Math.Floor(v));
+            return v;
+        }
+
+        /// <summary>A float stored into an SQL money value: 4 decimals.</summary>
+        static decimal Money(double d)
+        {
+            return Math.Round((decimal)d, 4, MidpointRounding.AwayFromZero);
+        }
+
+        static double Num(object o)
+        {
+            return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
+        }
+        #endregion
+
+        #region Colours
+        // The theme colours are POS_Config's ARGB columns; an empty or 0 column keeps the
+        // program's default (the main menu's own colours).
+        public Color Get_FormBackColor1() { return ConfigColour("DISP_BACKCOLOR", Color.White); }
+        public Color Get_FormBackColor2() { return ConfigColour("DISP_FORECOLOR", Color.SkyBlue); }
+        public Color Get_btnbackcolor1() { return ConfigColour("BTN_BACKCOLOR1", Color.FromArgb(0, 0, 0)); }
+        public Color Get_btnbackcolor2() { return ConfigColour("BTN_BACKCOLOR2", Color.FromArgb(43, 31, 30)); }
+        public Color Get_btnForecolor() { return ConfigColour("BUTTON_FORECOLOR", Color.White); }
+        public Color Get_grdbackcolor() { return ConfigColour("GRD_BACKCOLOR", Color.White); }
+        public Color Get_grdforecolor() { return ConfigColour("GRD_FORECOLOR", Color.LightSteelBlue); }
+        public Color Get_bakcolor() { return ConfigColour("TXT_BACKCOLOR", Color.SkyBlue); }
+        public Color Get_forcolor() { return ConfigColour("TXT_FORECOLOR", Color.LightCyan); }
+
+        static Color ConfigColour(string column, Color fallback)
+        {
+            if (colourRow == null)
+            {
+                DataSet ds = globalclass.conn == null ? null : globalclass.GetDataset("select * from POS_Config", "tbl");
+                if (ds == null || ds.Tables[0].Rows.Count == 0) return fallback;
+                colourRow = ds.Tables[0].Rows[0];
+            }
+            string v = colourRow[column].ToString();
+            return v == "" || v == "0" ? fallback : Color.FromArgb(unchecked((int)Convert.ToInt64(v)));
+        }
+        #endregion
+
+        #region Windows
+        public void Set_Mdi_Height(double h) { mdiHeight = h; }
+        public void Set_Mdi_width(double w) { mdiWidth = w; }
+        public double Get_Mdi_width() { return mdiWidth; }
+        public void setHeight(int h) { mainHeight = h; }
+        public void setWidth(int w) { mainWidth = w; }
+        public Form Get_BillingForm() { return frmBilling; }
         public Form Get_Mdipos() { return frmMdiPos; }
         public void Set_FrmPos(Form f) { FrmPos = f; }
-        public void HideMain() { }
-        public void showMain(string s) { }
 
-        // ---- lookup dialogs ----
-        public string Help_OneColum(string table, string col, string header, string title, int w1, int w2, string where) { return ""; }
-        public string Help_TwoColumn(string table, string col1, string col2, string hdr1, string hdr2, string title, int w1, int w2, string where) { return ""; }
-        public string Help_MultiColumn(string sql, ArrayList cols, ArrayList headers, string title, int w1, int w2, ArrayList widths) { return ""; }
-        public string Help_MultiColumnItem(string sql, ArrayList cols, ArrayList headers, string title, int w1, int w2, ArrayList widths) { return ""; }
+        /// <summary>Hides the main menu while a module window is in front.</summary>
+        public void HideMain()
+        {
+            foreach (frmmain f in Application.OpenForms.OfType<frmmain>().ToList()) f.Hide();
+        }
 
-        // ---- reports / progress / mail ----
+        /// <summary>Shows the main menu again when a module window closes.</summary>
+        public void showMain(string s)
+        {
+            foreach (frmmain f in Application.OpenForms.OfType<frmmain>().ToList()) f.Show();
+        }
 
-        // ---- key filters ----
-        public bool Check_Integer(char c) { return false; }
-        public bool Check_Numeric(char c) { return false; }
-    }
+        // The touch screens are laid out for 1024 x 768; the resize helpers stretch a screen's
+        // controls (places, sizes and fonts) to the area it fills.
+        internal static void ResizeTo(Control c, double width, double height)
+        {
+            float fx = (float)(width / 1024), fy = (float)(height / 768);
+            if (fx <= 0 || fy <= 0 || (fx == 1 && fy == 1)) return;
+            // Fonts are taken before any is changed, so a font a control inherits is scaled once.
+            List<Control> all = AllControls(c).ToList();
+            List<Font> fonts = all.Select(x => x.Font).ToList();
+            foreach (Control child in c.Controls.Cast<Control>().ToList()) child.Scale(new SizeF(fx, fy));
+            for (int i = 0; i < all.Count; i++)
+                all[i].Font = new Font(fonts[i].FontFamily, fonts[i].Size * fy, fonts[i].Style);
+        }
 
-    public static partial class globalclass
-    {
-        public static SqlConnection conn;
-        public static string UID;
-        public static int UserTyp;
-        public static string CompName, add1, add2, add3;
-        public static Color formbackcolor1, formbackcolor2, buttonbakcolor1, buttonbakcolor2, buttonforecolor;
-        public static DataSet GetDataset(string sql, string table) { return null; }
-        public static void ExecuteNon(string sql) { }
-        public static string GenNextNumber(string no) { return no; }
-        public static void ResizeAll(Form f) { }
+        /// <summary>The area the touch screens fill: the screen size frmmain handed over.</summary>
+        internal static SizeF ScreenArea()
+        {
+            Rectangle b = Screen.PrimaryScreen.Bounds;
+            return new SizeF((float)(mdiWidth > 0 ? mdiWidth : b.Width), (float)(mdiHeight > 0 ? mdiHeight : b.Height));
+        }
+
+        internal static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control inner in AllControls(child)) yield return inner;
+            }
+        }
+        #endregion
+
+        #region Lookup dialogs
+        // One lookup window serves all four: it lists the rows of a query and returns the first
+        // column of the row chosen, "" when cancelled.
+        public string Help_OneColum(string table, string col, string header, string title, int w1, int w2, string where)
+        {
+            return frmhelp.Pick("select " + col + " from " + table + Where(where), new[] { header }, new[] { Math.Max(w1, w2) }, title);
+        }
+
+        public string Help_TwoColumn(string table, string col1, string col2, string hdr1, string hdr2, string title, int w1, int w2, string where)
+        {
+            return frmhelp.Pick("select " + col1 + "," + col2 + " from " + table + Where(where), new[] { hdr1, hdr2 }, new[] { w1, w2 }, title);
+        }
+
+        /// <summary>sql holds character 1 where the column list goes.</summary>
+        public string Help_MultiColumn(string sql, ArrayList cols, ArrayList headers, string title, int w1, int w2, ArrayList widths)
+        {
+            return frmhelp.Pick(sql.Replace(Convert.ToChar(1).ToString(), string.Join(",", cols.Cast<object>())),
+                headers.Cast<object>().Select(h => h.ToString()).ToArray(), widths.Cast<object>().Select(Convert.ToInt32).ToArray(), title);
+        }
+
+        public string Help_MultiColumnItem(string sql, ArrayList cols, ArrayList headers, string title, int w1, int w2, ArrayList widths)
+        {
+            return Help_MultiColumn(sql, cols, headers, title, w1, w2, widths);
+        }
+
+        static string Where(string where)
+        {
+            return where == "" ? "" : " where " + where;
+        }
+        #endregion
+
+        #region Key filters
+        /// <summary>true (reject the key) for anything but digits and control keys.</summary>
+        public bool Check_Integer(char c) { return !char.IsDigit(c) && !char.IsControl(c); }
+
+        /// <summary>As Check_Integer, but a decimal point is let through.</summary>
+        public bool Check_Numeric(char c) { return Check_Integer(c) && c != '.'; }
+        #endregion
+
+        /// <summary>A parameterised query on the shared connection; @p0, @p1 ... take the values.</summary>
+        internal static DataTable Query(string sql, params object[] values)
+        {
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, globalclass.conn))
+            {
+                for (int i = 0; i < values.Length; i++) da.SelectCommand.Parameters.AddWithValue("@p" + i, values[i] ?? "");
+                DataTable t = new DataTable();
+                da.Fill(t);
+                return t;
+            }
+        }
     }
 }
-

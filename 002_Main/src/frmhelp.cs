@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>
+    /// The lookup window behind objmain's Help_ methods: it lists the rows of a query, narrows
+    /// them to those holding the typed text, and hands back the first column of the row chosen.
+    /// </summary>
+    public partial class frmhelp : Form
+    {
+        DataTable rows;
+        public string SelectedValue = "";
+
+        public frmhelp()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>Shows the rows of sql under the given headers and widths; "" when cancelled.</summary>
+        public static string Pick(string sql, string[] headers, int[] widths, string title)
+        {
+            using (frmhelp f = new frmhelp())
+            {
+                f.Text = title;
+                f.rows = objmain.Query(sql);
+                f.grd.DataSource = f.rows;
+                for (int i = 0; i < f.grd.Columns.Count && i < headers.Length; i++)
+                {
+                    f.grd.Columns[i].HeaderText = headers[i];
+                    if (i < widths.Length) f.grd.Columns[i].Width = widths[i];
+                }
+                f.ShowDialog();
+                return f.SelectedValue;
+            }
+        }
+
+        private void txtsearch_TextChanged(object sender, EventArgs e)
+        {
+            // Every column is searched as text; quotes are doubled for the filter expression.
+            string text = txtsearch.Text.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
+            rows.DefaultView.RowFilter = text == "" ? "" : string.Join(" or ",
+                rows.Columns.Cast<DataColumn>().Select(c => "Convert([" + c.ColumnName + "], 'System.String') like '%" + text + "%'"));
+        }
+
+        private void btnok_Click(object sender, EventArgs e)
+        {
+            if (grd.CurrentRow == null) return;
+            SelectedValue = grd.CurrentRow.Cells[0].FormattedValue.ToString();
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnclose_Click(object sender, EventArgs e)
+        {
+            SelectedValue = "";
+            DialogResult = DialogResult.Cancel;
+        }
+
+        private void grd_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0) btnok_Click(sender, e);
+        }
+
+        private void frmhelp_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return) { btnok_Click(sender, e); e.SuppressKeyPress = true; }
+            else if (e.KeyCode == Keys.Escape) btnclose_Click(sender, e);
+        }
+
+        private void frmhelp_Paint(object sender, PaintEventArgs e)
+        {
+            objmain obj = new objmain();
+            using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
+            {
+                e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            }
+        }
+
+        private void frmhelp_Load(object sender, EventArgs e)
+        {
+            objmain obj = new objmain();
+            Bitmap bitmap = new Bitmap(btnok.Width, btnok.Height);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                using (LinearGradientBrush brush = new LinearGradientBrush(rect, obj.Get_btnbackcolor1(), obj.Get_btnbackcolor2(), LinearGradientMode.Vertical))
+                {
+                    graphics.FillRectangle(brush, rect);
+                }
+            }
+            btnok.BackgroundImage = bitmap;
+            btnok.ForeColor = obj.Get_btnForecolor();
+            btnclose.BackgroundImage = bitmap;
+            btnclose.ForeColor = obj.Get_btnForecolor();
+            grd.BackgroundColor = obj.Get_grdbackcolor();
+            txtsearch.Focus();
+        }
+    }
+}

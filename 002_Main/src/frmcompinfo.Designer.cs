@@ -165,7 +165,7 @@ namespace Main
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnclose;
-            this.ClientSize = new System.Drawing.Size(600, 380);
+            this.ClientSize = new System.Drawing.Size(600, 400);
             this.ControlBox = false;
             this.Controls.Add(this.btnclose);
             this.Controls.Add(this.lblserial);

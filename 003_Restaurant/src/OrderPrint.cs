@@ -214,7 +214,7 @@ namespace Restaurant
         /// is replaced by the deviation text stored for that line (S_No) and POS. When several
         /// deviation rows match, the last one wins, and when none match, the master text is kept.
         /// </summary>
-        private string finditemdesc(int itemid, string orderno, string sn, string posid)
+        internal string finditemdesc(int itemid, string orderno, string sn, string posid)
         {
             string strItemdesc = "";
             DataSet dsitem = new DataSet();
@@ -827,7 +827,7 @@ namespace Restaurant
         /// unchanged, without driver rendering. Every API failure is raised as a Win32Exception,
         /// which carries the last Win32 error.
         /// </summary>
-        private static void Print(string printerName, byte[] document)
+        internal static void Print(string printerName, byte[] document)
         {
             NativeMethodss.DOC_INFO_1 pInfo = new NativeMethodss.DOC_INFO_1();
             // "RAW" makes the spooler pass the bytes straight through; any other data type would

@@ -967,10 +967,10 @@ namespace Restaurant
                 cmd6.Parameters.Add("@SHIFT", SqlDbType.NVarChar).Value = @global.objmain.Get_Shift();
                 cmd6.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = @global.objmain.Get_IPADD();
 
-                // The output is read as at most 10 characters and may hold several bill numbers
+                // The output is read as at most 100 characters and may hold several bill numbers
                 // joined by '^'.
                 SqlParameter output6 = new SqlParameter("@bl", SqlDbType.NVarChar);
-                output6.Size = 10;
+                output6.Size = 100;
                 output6.Direction = ParameterDirection.Output;
                 cmd6.Parameters.Add(output6);
                 cmd6.ExecuteNonQuery();
@@ -1615,7 +1615,7 @@ namespace Restaurant
             cmd6.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = @global.objmain.Get_IPADD();
 
             SqlParameter output6 = new SqlParameter("@bl", SqlDbType.NVarChar);
-            output6.Size = 10;
+            output6.Size = 100;
             output6.Direction = ParameterDirection.Output;
             cmd6.Parameters.Add(output6);
             cmd6.ExecuteNonQuery();

@@ -1,5 +1,6 @@
-// PLACEHOLDER (phase 0): replaced by the Crystal Reports stand-in.
+// Stands in for the Crystal Reports runtime's shared types (CrystalDecisions.Shared): the export
+// format the program uses, PDF, with the runtime's value.
 namespace CrystalDecisions.Shared
 {
-    public enum ExportFormatType { NoFormat, CrystalReport, RichText, WordForWindows, Excel, PortableDocFormat }
+    public enum ExportFormatType { PortableDocFormat = 5 }
 }

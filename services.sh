@@ -33,7 +33,7 @@ services_start() {
     echo $! >"$RUN/sqlserver.pid"
     wait_for 30 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_SQL_PORT" || { echo "SQL Server stand-in did not start"; cat "$RUN/sqlserver.log"; return 1; }
   fi
-  python3 -m aiosmtpd -n -c aiosmtpd.handlers.Debugging stdout -l "127.0.0.1:$YST_SMTP_PORT" >"$RUN/mail.log" 2>&1 &
+  /usr/bin/python3 -u -m aiosmtpd -n -c aiosmtpd.handlers.Debugging stdout -l "127.0.0.1:$YST_SMTP_PORT" >"$RUN/mail.log" 2>&1 &
   echo $! >"$RUN/smtp.pid"
   if [ -f "$ROOT/stubs/web/server.py" ]; then
     python3 "$ROOT/stubs/web/server.py" "$YST_WEB_PORT" "$RUN/web" >"$RUN/web.log" 2>&1 &

@@ -17,6 +17,8 @@ namespace Main
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             objmain.FrmPos = new Restaurant.frmpos();
+            objmain.frmMdiPos = new Restaurant.MdiPos();
+            objmain.frmBilling = objmain.billingform = new Restaurant.frmBilling();
             Application.Run(new frmmain(args.Length > 0 ? args[0] : ""));
         }
     }

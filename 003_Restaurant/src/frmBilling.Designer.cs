@@ -91,6 +91,7 @@ namespace Restaurant
             this.Name = "frmBilling";
             this.Text = "Billing";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmBilling_FormClosed);
             this.Load += new System.EventHandler(this.frmBilling_Load);
             this.VisibleChanged += new System.EventHandler(this.frmBilling_VisibleChanged);
             this.panel1.ResumeLayout(false);

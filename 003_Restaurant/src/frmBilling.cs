@@ -7,9 +7,10 @@ namespace Restaurant
     /// <summary>
     /// The billing window: an MDI container that hosts the table chart (frmtable) when
     /// POS_Config.Table_Startup is set, otherwise the start screen (frmstartmdi), and the KOT,
-    /// bill and settlement forms opened from them. The forms opened from the billing screens
+    /// bill and settlement forms opened from them; a screen closed by itself brings the next one,
+    /// one closed with the window does not. The forms opened from the billing screens
     /// take their MDI parent from objmain.Get_BillingForm(), so the open window registers itself
-    /// there.
+    /// there, and a closed one leaves a fresh window for the next open, as frmpos does.
     /// </summary>
     public partial class frmBilling : Form
     {
@@ -20,8 +21,12 @@ namespace Restaurant
 
         private void frmBilling_Load(object sender, EventArgs e)
         {
-            Main.objmain.billingform = this;
             ScreenStyle.ColorButtons(panel1, btnclose);
+        }
+
+        private void frmBilling_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Main.objmain.frmBilling = Main.objmain.billingform = new frmBilling();
         }
 
         /// <summary>
@@ -32,7 +37,7 @@ namespace Restaurant
         private void frmBilling_VisibleChanged(object sender, EventArgs e)
         {
             if (!Visible || MdiChildren.Length > 0) return;
-            Main.objmain.billingform = this;
+            Main.objmain.frmBilling = Main.objmain.billingform = this;
             if (global.acttablestartup && global.objmain.Get_ReturnValue() != "KBL")
                 showtable();
             else
@@ -63,7 +68,7 @@ namespace Restaurant
             frmtable frm = new frmtable();
             frm.gettable = new GetTableNo(delegate (string tableNo) { table = tableNo; });
             frm.MdiParent = this;
-            frm.FormClosed += delegate { opentable(table); };
+            frm.FormClosed += delegate (object s, FormClosedEventArgs a) { if (a.CloseReason != CloseReason.MdiFormClosing) opentable(table); };
             frm.Show();
         }
 
@@ -109,7 +114,7 @@ namespace Restaurant
                 return;
             }
             frm.MdiParent = this;
-            frm.FormClosed += delegate { showtable(); };
+            frm.FormClosed += delegate (object s, FormClosedEventArgs a) { if (a.CloseReason != CloseReason.MdiFormClosing) showtable(); };
             frm.Show();
         }
 

@@ -151,7 +151,7 @@ namespace Restaurant.Reports
                 SqlCommand cmd= new SqlCommand();
                 // The title chosen by the caller picks this branch. Any other title runs the
                 // steward query below.
-                if (this.Text == "User Wise Sale Report")
+                if (this.Text == "Cashier Wise Sale Report")
                 {
 
                    SqlDataAdapter da;

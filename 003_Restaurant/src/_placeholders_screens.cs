@@ -1,7 +1,0 @@
-// PLACEHOLDER (phase 0): lets the program compile until the POS screens work lands; delete when done.
-using System;
-using System.Windows.Forms;
-
-namespace Restaurant
-{
-}

@@ -28,5 +28,23 @@ namespace Tests
                 Assert.Equal(typeof(short), dt.Columns["ID"].DataType);
             }
         }
+    
+        [Fact]
+        public void TruncateInTransactionIsRolledBack()
+        {
+            var cs = TestDb.Create();
+            using (var c = new SqlConnection(cs))
+            {
+                c.Open();
+                new SqlCommand("CREATE TABLE POS_X ( ID int null )", c).ExecuteNonQuery();
+                new SqlCommand("insert into POS_X values(1); insert into POS_X values(2)", c).ExecuteNonQuery();
+                var tr = c.BeginTransaction("DayEndTransaction");
+                new SqlCommand("Insert into POS_X select * from POS_X", c, tr).ExecuteNonQuery();
+                new SqlCommand("truncate Table POS_X", c, tr).ExecuteNonQuery();
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("select count(*) from POS_X", c, tr).ExecuteScalar()));
+                tr.Rollback();
+                Assert.Equal(2, Convert.ToInt32(new SqlCommand("select count(*) from POS_X", c).ExecuteScalar()));
+            }
+        }
     }
 }

@@ -97,8 +97,10 @@ namespace SqlServerStandIn
 
         // ---- entry points --------------------------------------------------------------------
 
+        string currentText;
         public void RunBatch(string text, Frame withVars)
         {
+            currentText = text;
             if (withVars != null) frame = withVars;
             TSqlScript script;
             try { script = Parse(text); }
@@ -241,6 +243,7 @@ namespace SqlServerStandIn
 
         public void SendError(int number, string msg, byte cls)
         {
+            if (Session.Trace) Console.WriteLine("[" + s.Spid + "] ERROR " + number + ": " + msg + "\n   in: " + currentText);
             s.Out.Message(true, number, 1, cls, msg, frame.Routine?.Name ?? "", 1);
         }
 
@@ -658,7 +661,7 @@ namespace SqlServerStandIn
                 {
                     var x = Unwrap(e.Expression);
                     types.Add(x is VariableReference || x is ConvertCall || x is CastCall || x is StringLiteral || x is IntegerLiteral
-                        || x is GlobalVariableExpression || x is FunctionCall fc && (fc.FunctionName.Value.Equals("count", StringComparison.OrdinalIgnoreCase) || fc.CallTarget != null)
+                        || x is GlobalVariableExpression || x is FunctionCall fc && (fc.FunctionName.Value.Equals("count", StringComparison.OrdinalIgnoreCase) || fc.FunctionName.Value.Equals("scope_identity", StringComparison.OrdinalIgnoreCase) || fc.CallTarget != null)
                         ? t.InferType(x) : null);
                     names.Add(e.ColumnName != null ? e.ColumnName.Value ?? Translator.Unquote(sel.ScriptTokenStream[e.ColumnName.FirstTokenIndex].Text)
                         : x is ColumnReferenceExpression ? null : "");

@@ -56,12 +56,12 @@ namespace SqlServerStandIn
             return n <= 0 ? 1 : n > 4000 ? -1 : n;
         }
 
-        public static void WriteMetadata(TdsWriter w, List<TdsType> types, List<string> names)
+        public static void WriteMetadata(TdsWriter w, List<TdsType> types, List<string> names, List<bool> identity = null)
         {
             w.Byte(0x81); w.UShort(types.Count);
             for (int i = 0; i < types.Count; i++)
             {
-                w.Int(0); w.UShort(0x0001 | 0x0008);
+                w.Int(0); w.UShort(0x0001 | 0x0008 | (identity != null && identity[i] ? 0x0010 : 0));
                 types[i].WriteInfo(w);
                 w.BVarChar(names[i]);
             }
@@ -84,14 +84,15 @@ namespace SqlServerStandIn
         public static int Send(TdsWriter w, MySqlDataReader r, List<SqlType> overrides, List<string> names)
         {
             var schema = r.GetColumnSchema();
-            var types = new List<TdsType>(); var colNames = new List<string>();
+            var types = new List<TdsType>(); var colNames = new List<string>(); var ident = new List<bool>();
             for (int i = 0; i < r.FieldCount; i++)
             {
                 var o = overrides != null && overrides.Count == r.FieldCount ? overrides[i] : null;
                 types.Add(o != null && o.Name != "table" ? o.Tds() : TypeOf(r, i, schema[i]));
+                ident.Add(schema[i].IsAutoIncrement == true);
                 colNames.Add(names != null && names.Count == r.FieldCount && names[i] != null ? names[i] : r.GetName(i));
             }
-            WriteMetadata(w, types, colNames);
+            WriteMetadata(w, types, colNames, ident);
             int n = 0;
             var row = new object[r.FieldCount];
             while (r.Read())

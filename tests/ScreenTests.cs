@@ -54,10 +54,14 @@ namespace Tests
             return null;
         }
 
-        /// <summary>A fresh session with two more tables and the KOT and bill number series.</summary>
+        /// <summary>
+        /// A fresh session with two more tables, the KOT and bill number series, a store, and the
+        /// settings the KOT and bill forms and the inventory ledger read without a null check.
+        /// </summary>
         static void Start()
         {
             Session.Start();
+            Session.Exec("update POS_Config set DISCOUNT_REASON=0,def_Store=@p0", Session.Insert("POS_STORE_MST", "S_NAME", "MAIN STORE", "Status", "A", "Property_ID", Session.PropertyId));
             foreach (string t in new[] { "T2", "T3" })
                 Session.Insert("POS_Table_MST", "POSID", Session.PosId, "Table_No", t, "Floor", "1", "Status", "A", "STS", "V", "Property_ID", Session.PropertyId, "TTop", 0);
             Session.Exec("insert into POS_ORDERBILL(PROPERTY_ID,POSID,ORD,BILL,NC,GrpID,Reset_Daily,KOT_Manual) values(@p0,@p1,'K0001','B0001','N0001',0,0,0)", Session.PropertyId, Session.PosId);
@@ -72,6 +76,7 @@ namespace Tests
             Pump();
             AddItem(kot, typeof(frmKotGenTA), itemId, qty);
             C<Button>(kot, "btnprint").PerformClick();
+            Console.WriteLine("DBG grid=" + C<DataGridView>(kot, "grd").Rows.Count + " " + string.Join(";", Application.OpenForms.Cast<Form>().Select(f => f.Name)));
             kot.Close();
             return Session.Rows("select ORDER_NO from POS_ORDER_TRN where Tbl=@p0 and STS='O' order by ORDER_NO desc", table).Rows[0][0].ToString();
         }
@@ -103,8 +108,9 @@ namespace Tests
         public void DineInKotOnATableThenItsBill()
         {
             Start();
-            using (ModalDialogs dialogs = new ModalDialogs())
+            using (ModalDialogs dialogs = new ModalDialogs(f => { if (f is frmmsgok) Console.WriteLine("DBG msg " + ((frmmsgok)f).lblcaption.Text + ": " + ((frmmsgok)f).lblmsg.Text); return false; }))
             {
+                try { Kot("T1", Session.ItemIds[0], "2"); } catch (Exception e) { Console.WriteLine("DBG " + e.Message + " seen=" + string.Join(" / ", dialogs.Seen)); }
                 string order = Kot("T1", Session.ItemIds[0], "2");
                 DataRow o = Session.Rows("select * from POS_ORDER_TRN where ORDER_NO=@p0", order).Rows[0];
                 Assert.Equal("K0001", order);
@@ -116,6 +122,7 @@ namespace Tests
                 Assert.Equal(bill, Session.Scalar("select Bill_No from POS_ORDER_TRN where ORDER_NO=@p0 and STS='B'", order));
                 // 2 x 250 with CGST and SGST at 2.5% each.
                 Assert.Equal(525.0, Total(bill));
+                Console.WriteLine("DBG seen=" + string.Join(" / ", dialogs.Seen));
                 Assert.Empty(dialogs.Seen);
             }
         }
@@ -192,6 +199,7 @@ namespace Tests
                 Assert.Equal(new[] { a + "x2", b + "x1" }, Lines(k1));
                 Assert.Equal(714.0, Total(b1));
                 Assert.Equal(42.0, Total(b2));
+                Console.WriteLine("DBG seen=" + string.Join(" / ", dialogs.Seen));
                 Assert.Empty(dialogs.Seen);
             }
         }
@@ -252,7 +260,7 @@ namespace Tests
                         Pump();
                     }
                     Form child = manager.ActiveMdiChild;
-                    string name = dialogs.Seen.Count > seen ? dialogs.Seen[seen] : child.GetType().Name + ":" + child.Text;
+                    string name = dialogs.Seen.Count > seen ? dialogs.Seen[seen] : child == null ? "nothing" : child.GetType().Name + ":" + child.Text;
                     opened.Add(item.Text + "=" + name);
                     if (child != null) child.Close();
                 }
@@ -292,7 +300,7 @@ namespace Tests
                     C<Button>(start, button).PerformClick();
                     Pump();
                     Form added = Application.OpenForms.Cast<Form>().Except(before).SingleOrDefault();
-                    opened.Add(dialogs.Seen.Count > seen ? dialogs.Seen[seen] : added.GetType().Name + (added.MdiParent == billing ? " in billing" : ""));
+                    opened.Add(dialogs.Seen.Count > seen ? dialogs.Seen[seen] : added == null ? "nothing" : added.GetType().Name + (added.MdiParent == billing ? " in billing" : ""));
                     if (added != null) added.Close();
                 }
                 Assert.Equal(new[] { "frmKotGenRest in billing", "frmKotModify in billing", "frmKotCancel in billing", "frmOrderSplit", "frmTabletransfer",

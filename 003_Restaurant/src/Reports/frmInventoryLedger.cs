@@ -124,7 +124,7 @@ namespace Restaurant.Reports
             if (reader.Read())
             {
                 cbostore.SelectedValue = reader["def_Store"].ToString();
-                cbostore.Text = cbostore.GetItemText(cbostore.SelectedItem);
+                cbostore.Text = cbostore.SelectedItem == null ? "" : cbostore.GetItemText(cbostore.SelectedItem);
             }
             reader.Dispose();
             command.Dispose();

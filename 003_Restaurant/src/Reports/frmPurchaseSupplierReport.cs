@@ -82,7 +82,7 @@ namespace Restaurant.Reports
                 {
                     // The default store comes from the first POS_Config row. If def_Store matches
                     // no item, the selection stays empty and the store filter is skipped.
-                    cbostore.SelectedValue = Dr["def_Store"].ToString(); cbostore.Text = cbostore.GetItemText(cbostore.SelectedItem);
+                    cbostore.SelectedValue = Dr["def_Store"].ToString(); cbostore.Text = cbostore.SelectedItem == null ? "" : cbostore.GetItemText(cbostore.SelectedItem);
                 }
                 Dr.Dispose();
                 cmd.Dispose();

@@ -345,7 +345,7 @@ namespace Restaurant.Reports
                 cboStore.SelectedValue = objSqlDataReader["def_Store"].ToString();
                 // The text is set from the selected item so the combo shows the store name rather
                 // than the code.
-                cboStore.Text = cboStore.GetItemText(cboStore.SelectedItem);
+                cboStore.Text = cboStore.SelectedItem == null ? "" : cboStore.GetItemText(cboStore.SelectedItem);
             }
             objSqlDataReader.Dispose();
             msqlcomState.Dispose();

@@ -151,6 +151,21 @@ namespace Tests
                 log = File.ReadAllText("UpdateErrorLog.txt");
                 var bad2 = log.Split('\n').Where(l => l.Trim() != "" && !Expected.IsMatch(l)).ToList();
                 Assert.True(bad2.Count == 0, string.Join("\n", bad2));
+
+                // The trigger texts name columns their tables lack (POS_Code ...), so SQL Server
+                // refuses every one of them, naming the column.
+                File.Delete("UpdateErrorLog.txt");
+                var erp = new NetErpDll.ErpDll();
+                erp.UpdateCreateTriggerMaster(cs, "SQL SERVER");
+                erp.UpdateCreateTriggerTransaction(cs, "SQL SERVER");
+                log = File.ReadAllText("UpdateErrorLog.txt");
+                Assert.Contains("Invalid column name 'POS_Code'.", log);
+                using (var c = new SqlConnection(cs))
+                {
+                    c.Open();
+                    foreach (Match m in Regex.Matches(Source("ErpDll.10.cs"), "CreateTrigger\\(\"(\\w+)\""))
+                        Assert.False(Exists(c, m.Groups[1].Value), m.Groups[1].Value);
+                }
             }
             finally
             {

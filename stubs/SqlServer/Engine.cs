@@ -181,6 +181,7 @@ namespace SqlServerStandIn
             try
             {
                 var f = RunStatement(st);
+                if (!(st is IfStatement || st is WhileStatement || st is BeginEndBlockStatement)) s.LastError = 0;
                 return f;
             }
             catch (Exception ex) when (ex is SqlError || ex is MySqlException || ex is NotSupportedException || ex is InvalidCastException || ex is FormatException || ex is OverflowException)

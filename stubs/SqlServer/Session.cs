@@ -142,6 +142,7 @@ namespace SqlServerStandIn
         {
             if (TranCount > 0) { try { Exec("ROLLBACK"); } catch { } TranCount = 0; }
             DropSessionTemps();
+            LastError = 0; NoCount = false;
             if (!string.Equals(Database, LoginDatabase, StringComparison.OrdinalIgnoreCase))
             {
                 try { UseDatabase(LoginDatabase); } catch { }
@@ -234,11 +235,18 @@ namespace SqlServerStandIn
                     r.BVarChar();
                     defaults.Add((flags & 0x200) != 0);
                 }
+            // optional metadata tokens, ended by TVP_END_TOKEN
             while (true)
             {
                 byte tok = r.Byte();
                 if (tok == 0x10) { int n = r.UShort(); r.Pos += n * 3; continue; }
                 if (tok == 0x11) { int n = r.UShort(); r.Pos += n * 2; continue; }
+                if (tok == 0x00) break;
+                throw new NotSupportedException("TVP metadata token " + tok);
+            }
+            while (true)
+            {
+                byte tok = r.Byte();
                 if (tok == 0x00) break;
                 if (tok == 0x01)
                 {

@@ -45,7 +45,7 @@ namespace SqlServerStandIn
             {
                 foreach (var sql in new[] {
                     "SET GLOBAL sql_mode='MSSQL,NO_BACKSLASH_ESCAPES,NO_ENGINE_SUBSTITUTION'",
-                    "SET GLOBAL max_sp_recursion_depth=32",
+                    "SET GLOBAL TRANSACTION ISOLATION LEVEL READ COMMITTED",
                     "CREATE DATABASE IF NOT EXISTS master",
                     "CREATE DATABASE IF NOT EXISTS " + Db,
                     "CREATE TABLE IF NOT EXISTS " + Db + ".objects (db VARCHAR(64) NOT NULL, name VARCHAR(128) NOT NULL, type VARCHAR(2) NOT NULL, parent VARCHAR(128) NULL, definition LONGTEXT, created DATETIME, PRIMARY KEY(db,name))",

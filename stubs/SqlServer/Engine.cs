@@ -449,7 +449,8 @@ namespace SqlServerStandIn
                 case "@@FETCH_STATUS": return (long)s.FetchStatus;
                 case "@@ROWCOUNT": return (long)s.RowCount;
                 case "@@TRANCOUNT": return (long)s.TranCount;
-                case "@@IDENTITY": return name.StartsWith("@@") && frame.ScopeIdentity is DBNull ? s.LastIdentity : frame.ScopeIdentity;
+                case "@@IDENTITY": return s.LastIdentity;
+                case "SCOPE_IDENTITY": return frame.ScopeIdentity;
                 case "@@SPID": return (long)s.Spid;
                 case "@@VERSION": return "Microsoft SQL Server 2016 (SQL Server stand-in on MariaDB)";
                 case "@@SERVERNAME": return "STANDIN";
@@ -508,8 +509,7 @@ namespace SqlServerStandIn
                         break;
                     }
             }
-            v = null;
-            return false;
+            return TryFastMore(e, out v);
         }
 
         static DateTime Now()

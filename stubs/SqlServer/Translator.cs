@@ -58,15 +58,23 @@ namespace SqlServerStandIn
                     if (!starts.TryGetValue(f.FirstTokenIndex, out var l)) starts[f.FirstTokenIndex] = l = new List<TSqlFragment>();
                     l.Add(f);
                 }
+            foreach (var f in all)
+            {
+                if (f is InsertSpecification i) targets.Add(i.Target);
+                if (f is DeleteSpecification d) targets.Add(d.Target);
+                if (f is UpdateSpecification u) targets.Add(u.Target);
+            }
             MarkBitTargets();
         }
+
+        readonly HashSet<TableReference> targets = new HashSet<TableReference>();
 
         static bool Interesting(TSqlFragment f) =>
             f is SchemaObjectName || f is NamedTableReference || f is VariableTableReference || f is SchemaObjectFunctionTableReference
             || f is FunctionCall || f is ConvertCall || f is CastCall || f is TryConvertCall || f is IIfCall || f is LeftFunctionCall || f is RightFunctionCall
             || f is BinaryExpression || f is QuerySpecification || f is TopRowFilter || f is VariableReference || f is GlobalVariableExpression
             || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is SelectScalarExpression
-            || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
+            || f is ExistsPredicate || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
 
         public string Translate(TSqlFragment f)
         {
@@ -198,7 +206,8 @@ namespace SqlServerStandIn
                     {
                         var name = scope.TableVarName(v.Variable.Name) ?? throw new SqlError(1087, "Must declare the table variable \"" + v.Variable.Name + "\".");
                         sb.Append(Quote(name));
-                        sb.Append(" AS ").Append(Quote(v.Alias?.Value ?? v.Variable.Name.TrimStart('@')));
+                        if (!targets.Contains(v) || v.Alias != null && all.Any(x => x is UpdateSpecification u && u.Target == v))
+                            sb.Append(" AS ").Append(Quote(v.Alias?.Value ?? v.Variable.Name.TrimStart('@')));
                         return true;
                     }
                 case SchemaObjectFunctionTableReference tf:
@@ -256,6 +265,9 @@ namespace SqlServerStandIn
                 case TryConvertCall tc: Convert_(tc.DataType, tc.Parameter, tc.Style); return true;
                 case IIfCall ii:
                     sb.Append("IF(("); Emit(ii.Predicate); sb.Append("),"); Emit(ii.ThenExpression); sb.Append(','); Emit(ii.ElseExpression); sb.Append(')');
+                    return true;
+                case ExistsPredicate ex:
+                    sb.Append("EXISTS ("); Emit(ex.Subquery.QueryExpression); sb.Append(')');
                     return true;
                 case LeftFunctionCall lf: Call("LEFT", lf.Parameters); return true;
                 case RightFunctionCall rf: Call("RIGHT", rf.Parameters); return true;
@@ -352,7 +364,7 @@ namespace SqlServerStandIn
 
         static string DatePart(ScalarExpression e)
         {
-            string s = e is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers.Last().Value : e is StringLiteral l ? l.Value : e.ToString();
+            string s = e is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers.Last().Value : e is Literal l ? l.Value : e.ToString();
             switch (s.ToLowerInvariant())
             {
                 case "d": case "dd": case "day": case "dy": case "y": case "dayofyear": return "DAY";
@@ -442,8 +454,8 @@ namespace SqlServerStandIn
                         else { sb.Append("EXTRACT(").Append(part).Append(" FROM "); Emit(p[1]); sb.Append(')'); }
                         return true;
                     }
-                case "scope_identity": case "ident_current":
-                    AddParam(scope.GlobalVar("@@IDENTITY"));
+                case "scope_identity":
+                    AddParam(scope.GlobalVar("SCOPE_IDENTITY"));
                     return true;
                 case "object_id":
                     {

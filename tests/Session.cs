@@ -38,6 +38,9 @@ namespace Tests
             get { return ConfigurationManager.OpenExeConfiguration(typeof(objmain).Assembly.Location).AppSettings.Settings; }
         }
 
+        /// <summary>The program's database (the company code of its settings file).</summary>
+        public static string Database { get { return Settings["CompCode"].Value; } }
+
         /// <summary>The connection string the program builds from its settings, for a database.</summary>
         public static string ConnectionString(string database)
         {
@@ -51,7 +54,7 @@ namespace Tests
             if (globalclass.conn != null) globalclass.conn.Dispose();
             globalclass.conn = null;
             SqlConnection.ClearAllPools();
-            string db = Settings["CompCode"].Value;
+            string db = Database;
             using (SqlConnection master = new SqlConnection(ConnectionString("master")))
             {
                 master.Open();

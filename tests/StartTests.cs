@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using Main;
@@ -22,31 +23,59 @@ namespace Tests
             Field<Button>(login, "btnok").PerformClick();
         }
 
+        /// <summary>
+        /// Runs the program's Main in a domain of its own, as the start command runs the
+        /// executable (its own entry assembly, settings file and Application.Exit), logging in
+        /// with the given user through the login window. Returns the modal windows it showed,
+        /// then whether the login asked for the schema update.
+        /// </summary>
+        public class ProgramRun : MarshalByRefObject
+        {
+            public string[] Run(string uid, string pwd)
+            {
+                using (ModalDialogs dialogs = new ModalDialogs(f =>
+                {
+                    if (!(f is frmloginnontouch)) return false;
+                    Login(f, uid, pwd);
+                    return true;
+                }))
+                {
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(objmain).Assembly.Location, new string[0]);
+                    dialogs.Seen.Add("update " + objmain.updageflag);
+                    return dialogs.Seen.ToArray();
+                }
+            }
+        }
+
         [Fact]
         public void FirstStartLogsInAsapposBuildsSchemaAndStopsAtTheLicence()
         {
             Session.FreshDatabase();
-            frmmain main = new frmmain("");
-            using (ModalDialogs dialogs = new ModalDialogs(f =>
+            string exe = typeof(objmain).Assembly.Location;
+            AppDomain domain = AppDomain.CreateDomain("Y S T", null, new AppDomainSetup { ApplicationBase = Session.OutDir, ConfigurationFile = exe + ".config" });
+            string[] seen;
+            try
             {
-                if (!(f is frmloginnontouch)) return false;
-                Login(f, "ASAPPOS", "master");
-                return true;
-            }))
-            {
-                main.Show();
-                Application.DoEvents();
-                // The login accepted ASAPPOS/master on a database without POS_COMP and asked for
-                // the schema update, which frmmain_Load ran.
-                Assert.True(objmain.connectflag);
-                Assert.True(objmain.updageflag);
-                Assert.Equal(1, Session.Rows("select * from sysobjects where name='POS_COMP'").Rows.Count);
-                Assert.Equal(1, Session.Rows("select * from sysobjects where name='POS_system_Detail'").Rows.Count);
-                // No licence key: the company information is shown and the program ends.
-                Assert.Equal("frmloginnontouch", dialogs.Seen[0]);
-                Assert.Contains("frmcompinfo", dialogs.Seen);
-                Assert.True(main.IsDisposed || !main.Visible);
+                ProgramRun run = (ProgramRun)domain.CreateInstanceFromAndUnwrap(typeof(ProgramRun).Assembly.Location, typeof(ProgramRun).FullName);
+                seen = run.Run("ASAPPOS", "master");
             }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+            // The login accepted ASAPPOS/master on a database without POS_COMP and asked for the
+            // schema update, which frmmain_Load ran.
+            Assert.Equal("frmloginnontouch", seen[0]);
+            Assert.Equal("update True", seen[seen.Length - 1]);
+            using (SqlConnection conn = new SqlConnection(Session.ConnectionString(Session.Database)))
+            {
+                conn.Open();
+                foreach (string table in new[] { "POS_COMP", "POS_CONFIG", "POS_EMP_MST", "POS_system_Detail" })
+                    Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from sysobjects where name='" + table + "'", conn).ExecuteScalar()));
+            }
+            // No licence key: the company information is shown and the program ended (Main
+            // returned).
+            Assert.Contains("frmcompinfo", seen);
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace Tests
             Show(new frmalphanumkey(), f =>
             {
                 Panel keys = Field<Panel>(f, "panelkeys");
-                foreach (string k in new[] { "N", "O", " ", "S", "A", "L", "T", "T", "Back" }) Click(keys, k);
+                foreach (string k in new[] { "N", "O", "Space", "S", "A", "L", "T", "T", "Back" }) Click(keys, k);
                 Field<Button>(f, "btnok").PerformClick();
             });
             Assert.Equal("NO SALT", obj.Get_NumkeyVal());

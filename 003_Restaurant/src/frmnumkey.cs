@@ -17,7 +17,7 @@ namespace Restaurant
             AddKeys(KeyRows);
         }
 
-        /// <summary>One string per keypad row, one key per character.</summary>
+        /// <summary>One string per keypad row, one key per character (' ' is the Space key).</summary>
         protected virtual string[] KeyRows
         {
             get { return new string[] { "789", "456", "123", ".0" }; }
@@ -33,7 +33,7 @@ namespace Restaurant
             {
                 for (int c = 0; c <= rows[r].Length - 1; c++)
                 {
-                    AddKey(rows[r][c].ToString(), new Point(c * 64, r * 60), 60).Click += new EventHandler(key_Click);
+                    AddKey(rows[r][c] == ' ' ? "Space" : rows[r][c].ToString(), new Point(c * 64, r * 60), 60).Click += new EventHandler(key_Click);
                 }
             }
             int last = rows[rows.Length - 1].Length;
@@ -65,7 +65,7 @@ namespace Restaurant
 
         private void key_Click(object sender, EventArgs e)
         {
-            string key = ((Button)sender).Text;
+            string key = ((Button)sender).Text == "Space" ? " " : ((Button)sender).Text;
             // A number takes one decimal point.
             if (key == "." && txtvalue.Text.Contains(".")) return;
             txtvalue.Text += key;

@@ -7,8 +7,11 @@ cd "$(dirname "$0")"
 rm -rf .run/mariadb
 services_start || { services_stop; echo "0 passed, 1 failed"; exit 1; }
 export LANG=en_GB.UTF-8 MONO_IOMAP=all
-RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
-xvfb-run -a -s "-screen 0 1366x768x24" mono "$RUNNER" out/Tests.dll -noshadow -xml .run/results.xml "$@"
+# The runner runs from out/, so that Application.StartupPath is the program's folder (RPT/, DOC/) as
+# when the program itself runs.
+RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)"
+cp -u "$RUNNER"/xunit.console.exe* "$RUNNER"/xunit.runner.*.dll out/
+xvfb-run -a -s "-screen 0 1366x768x24" mono out/xunit.console.exe out/Tests.dll -noshadow -xml .run/results.xml "$@"
 rc=$?
 services_stop
 python3 - .run/results.xml <<'PY'

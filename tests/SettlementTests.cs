@@ -111,7 +111,6 @@ namespace Tests
                 Choose(mode, "CASH", false);
                 ok.PerformClick();
                 Pump();
-                System.Console.WriteLine("DEBUG seen=" + string.Join(" / ", dialogs.Seen) + " rows=" + string.Join(";", Session.Rows("select * from POS_REC_TRN").Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray))) + " amt=" + amount.Text + " mode=" + mode.Text + "/" + mode.SelectedValue);
                 Assert.Equal("B", Sts("B1"));
                 Assert.Equal(400.0, Convert.ToDouble(Session.Scalar("select sum(Amount) from POS_REC_TRN where BILL_NO='B1' and SETTID=@p0 and SETT_TYP='B'", Session.CashId)));
                 // The receipts grid shows the part payment.

@@ -118,6 +118,16 @@ namespace SqlServerStandIn
             var f = new Frame { InProc = true };
             RunExecuteSqlIn(f, pars);
             s.Out.Byte(0x79); s.Out.Int(abortBatch ? -6 : 0);
+            for (int i = 2; i < pars.Count; i++)
+            {
+                var p = pars[i];
+                if (!p.Output || !f.Vars.TryGetValue(p.Name, out var v) || v.Table != null) continue;
+                var w = s.Out;
+                w.Byte(0xAC); w.UShort(i); w.BVarChar(p.Name); w.Byte(1); w.Int(0); w.UShort(0x0001);
+                var tt = v.Type.Tds();
+                tt.WriteInfo(w);
+                tt.WriteValue(w, v.Value);
+            }
             s.Out.Done(0xFE, abortBatch ? TdsWriter.DoneError : 0, 0, 0);
         }
 
@@ -125,27 +135,16 @@ namespace SqlServerStandIn
         {
             if (pars.Count == 0) return;
             string text = Values.ToText(pars[0].Value);
-            if (pars.Count > 1 && !Values.IsNull(pars[1].Value))
+            try
             {
-                var decl = Values.ToText(pars[1].Value);
-                if (decl.Trim() != "")
-                {
-                    try
-                    {
-                        var ds = Parse("DECLARE " + decl).Batches[0].Statements.OfType<DeclareVariableStatement>().First();
-                        foreach (var d in ds.Declarations)
-                            f.Vars[d.VariableName.Value] = new Var { Name = d.VariableName.Value, Type = Translator.TypeOf(d.DataType) };
-                    }
-                    catch (SqlError e) { SendError(e.Number, e.Message, e.Class); abortBatch = true; return; }
-                }
+                IList<ProcedureParameter> decls = new List<ProcedureParameter>();
+                if (pars.Count > 1 && !Values.IsNull(pars[1].Value) && Values.ToText(pars[1].Value).Trim() != "")
+                    decls = ((ProcedureStatementBody)Parse("CREATE PROCEDURE ss_executesql (" + Values.ToText(pars[1].Value) + ") AS RETURN").Batches[0].Statements[0]).Parameters;
+                var args = pars.Skip(2).Select(p => new Arg { Name = p.Name, Value = p.Value ?? DBNull.Value, Tvp = p.Table, Output = p.Output }).ToList();
+                frame = f;
+                BindParameters(f, decls, args, "sp_executesql", false);
             }
-            for (int i = 2; i < pars.Count; i++)
-            {
-                var p = pars[i];
-                if (!f.Vars.TryGetValue(p.Name, out var v))
-                    f.Vars[p.Name] = v = new Var { Name = p.Name, Type = TdsToSqlType(p.Type) };
-                v.Value = Values.Coerce(p.Value, v.Type);
-            }
+            catch (SqlError e) { SendError(e.Number, e.Message, e.Class); abortBatch = true; return; }
             RunBatch(text, f);
         }
 

@@ -74,7 +74,7 @@ namespace SqlServerStandIn
             || f is FunctionCall || f is ConvertCall || f is CastCall || f is TryConvertCall || f is IIfCall || f is LeftFunctionCall || f is RightFunctionCall
             || f is BinaryExpression || f is QuerySpecification || f is TopRowFilter || f is VariableReference || f is GlobalVariableExpression
             || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is SelectScalarExpression
-            || f is ExistsPredicate || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
+            || f is ExistsPredicate || f is SelectSetVariable || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
 
         public string Translate(TSqlFragment f)
         {
@@ -266,6 +266,7 @@ namespace SqlServerStandIn
                 case IIfCall ii:
                     sb.Append("IF(("); Emit(ii.Predicate); sb.Append("),"); Emit(ii.ThenExpression); sb.Append(','); Emit(ii.ElseExpression); sb.Append(')');
                     return true;
+                case SelectSetVariable sv: Emit(sv.Expression); return true;
                 case ExistsPredicate ex:
                     sb.Append("EXISTS ("); Emit(ex.Subquery.QueryExpression); sb.Append(')');
                     return true;

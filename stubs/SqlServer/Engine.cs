@@ -39,7 +39,7 @@ namespace SqlServerStandIn
         public object ReturnValue;
         public bool InProc, IsFunction;
         public RoutineDef Routine;
-        public int Depth;
+        public int Depth, TryDepth;
     }
 
     partial class Session
@@ -70,6 +70,7 @@ namespace SqlServerStandIn
         Frame frame;
         public Session Session => s;
         bool abortBatch;
+        SqlError lastCaught;
 
         public Engine(Session s) { this.s = s; frame = new Frame(); }
 
@@ -187,7 +188,7 @@ namespace SqlServerStandIn
             {
                 var (num, msg, cls, abort) = MapError(ex);
                 s.LastError = num;
-                if (frame.IsFunction) throw ex is SqlError ? ex : new SqlError(num, msg, cls);
+                if (frame.IsFunction || frame.TryDepth > 0) throw ex is SqlError ? ex : new SqlError(num, msg, cls);
                 SendError(num, msg, cls);
                 SendDone(0, 0, TdsWriter.DoneError);
                 if (abort || !frame.InProc) abortBatch = true;
@@ -335,6 +336,36 @@ namespace SqlServerStandIn
                     }
                 case ExecuteStatement ex: Execute(ex); return Flow.Normal;
                 case BackupDatabaseStatement bk: Backup(bk); return Flow.Normal;
+                case RaiseErrorStatement re:
+                    {
+                        var msg = Values.ToText(Evaluate(re.FirstParameter));
+                        var args = re.OptionalParameters.Select(x => Evaluate(x)).ToArray();
+                        int ai = 0;
+                        msg = System.Text.RegularExpressions.Regex.Replace(msg, "%[-+ 0#]*\\d*(\\.\\d+)?[dislux]", m => ai < args.Length ? Values.ToText(args[ai++]) : m.Value);
+                        int sev = Convert.ToInt32(Values.ToNumber(Evaluate(re.SecondParameter)));
+                        if (sev <= 10) { s.Out.Message(false, 50000, 1, (byte)sev, msg, frame.Routine?.Name, 1); return Flow.Normal; }
+                        throw new SqlError(50000, msg, (byte)Math.Min(sev, 18));
+                    }
+                case ThrowStatement th:
+                    {
+                        if (th.ErrorNumber == null) { if (lastCaught != null) throw lastCaught; throw new SqlError(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block."); }
+                        throw new SqlError(Convert.ToInt32(Values.ToNumber(Evaluate(th.ErrorNumber))), Values.ToText(Evaluate(th.Message)));
+                    }
+                case TryCatchStatement tc:
+                    {
+                        frame.TryDepth++;
+                        Flow f;
+                        try { f = RunList(tc.TryStatements.Statements); }
+                        catch (SqlError e) when (frame.TryDepth > 0)
+                        {
+                            frame.TryDepth--;
+                            var saved = lastCaught; lastCaught = e;
+                            try { return RunList(tc.CatchStatements.Statements); }
+                            finally { lastCaught = saved; }
+                        }
+                        frame.TryDepth--;
+                        return f;
+                    }
             }
             if (Ddl(st)) return Flow.Normal;
             throw new SqlError(50000, "The SQL Server stand-in does not run " + st.GetType().Name + " statements.");
@@ -455,6 +486,9 @@ namespace SqlServerStandIn
                 case "@@SERVERNAME": return "STANDIN";
                 case "@@DATEFIRST": return 7L;
                 case "@@NESTLEVEL": return (long)frame.Depth;
+                case "ERROR_MESSAGE": return lastCaught?.Message ?? (object)DBNull.Value;
+                case "ERROR_NUMBER": return lastCaught != null ? (object)(long)lastCaught.Number : DBNull.Value;
+                case "ERROR_SEVERITY": return lastCaught != null ? (object)(long)lastCaught.Class : DBNull.Value;
             }
             return DBNull.Value;
         }

@@ -73,7 +73,7 @@ namespace SqlServerStandIn
             f is SchemaObjectName || f is NamedTableReference || f is VariableTableReference || f is SchemaObjectFunctionTableReference
             || f is FunctionCall || f is ConvertCall || f is CastCall || f is TryConvertCall || f is IIfCall || f is LeftFunctionCall || f is RightFunctionCall
             || f is BinaryExpression || f is QuerySpecification || f is TopRowFilter || f is VariableReference || f is GlobalVariableExpression
-            || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is SelectScalarExpression
+            || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is UpdateSpecification || f is SelectScalarExpression
             || f is ExistsPredicate || f is SelectSetVariable || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
 
         public string Translate(TSqlFragment f)
@@ -252,6 +252,17 @@ namespace SqlServerStandIn
                         return true;
                     }
                     return false;
+                case UpdateSpecification u:
+                    if (u.FromClause == null) return false;
+                    // UPDATE t SET ... FROM a, b WHERE ...  ->  UPDATE a, b SET ... WHERE ...
+                    sb.Append("UPDATE ");
+                    for (int i = 0; i < u.FromClause.TableReferences.Count; i++) { if (i > 0) sb.Append(", "); Emit(u.FromClause.TableReferences[i]); }
+                    if (!(u.Target is NamedTableReference tn && u.FromClause.TableReferences.Any(r => Mentions(r, tn.SchemaObject.BaseIdentifier.Value))))
+                    { sb.Append(", "); Emit(u.Target); }
+                    sb.Append(" SET ");
+                    for (int i = 0; i < u.SetClauses.Count; i++) { if (i > 0) sb.Append(", "); Emit(u.SetClauses[i]); }
+                    if (u.WhereClause != null) { sb.Append(' '); Emit(u.WhereClause); }
+                    return true;
                 case SelectScalarExpression se:
                     if (se.ColumnName != null && se.ColumnName.FirstTokenIndex >= 0 && se.ColumnName.FirstTokenIndex < se.Expression.FirstTokenIndex)
                     {
@@ -312,6 +323,19 @@ namespace SqlServerStandIn
             if (special == null) return false;
             sb.Append(special).Append(" AS ").Append(Quote(t.Alias?.Value ?? n.BaseIdentifier.Value));
             return true;
+        }
+
+        static bool Mentions(TableReference r, string name)
+        {
+            switch (r)
+            {
+                case JoinTableReference j: return Mentions(j.FirstTableReference, name) || Mentions(j.SecondTableReference, name);
+                case JoinParenthesisTableReference p: return Mentions(p.Join, name);
+                case NamedTableReference n:
+                    return string.Equals(n.Alias?.Value, name, StringComparison.OrdinalIgnoreCase) || string.Equals(n.SchemaObject.BaseIdentifier.Value, name, StringComparison.OrdinalIgnoreCase);
+                case TableReferenceWithAlias a: return string.Equals(a.Alias?.Value, name, StringComparison.OrdinalIgnoreCase);
+            }
+            return false;
         }
 
         void Call(string name, IList<ScalarExpression> args)
@@ -467,7 +491,7 @@ namespace SqlServerStandIn
                 case "db_name": AddParam(S.Database); return true;
                 case "user_name": case "suser_sname": case "suser_name": AddParam("dbo"); return true;
                 case "host_name": AddParam("localhost"); return true;
-                case "error_message": AddParam(scope.GlobalVar("ERROR_MESSAGE")); return true;
+                case "error_message": case "error_number": case "error_severity": AddParam(scope.GlobalVar(name.ToUpperInvariant())); return true;
             }
             return false;
         }
@@ -660,7 +684,7 @@ namespace SqlServerStandIn
             if (c.ColumnType != ColumnType.Regular || c.MultiPartIdentifier == null) return null;
             var ids = c.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value, qual = ids.Count >= 2 ? ids[ids.Count - 2].Value : null;
-            var owners = all.Where(f => (f is QuerySpecification || f is UpdateSpecification || f is DeleteSpecification || f is InsertSpecification)
+            var owners = all.Where(f => (f is QuerySpecification || f is UpdateSpecification || f is DeleteSpecification || f is UpdateSpecification || f is InsertSpecification)
                     && f.FirstTokenIndex <= c.FirstTokenIndex && f.LastTokenIndex >= c.LastTokenIndex)
                 .OrderBy(f => f.LastTokenIndex - f.FirstTokenIndex);
             foreach (var o in owners)

@@ -32,10 +32,14 @@ namespace SqlServerStandIn
 
         static string Key(string db, string name) => db.ToLowerInvariant() + "." + name.ToLowerInvariant();
 
+        public const string SessionSetup = "SET SESSION sql_mode='MSSQL,NO_ENGINE_SUBSTITUTION', SESSION tx_isolation='READ-COMMITTED'";
+
+        /// <summary>A MariaDB connection set up as the stand-in needs (pooled connections keep the setting).</summary>
         public static MySqlConnection Open()
         {
             var c = new MySqlConnection(Program.MariaDbConnectionString);
             c.Open();
+            using (var cmd = new MySqlCommand(SessionSetup, c)) cmd.ExecuteNonQuery();
             return c;
         }
 
@@ -44,7 +48,7 @@ namespace SqlServerStandIn
             using (var c = Open())
             {
                 foreach (var sql in new[] {
-                    "SET GLOBAL sql_mode='MSSQL,NO_BACKSLASH_ESCAPES,NO_ENGINE_SUBSTITUTION'",
+                    "SET GLOBAL sql_mode='MSSQL,NO_ENGINE_SUBSTITUTION'",
                     "SET GLOBAL TRANSACTION ISOLATION LEVEL READ COMMITTED",
                     "CREATE DATABASE IF NOT EXISTS master",
                     "CREATE DATABASE IF NOT EXISTS " + Db,

@@ -682,9 +682,8 @@ namespace SqlServerStandIn
                 s.RowCount = rows.Count;
                 return;
             }
-            if (sel.Into != null)
-                throw new SqlError(50000, "SELECT INTO is not supported by the SQL Server stand-in.");
             var t = new Translator(this, sel);
+            if (sel.Into != null) { SelectInto(sel, t); return; }
             var sql = t.Translate(sel);
             // Column types the T-SQL text fixes (variables, CONVERT, literals) win over MariaDB's.
             List<SqlType> types = null; List<string> names = null;
@@ -708,6 +707,45 @@ namespace SqlServerStandIn
                 s.RowCount = n;
                 SendDone(CmdSelect, n);
             }
+        }
+
+        /// <summary>SELECT ... INTO #t / T: the new table takes the query's columns.</summary>
+        void SelectInto(SelectStatement sel, Translator t)
+        {
+            int into = sel.Into.FirstTokenIndex - 1;
+            while (into > 0 && sel.ScriptTokenStream[into].TokenType != TSqlTokenType.Into) into--;
+            t.Skip.Add((into, sel.Into.LastTokenIndex));
+            var sql = t.Translate(sel);
+            var name = sel.Into.BaseIdentifier.Value;
+            string table;
+            if (name.StartsWith("#"))
+            {
+                table = s.NewTempName();
+                using (var cmd = Cmd("CREATE TEMPORARY TABLE `" + table + "` AS " + sql, t.Params)) s.RowCount = cmd.ExecuteNonQuery();
+                var cols = new List<ColumnInfo>();
+                using (var cmd = Cmd("SELECT * FROM `" + table + "` LIMIT 0", null))
+                using (var r = cmd.ExecuteReader())
+                {
+                    var schema = r.GetColumnSchema();
+                    for (int i = 0; i < r.FieldCount; i++)
+                    {
+                        var c = schema[i];
+                        var st = r.GetFieldType(i) == typeof(bool) ? SqlType.Of("bit")
+                            : Catalog.FromMaria(c.DataTypeName ?? "varchar", (c.DataTypeName ?? "") + (r.GetFieldType(i) == typeof(byte) ? " unsigned" : ""),
+                                c.ColumnSize, c.NumericPrecision, c.NumericScale);
+                        cols.Add(new ColumnInfo { Name = c.ColumnName, Type = st, Nullable = c.AllowDBNull != false });
+                    }
+                }
+                if (!s.HashTables.TryGetValue(name, out var l)) s.HashTables[name] = l = new List<(string, List<ColumnInfo>, int)>();
+                l.Add((table, cols, frame.Depth));
+            }
+            else
+            {
+                if (ObjectExists(name)) throw new SqlError(2714, "There is already an object named '" + name + "' in the database.");
+                using (var cmd = Cmd("CREATE TABLE " + t.TableName(sel.Into) + " AS " + sql, t.Params)) s.RowCount = cmd.ExecuteNonQuery();
+                Catalog.Invalidate(s.Database, name);
+            }
+            SendDone(CmdSelect, s.RowCount);
         }
 
         void AssignKind(SelectSetVariable sv, object val)

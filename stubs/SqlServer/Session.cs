@@ -104,8 +104,7 @@ namespace SqlServerStandIn
                 return false;
             }
             if (string.IsNullOrEmpty(database)) database = "master";
-            Db = new MySqlConnection(Program.MariaDbConnectionString);
-            Db.Open();
+            Db = Catalog.Open();
             if (!Catalog.DatabaseExists(Db, database))
             {
                 Out.Message(true, 4060, 1, 11, "Cannot open database \"" + database + "\" requested by the login. The login failed.", "", 1);

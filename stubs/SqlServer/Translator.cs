@@ -109,11 +109,16 @@ namespace SqlServerStandIn
             finally { busy.Remove(f); }
         }
 
+        /// <summary>Token ranges left out of the translation (the INTO of SELECT ... INTO).</summary>
+        public readonly List<(int, int)> Skip = new List<(int, int)>();
+
         void EmitRange(int lo, int hi)
         {
             int i = lo;
             while (i <= hi)
             {
+                var sk = Skip.FirstOrDefault(r => r.Item1 == i);
+                if (sk.Item2 > 0) { i = sk.Item2 + 1; continue; }
                 TSqlFragment best = null;
                 if (starts.TryGetValue(i, out var l))
                     foreach (var c in l)
@@ -144,7 +149,10 @@ namespace SqlServerStandIn
                     sb.Append(Quote(Unquote(t.Text)));
                     return;
                 case TSqlTokenType.UnicodeStringLiteral:
-                    sb.Append(t.Text.Substring(1));
+                    sb.Append(t.Text.Substring(1).Replace("\\", "\\\\"));
+                    return;
+                case TSqlTokenType.AsciiStringLiteral:
+                    sb.Append(t.Text.Replace("\\", "\\\\"));
                     return;
                 case TSqlTokenType.Variable:
                     AddParam(scope.VarValue(t.Text));
@@ -184,7 +192,7 @@ namespace SqlServerStandIn
             if (Values.IsNull(v)) return "NULL";
             switch (v)
             {
-                case string s: return "'" + s.Replace("'", "''") + "'";
+                case string s: return "'" + s.Replace("\\", "\\\\").Replace("'", "''") + "'";
                 case bool b: return b ? "1" : "0";
                 case DateTime d: return "'" + d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
                 case double d: return d.ToString("R", CultureInfo.InvariantCulture);
@@ -235,7 +243,7 @@ namespace SqlServerStandIn
                     }
                     return false;
                 case StringLiteral s:
-                    sb.Append("'").Append(s.Value.Replace("'", "''")).Append("'");
+                    sb.Append(Literal(s.Value));
                     return true;
                 case BinaryLiteral bl:
                     sb.Append(bl.Value.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? "X'" + bl.Value.Substring(2) + "'" : bl.Value);

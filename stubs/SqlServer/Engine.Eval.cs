@@ -42,40 +42,22 @@ namespace SqlServerStandIn
 
         static bool Arithmetic(BinaryExpressionType op, object a, object c, out object v)
         {
-            v = null;
-            if (a is double || c is double || a is float || c is float)
-            {
-                double x = Convert.ToDouble(a), y = Convert.ToDouble(c);
-                switch (op)
-                {
-                    case BinaryExpressionType.Add: v = x + y; return true;
-                    case BinaryExpressionType.Subtract: v = x - y; return true;
-                    case BinaryExpressionType.Multiply: v = x * y; return true;
-                    case BinaryExpressionType.Divide: if (y == 0) throw new SqlError(8134, "Divide by zero error encountered."); v = x / y; return true;
-                }
-                return false;
-            }
-            if (a is decimal || c is decimal)
-            {
-                decimal x = Convert.ToDecimal(a), y = Convert.ToDecimal(c);
-                switch (op)
-                {
-                    case BinaryExpressionType.Add: v = x + y; return true;
-                    case BinaryExpressionType.Subtract: v = x - y; return true;
-                    case BinaryExpressionType.Multiply: v = x * y; return true;
-                    case BinaryExpressionType.Divide: if (y == 0) throw new SqlError(8134, "Divide by zero error encountered."); v = x / y; return true;
-                }
-                return false;
-            }
-            long l = Convert.ToInt64(a), r = Convert.ToInt64(c);
+            // float wins over decimal (money) over integers, as in T-SQL's type precedence
+            dynamic x, y;
+            if (a is double || c is double || a is float || c is float) { x = Convert.ToDouble(a); y = Convert.ToDouble(c); }
+            else if (a is decimal || c is decimal) { x = Convert.ToDecimal(a); y = Convert.ToDecimal(c); }
+            else { x = Convert.ToInt64(a); y = Convert.ToInt64(c); }
+            if ((op == BinaryExpressionType.Divide || op == BinaryExpressionType.Modulo) && y == 0)
+                throw new SqlError(8134, "Divide by zero error encountered.");
             switch (op)
             {
-                case BinaryExpressionType.Add: v = l + r; return true;
-                case BinaryExpressionType.Subtract: v = l - r; return true;
-                case BinaryExpressionType.Multiply: v = l * r; return true;
-                case BinaryExpressionType.Divide: if (r == 0) throw new SqlError(8134, "Divide by zero error encountered."); v = l / r; return true;
-                case BinaryExpressionType.Modulo: if (r == 0) throw new SqlError(8134, "Divide by zero error encountered."); v = l % r; return true;
+                case BinaryExpressionType.Add: v = x + y; return true;
+                case BinaryExpressionType.Subtract: v = x - y; return true;
+                case BinaryExpressionType.Multiply: v = x * y; return true;
+                case BinaryExpressionType.Divide: v = x / y; return true;
+                case BinaryExpressionType.Modulo: v = x % y; return true;
             }
+            v = null;
             return false;
         }
 

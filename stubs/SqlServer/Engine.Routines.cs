@@ -396,12 +396,7 @@ namespace SqlServerStandIn
             for (int i = 0; i < args.Count; i++)
             {
                 var a = args[i];
-                if (!a.Output || a.Name == null || !f.Vars.TryGetValue(a.Name, out var v) || v.Table != null) continue;
-                var w = s.Out;
-                w.Byte(0xAC); w.UShort(i); w.BVarChar(a.Name); w.Byte(1); w.Int(0); w.UShort(0x0001);
-                var tt = v.Type.Tds();
-                tt.WriteInfo(w);
-                tt.WriteValue(w, v.Value);
+                if (a.Output && a.Name != null && f.Vars.TryGetValue(a.Name, out var v) && v.Table == null) WriteReturnValue(i, a.Name, v);
             }
             s.Out.Done(0xFE, error ? TdsWriter.DoneError : 0, 0, 0);
         }

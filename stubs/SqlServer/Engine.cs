@@ -122,14 +122,19 @@ namespace SqlServerStandIn
             for (int i = 2; i < pars.Count; i++)
             {
                 var p = pars[i];
-                if (!p.Output || !f.Vars.TryGetValue(p.Name, out var v) || v.Table != null) continue;
-                var w = s.Out;
-                w.Byte(0xAC); w.UShort(i); w.BVarChar(p.Name); w.Byte(1); w.Int(0); w.UShort(0x0001);
-                var tt = v.Type.Tds();
-                tt.WriteInfo(w);
-                tt.WriteValue(w, v.Value);
+                if (p.Output && f.Vars.TryGetValue(p.Name, out var v) && v.Table == null) WriteReturnValue(i, p.Name, v);
             }
             s.Out.Done(0xFE, abortBatch ? TdsWriter.DoneError : 0, 0, 0);
+        }
+
+        /// <summary>RETURNVALUE token: an OUTPUT parameter's value, in its declared type.</summary>
+        void WriteReturnValue(int ordinal, string name, Var v)
+        {
+            var w = s.Out;
+            w.Byte(0xAC); w.UShort(ordinal); w.BVarChar(name); w.Byte(1); w.Int(0); w.UShort(0x0001);
+            var tt = v.Type.Tds();
+            tt.WriteInfo(w);
+            tt.WriteValue(w, v.Value);
         }
 
         void RunExecuteSqlIn(Frame f, List<Session.RpcParam> pars)

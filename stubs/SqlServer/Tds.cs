@@ -416,9 +416,8 @@ namespace SqlServerStandIn
                     {
                         decimal d = Convert.ToDecimal(Values.ToNumber(v));
                         d = Math.Round(d, Scale, MidpointRounding.AwayFromZero);
-                        var mag = new System.Numerics.BigInteger(Math.Abs(d));
                         var frac = Math.Abs(d) - Math.Truncate(Math.Abs(d));
-                        mag = new System.Numerics.BigInteger(Math.Truncate(Math.Abs(d)));
+                        var mag = new System.Numerics.BigInteger(Math.Truncate(Math.Abs(d)));
                         for (int i = 0; i < Scale; i++) { frac *= 10; mag = mag * 10 + (int)Math.Truncate(frac); frac -= Math.Truncate(frac); }
                         var bytes = mag.ToByteArray(isUnsigned: true);
                         var outb = new byte[16];

@@ -166,7 +166,7 @@ namespace SqlServerStandIn
             }
             if (t.IsString)
             {
-                var s = v is DateTime dt2 && false ? "" : ToText(v);
+                var s = ToText(v);
                 int len = t.Length == 0 ? (t.Name == "nvarchar" || t.Name == "varchar" ? 30 : 1) : t.Length;
                 if (len > 0 && s.Length > len) s = s.Substring(0, len);
                 if ((t.Name == "char" || t.Name == "nchar") && len > 0 && s.Length < len) s = s.PadRight(len);

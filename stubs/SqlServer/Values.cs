@@ -99,7 +99,9 @@ namespace SqlServerStandIn
             switch (v)
             {
                 case string s: return s;
-                case DateTime dt: return dt.ToString("MMM d yyyy  h:mmtt", Inv);
+                case DateTime dt: // style 0: "Jan 31 2024 12:00AM", day and hour right-aligned
+                    return dt.ToString("MMM", Inv) + " " + dt.Day.ToString().PadLeft(2) + " " + dt.Year + " "
+                        + dt.ToString("h", Inv).PadLeft(2) + ":" + dt.ToString("mmtt", Inv);
                 case bool b: return b ? "1" : "0";
                 case double d: return d.ToString("R", Inv);
                 case float f: return f.ToString("R", Inv);

@@ -38,7 +38,8 @@ namespace Tests
 
         void Tick(object sender, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !handled.Contains(x)).ToList())
+            // A window under a newer modal one is disabled; it is answered once it is on top again.
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && x.Enabled && !handled.Contains(x)).ToList())
             {
                 handled.Add(f);
                 string text = TextOf(f);

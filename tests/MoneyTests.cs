@@ -66,19 +66,24 @@ namespace Tests
                 obj.CalculateTax(Session.TaxStruId.ToString(), "1000", "100", null));
         }
 
-        /// <summary>dbo.dblTax_Calculation with every code given: name, then "tax on taxable".</summary>
+        /// <summary>
+        /// dbo.dblTax_Calculation with every code given: name, then "tax on taxable". A table
+        /// parameter reaches the function through a procedure, as the sales procedures call it.
+        /// </summary>
         static Dictionary<string, string> SqlTaxes(int stru, double amount, double disc, string[] codes)
         {
+            if (Session.Rows("select * from sysobjects where name='TestTaxes'").Rows.Count == 0)
+                Session.Exec("create procedure TestTaxes(@stru int,@amt float,@disc float,@tmptax POS_TMP_TAX_TYPE readonly) as " +
+                    "select c.TaxName,t.x,t.y from dbo.dblTax_Calculation(@stru,@amt,@disc,@tmptax) t, POS_TAXCODE c where c.ID=t.taxid");
             DataTable tmptax = Restaurant.global.TaxTrn();
             foreach (string code in codes) tmptax.Rows.Add(code, "", 0, 0, 0, 0);
-            using (SqlCommand cmd = new SqlCommand("select c.TaxName,t.x,t.y from dbo.dblTax_Calculation(@stru,@amt,@disc,@tmptax) t, POS_TAXCODE c where c.ID=t.taxid", globalclass.conn))
+            using (SqlCommand cmd = new SqlCommand("TestTaxes", globalclass.conn))
             {
+                cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@stru", stru);
                 cmd.Parameters.AddWithValue("@amt", amount);
                 cmd.Parameters.AddWithValue("@disc", disc);
-                SqlParameter p = cmd.Parameters.AddWithValue("@tmptax", tmptax);
-                p.SqlDbType = SqlDbType.Structured;
-                p.TypeName = "POS_TMP_TAX_TYPE";
+                cmd.Parameters.AddWithValue("@tmptax", tmptax);
                 DataTable t = new DataTable();
                 new SqlDataAdapter(cmd).Fill(t);
                 return t.Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => Convert.ToDecimal(r[2]).ToString("0.00") + " on " + Convert.ToDecimal(r[1]).ToString("0.00"));

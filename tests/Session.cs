@@ -41,13 +41,6 @@ namespace Tests
         /// <summary>The program's database (the company code of its settings file).</summary>
         public static string Database { get { return Settings["CompCode"].Value; } }
 
-        /// <summary>The connection string the program builds from its settings, for a database.</summary>
-        public static string ConnectionString(string database)
-        {
-            KeyValueConfigurationCollection s = Settings;
-            return "initial catalog=" + database + ";uid=" + s["SqlUid"].Value + ";password=" + s["SqlPwd"].Value + ";server=" + s["ServerName"].Value;
-        }
-
         /// <summary>Drops and creates the program's database, empty.</summary>
         public static void FreshDatabase()
         {
@@ -55,11 +48,11 @@ namespace Tests
             globalclass.conn = null;
             SqlConnection.ClearAllPools();
             string db = Database;
-            using (SqlConnection master = new SqlConnection(ConnectionString("master")))
+            using (SqlConnection master = new SqlConnection(TestDb.ConnectionString("master")))
             {
                 master.Open();
-                try { new SqlCommand("drop database [" + db + "]", master).ExecuteNonQuery(); } catch (SqlException) { }
-                new SqlCommand("create database [" + db + "]", master).ExecuteNonQuery();
+                try { new SqlCommand("drop database " + db, master).ExecuteNonQuery(); } catch (SqlException) { }
+                new SqlCommand("create database " + db, master).ExecuteNonQuery();
             }
             objmain.connectflag = objmain.updageflag = false;
             globalclass.UID = null;

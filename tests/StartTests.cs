@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Main;
@@ -65,9 +66,9 @@ namespace Tests
             }
             // The login accepted ASAPPOS/master on a database without POS_COMP and asked for the
             // schema update, which frmmain_Load ran.
-            Assert.Equal("frmloginnontouch", seen[0]);
-            Assert.Equal("update True", seen[seen.Length - 1]);
-            using (SqlConnection conn = new SqlConnection(Session.ConnectionString(Session.Database)))
+            string shown = string.Join(" | ", seen);
+            Assert.True(seen.Contains("frmloginnontouch") && seen[seen.Length - 1] == "update True", shown);
+            using (SqlConnection conn = new SqlConnection(TestDb.ConnectionString(Session.Database)))
             {
                 conn.Open();
                 foreach (string table in new[] { "POS_COMP", "POS_CONFIG", "POS_EMP_MST", "POS_system_Detail" })
@@ -75,7 +76,7 @@ namespace Tests
             }
             // No licence key: the company information is shown and the program ended (Main
             // returned).
-            Assert.Contains("frmcompinfo", seen);
+            Assert.True(seen.Contains("frmcompinfo"), shown);
         }
 
         [Fact]

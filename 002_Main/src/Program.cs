@@ -17,7 +17,16 @@ namespace Main
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             objmain.FrmPos = new Restaurant.frmpos();
-            Application.Run(new frmmain(args.Length > 0 ? args[0] : ""));
+            frmmain main = new frmmain(args.Length > 0 ? args[0] : "");
+            try
+            {
+                Application.Run(main);
+            }
+            catch (ObjectDisposedException) when (main.IsDisposed)
+            {
+                // The licence check ends the program (Application.Exit) while the main menu is
+                // still loading; Mono closes the window then, before Run can show it.
+            }
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Main
@@ -68,12 +66,7 @@ namespace Main
 
         private void MdiClient_Paint(object sender, PaintEventArgs e)
         {
-            objmain obj = new objmain();
-            Control client = (Control)sender;
-            using (LinearGradientBrush brush = new LinearGradientBrush(client.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
-            {
-                e.Graphics.FillRectangle(brush, client.ClientRectangle);
-            }
+            objmain.PaintBackground((Control)sender, e.Graphics);
         }
     }
 }

@@ -57,11 +57,7 @@ namespace Main
 
         private void frmcompinfo_Paint(object sender, PaintEventArgs e)
         {
-            objmain obj = new objmain();
-            using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
-            {
-                e.Graphics.FillRectangle(brush, this.ClientRectangle);
-            }
+            objmain.PaintBackground(this, e.Graphics);
         }
 
         private void btnclose_Click(object sender, EventArgs e)

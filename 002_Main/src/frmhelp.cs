@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -73,30 +71,13 @@ namespace Main
 
         private void frmhelp_Paint(object sender, PaintEventArgs e)
         {
-            objmain obj = new objmain();
-            using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
-            {
-                e.Graphics.FillRectangle(brush, this.ClientRectangle);
-            }
+            objmain.PaintBackground(this, e.Graphics);
         }
 
         private void frmhelp_Load(object sender, EventArgs e)
         {
-            objmain obj = new objmain();
-            Bitmap bitmap = new Bitmap(btnok.Width, btnok.Height);
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-            {
-                Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                using (LinearGradientBrush brush = new LinearGradientBrush(rect, obj.Get_btnbackcolor1(), obj.Get_btnbackcolor2(), LinearGradientMode.Vertical))
-                {
-                    graphics.FillRectangle(brush, rect);
-                }
-            }
-            btnok.BackgroundImage = bitmap;
-            btnok.ForeColor = obj.Get_btnForecolor();
-            btnclose.BackgroundImage = bitmap;
-            btnclose.ForeColor = obj.Get_btnForecolor();
-            grd.BackgroundColor = obj.Get_grdbackcolor();
+            objmain.ColorButtons(btnok, btnclose);
+            grd.BackgroundColor = new objmain().Get_grdbackcolor();
             txtsearch.Focus();
         }
     }

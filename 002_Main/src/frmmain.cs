@@ -636,8 +636,8 @@ namespace Main
             foreach (ManagementObject wmi_HD in manCollection)
             {
                 // The match is a substring test on the WMI object path, so a path such as "C:" (or
-                // "/" where the root is one character) is looked for anywhere in that text. Serials are appended, so more than one match
-                // would concatenate them.
+                // "/", a one-character root) is looked for anywhere in that text. Serials are
+                // appended, so more than one match would concatenate them.
                 if (wmi_HD.ToString().Contains(path.Substring(0, Math.Min(2, path.Length)))) c_drive += Convert.ToString(wmi_HD["VolumeSerialNumber"]);
             }
             return c_drive;

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Main
@@ -25,20 +23,7 @@ namespace Main
             DataSet ds = globalclass.GetDataset("Select userid from POS_EMP_MST where Status='A'", "tbl");
             if (ds != null)
                 foreach (DataRow r in ds.Tables[0].Rows) txtuid.Items.Add(r[0].ToString());
-            objmain obj = new objmain();
-            Bitmap bitmap = new Bitmap(btnok.Width, btnok.Height);
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-            {
-                Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                using (LinearGradientBrush brush = new LinearGradientBrush(rect, obj.Get_btnbackcolor1(), obj.Get_btnbackcolor2(), LinearGradientMode.Vertical))
-                {
-                    graphics.FillRectangle(brush, rect);
-                }
-            }
-            btnok.BackgroundImage = bitmap;
-            btnok.ForeColor = obj.Get_btnForecolor();
-            btnclose.BackgroundImage = bitmap;
-            btnclose.ForeColor = obj.Get_btnForecolor();
+            objmain.ColorButtons(btnok, btnclose);
         }
 
         private void frmuserpermission_Shown(object sender, EventArgs e)
@@ -49,11 +34,7 @@ namespace Main
 
         private void frmuserpermission_Paint(object sender, PaintEventArgs e)
         {
-            objmain obj = new objmain();
-            using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
-            {
-                e.Graphics.FillRectangle(brush, this.ClientRectangle);
-            }
+            objmain.PaintBackground(this, e.Graphics);
         }
 
         private void btnok_Click(object sender, EventArgs e)

@@ -5,6 +5,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -469,6 +470,36 @@ namespace Main
         #endregion
 
         #region Windows
+        /// <summary>The theme's form gradient, for the Paint handler of a window.</summary>
+        internal static void PaintBackground(Control c, Graphics g)
+        {
+            objmain obj = new objmain();
+            using (LinearGradientBrush brush = new LinearGradientBrush(c.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
+            {
+                g.FillRectangle(brush, c.ClientRectangle);
+            }
+        }
+
+        /// <summary>The theme's button gradient: one bitmap sized for the first button, shared by all.</summary>
+        internal static void ColorButtons(params Button[] buttons)
+        {
+            objmain obj = new objmain();
+            Bitmap bitmap = new Bitmap(buttons[0].Width, buttons[0].Height);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                using (LinearGradientBrush brush = new LinearGradientBrush(rect, obj.Get_btnbackcolor1(), obj.Get_btnbackcolor2(), LinearGradientMode.Vertical))
+                {
+                    graphics.FillRectangle(brush, rect);
+                }
+            }
+            foreach (Button b in buttons)
+            {
+                b.BackgroundImage = bitmap;
+                b.ForeColor = obj.Get_btnForecolor();
+            }
+        }
+
         public void Set_Mdi_Height(double h) { mdiHeight = h; }
         public void Set_Mdi_width(double w) { mdiWidth = w; }
         public double Get_Mdi_width() { return mdiWidth; }

@@ -38,6 +38,8 @@ namespace Tests
 
         void Tick(object sender, EventArgs e)
         {
+            // A window shown again after it was hidden is answered again.
+            handled.RemoveWhere(x => x.IsDisposed || !x.Visible);
             // A window under a newer modal one is disabled; it is answered once it is on top again.
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && x.Enabled && !handled.Contains(x)).ToList())
             {

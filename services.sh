@@ -10,6 +10,7 @@ RUN="$ROOT/.run"
 export YST_SQL_PORT YST_SMTP_PORT YST_WEB_PORT
 export YST_MARIADB_SOCKET="$RUN/mariadb.sock"
 export YST_SPOOL="$RUN/spool"
+export YST_WEB_DATA="$RUN/web"
 
 wait_for() { # wait_for <seconds> <command...>
   local n=$(( $1 * 10 )); shift
@@ -36,12 +37,15 @@ services_start() {
   python3 -m aiosmtpd -n -c aiosmtpd.handlers.Debugging stdout -l "127.0.0.1:$YST_SMTP_PORT" >"$RUN/mail.log" 2>&1 &
   echo $! >"$RUN/smtp.pid"
   if [ -f "$ROOT/stubs/web/server.py" ]; then
-    python3 "$ROOT/stubs/web/server.py" "$YST_WEB_PORT" "$RUN/web" >"$RUN/web.log" 2>&1 &
+    python3 "$ROOT/stubs/web/server.py" "$YST_WEB_PORT" "$YST_WEB_DATA" >"$RUN/web.log" 2>&1 &
     echo $! >"$RUN/web.pid"
+    wait_for 10 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_WEB_PORT" || { echo "web stand-in did not start"; cat "$RUN/web.log"; return 1; }
   fi
   # Point the program's settings file at these services.
   if [ -f "$ROOT/out/Y S T.exe.config" ]; then
     sed -i -E "s#(key=\"ServerName\" value=\")[^\"]*#\\1127.0.0.1,$YST_SQL_PORT#" "$ROOT/out/Y S T.exe.config"
+    sed -i -E -e "s#(key=\"SyncServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/sync/api/#" \
+      -e "s#(key=\"LicenceServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/licensing/api/#" "$ROOT/out/Y S T.exe.config"
   fi
 }
 

@@ -895,19 +895,20 @@ namespace Main
                 }
                 // The collection runs before the release calls so that COM wrappers created by the
                 // Cells lookups are finalized. Without it, the Excel process can stay running.
+                // Only COM objects (Excel itself) are released; other objects have nothing to release.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelRange);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheet);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excelRange)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelRange);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excelSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheet);
 
                 // The workbook is closed before Quit. Each COM object is released after the last
                 // use of it.
                 excelWorkbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
 
                 excelApp.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
            
             }
             catch (System.Exception ex)
@@ -1023,14 +1024,14 @@ namespace Main
         }
 
         /// <summary>
-        /// Releases one COM object and forces a collection. A failure is reported to the user but
-        /// does not stop the caller.
+        /// Releases one COM object and forces a collection; an object that is not a COM object has
+        /// nothing to release. A failure is reported to the user but does not stop the caller.
         /// </summary>
         private void releaseObject(object obj)
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
 
                 // This clears only the local copy of the reference; the caller's variable is
                 // unchanged.
@@ -1267,7 +1268,7 @@ namespace Main
                     }
                     else
                     {
-                        DataSet dtitem = globalclass.GetDataset("Select Item_Code,Item_Barcode, Item_Desc,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.Item_Cat=b.cat_Code and a.Item_Kit=c.Kit_Code ", "tbl");
+                        DataSet dtitem = globalclass.GetDataset("Select a.ID as Item_Code,Item_Barcode, Item_Desc,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.CATID=b.ID and a.KITID=c.ID ", "tbl");
                         foreach (DataRow dritem in dtitem.Tables[0].Rows)
                         {
 
@@ -1283,7 +1284,7 @@ namespace Main
                                 xlWorkSheet.Cells[i, 4] = dritem["Item_Uom"].ToString();
                                 xlWorkSheet.Cells[i, 5] = dritem["Item_Cost"].ToString();
 
-                                xlWorkSheet.Cells[i, 6] = findrate(dritem["Item_Code"].ToString(), drpos["POS_Code"].ToString(), out itemtaxstro);
+                                xlWorkSheet.Cells[i, 6] = findrate(dritem["Item_Code"].ToString(), drpos["ID"].ToString(), out itemtaxstro);
                                 xlWorkSheet.Cells[i, 7] = dritem["Cat_Desc"].ToString();
                                 xlWorkSheet.Cells[i, 8] = dritem["Kit_Desc"].ToString();
                                 // The tax ID is written here, not the template name as in the

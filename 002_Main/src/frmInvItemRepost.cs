@@ -123,14 +123,15 @@ namespace Main
                         SqlCommand cmd = new SqlCommand();
                         // The new quantity is opening balance plus incoming minus outgoing for
                         // this item at this store.
-                        double QOH = findQOHTrn(dr["code"].ToString(), dr1["S_Code"].ToString());
+                        double QOH = findQOHTrn(dr["ID"].ToString(), dr1["S_Code"].ToString(), tran);
 
-                        cmd.CommandText = "Update POS_INV_ITEM_QOH set QOH=@QOH where Code=@Code and S_Code=@S_Code ";
+                        cmd.CommandText = "Update POS_INV_ITEM_QOH set QOH=@QOH where ID=@Code and S_Code=@S_Code ";
                         cmd.Parameters.AddWithValue("@QOH", QOH);
-                        cmd.Parameters.AddWithValue("@Code", dr["code"].ToString());
+                        cmd.Parameters.AddWithValue("@Code", dr["ID"].ToString());
                         cmd.Parameters.AddWithValue("@S_Code", dr1["S_Code"].ToString());
                         cmd.Connection = globalclass.conn;
                         cmd.Transaction = tran;
+                        cmd.ExecuteNonQuery();
                     }
                 }
                 tran.Commit();
@@ -144,10 +145,11 @@ namespace Main
         }
         /// <summary>
         /// Returns opening balance plus summed incoming quantity minus summed outgoing quantity.
-        /// For example, opening 10, incoming 25 and outgoing 8 give 27. On any exception it shows
+        /// For example, opening 10, incoming 25 and outgoing 8 give 27. The queries run in the
+        /// caller's transaction, which is open on the shared connection. On any exception it shows
         /// the message and returns 0, so the caller cannot tell a failure from zero stock.
         /// </summary>
-        public static double findQOHTrn(string itemcode, string store)
+        public static double findQOHTrn(string itemcode, string store, SqlTransaction tran)
         {
             try
             {
@@ -159,7 +161,9 @@ namespace Main
                 // Quotes are doubled because this query is built as text. If several rows match,
                 // the last one with a non-empty Op_bal wins; no row leaves the opening balance at
                 // 0.
-                DataSet ds_item = globalclass.GetDataset("select * from POS_INV_ITEM_QOH where S_code='" + (store ?? "").Replace("'", "''") + "' and Code='" + (itemcode ?? "").Replace("'", "''") + "'", "tbl");
+                SqlDataAdapter da0 = new SqlDataAdapter("select * from POS_INV_ITEM_QOH where S_code='" + (store ?? "").Replace("'", "''") + "' and ID='" + (itemcode ?? "").Replace("'", "''") + "'", globalclass.conn);
+                da0.SelectCommand.Transaction = tran;
+                DataSet ds_item = new DataSet(); da0.Fill(ds_item, "tbl");
                 foreach (DataRow dr in ds_item.Tables[0].Rows)
                 {
                     if (dr["Op_bal"].ToString() != "") op_bal = Convert.ToDouble(dr["Op_bal"]);
@@ -171,6 +175,7 @@ namespace Main
                 SqlDataAdapter da1 = new SqlDataAdapter("Select sum(qty),sum(qty*rate) from POS_INV_ITEM_TRN where s_code=@Store  and code=@ItemCode  and TRN_TYPE in('MR','PI','RE','TR','HR','PU')", globalclass.conn);
                 da1.SelectCommand.Parameters.AddWithValue("@Store", store ?? "");
                 da1.SelectCommand.Parameters.AddWithValue("@ItemCode", itemcode ?? "");
+                da1.SelectCommand.Transaction = tran;
                 da1.Fill(dss);
                 foreach (DataRow dr in dss.Tables[0].Rows)
                 {
@@ -188,6 +193,7 @@ namespace Main
                 SqlDataAdapter da2 = new SqlDataAdapter("select sum(qty),sum(qty*rate) from POS_INV_ITEM_TRN where s_code=@Store  and code=@ItemCode   and TRN_TYPE in('IE','PD','CO','WE','TE','SA','PR','HI','HT')", globalclass.conn);
                 da2.SelectCommand.Parameters.AddWithValue("@Store", store ?? "");
                 da2.SelectCommand.Parameters.AddWithValue("@ItemCode", itemcode ?? "");
+                da2.SelectCommand.Transaction = tran;
                 da2.Fill(dss);
 
                 foreach (DataRow dr in dss.Tables[0].Rows)

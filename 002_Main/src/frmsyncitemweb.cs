@@ -40,7 +40,7 @@ namespace Main
 
                 // The client, property and outlet ids are selected as constant columns so that
                 // every serialized row carries them alongside the group fields.
-                SqlDataAdapter da = new SqlDataAdapter("select Grp_Code as groupcode,Grp_Desc as groupname,ORD as ord,"
+                SqlDataAdapter da = new SqlDataAdapter("select ID as groupcode,Grp_Desc as groupname,ORD as ord,"
                     + "@clientid as clientid,@propertyid as propertyid,"
                     + "@pos as pos from POS_Group_mst  where Status='A'", globalclass.conn);
                 da.SelectCommand.Parameters.AddWithValue("@clientid", objmain.clientid.ToString());
@@ -54,7 +54,7 @@ namespace Main
                 //Serializing the DataTable
                 string s = Newtonsoft.Json.JsonConvert.SerializeObject(ds.Tables[0]);
                 HttpWebRequest request;
-                request = (HttpWebRequest)HttpWebRequest.Create("http://sync.posvendor.example/api/SetGroupMaster");
+                request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"] + "SetGroupMaster");
 
                 ASCIIEncoding encoding = new ASCIIEncoding();
 
@@ -90,8 +90,8 @@ namespace Main
 
 
 
-                // Grp links each category to a group code sent in the previous step.
-                SqlDataAdapter da1 = new SqlDataAdapter("select Cat_Code as catcode,Cat_Desc as catname,Position as ord,Grp as grp,"
+                // GrpID links each category to a group ID sent in the previous step.
+                SqlDataAdapter da1 = new SqlDataAdapter("select ID as catcode,Cat_Desc as catname,Position as ord,GrpID as grp,"
              + "@clientid as clientid,@propertyid as propertyid,"
              + "@pos as pos from POS_Cat_mst  where Status='A'", globalclass.conn);
                 da1.SelectCommand.Parameters.AddWithValue("@clientid", objmain.clientid.ToString());
@@ -104,7 +104,7 @@ namespace Main
 
                 s = Newtonsoft.Json.JsonConvert.SerializeObject(ds1.Tables[0]);
 
-                request = (HttpWebRequest)HttpWebRequest.Create("http://sync.posvendor.example/api/SetCategoryMaster");
+                request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"] + "SetCategoryMaster");
 
                 encoding = new ASCIIEncoding();
 
@@ -133,10 +133,10 @@ namespace Main
 
                 // Only items active in the item master, with an active rate for the chosen outlet,
                 // and with ITEM_OPEN 0 are sent, one row per matching rate with that rate's price.
-                SqlDataAdapter da2 = new SqlDataAdapter("select a.Item_Code as itemcode,Item_Desc as itemname,Position as ord,Item_Rate as rate,Item_Cat as cat,"
+                SqlDataAdapter da2 = new SqlDataAdapter("select a.ID as itemcode,Item_Desc as itemname,Position as ord,Item_Rate as rate,CATID as cat,"
                + "@clientid as clientid,@propertyid as propertyid,"
                + "@pos as pos,Veg_Nonveg as vegnonveg from POS_Item_mst a,POS_Item_Rate b "
-               + " where a.Status=1 and a.Item_code=b.Item_Code and b.POS_Code="
+               + " where a.Status=1 and a.ID=b.ID and b.POSID="
                + "@pos and b.status=1 and a.ITEM_OPEN=0", globalclass.conn);
                 da2.SelectCommand.Parameters.AddWithValue("@clientid", objmain.clientid.ToString());
                 da2.SelectCommand.Parameters.AddWithValue("@propertyid", objmain.propertyID.ToString());
@@ -148,7 +148,7 @@ namespace Main
 
                 s = Newtonsoft.Json.JsonConvert.SerializeObject(ds2.Tables[0]);
 
-                request = (HttpWebRequest)HttpWebRequest.Create("http://sync.posvendor.example/api/SetItemMaster");
+                request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"] + "SetItemMaster");
 
                 encoding = new ASCIIEncoding();
 
@@ -189,7 +189,7 @@ namespace Main
 
             // The column names differ in case from ValueMember and DisplayMember; DataTable column
             // lookup ignores case, so the binding still resolves.
-            SqlDataAdapter da = new SqlDataAdapter("Select POS_Code,POS_DESC from POS_POS_MST", globalclass.conn);
+            SqlDataAdapter da = new SqlDataAdapter("Select ID as POS_Code,POS_DESC from POS_POS_MST", globalclass.conn);
             DataSet dS1 = new DataSet(); da.Fill(dS1);
             this.cbopos.DataSource = dS1.Tables[0];
             this.cbopos.ValueMember = "Pos_Code";

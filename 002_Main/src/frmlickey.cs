@@ -101,7 +101,7 @@ namespace Main
             {
                 DataSet ds = new DataSet();
                 WebClient client = new WebClient();
-                client.BaseAddress = System.Configuration.ConfigurationManager.AppSettings["LicenceServiceUrl"];
+                client.BaseAddress = objmain.AppSetting("LicenceServiceUrl");
                 // The reply is read as a number of allowed workstations; an empty reply means the
                 // client or property was not recognised. A non-numeric reply makes Convert throw,
                 // which ends in the error box.
@@ -135,7 +135,7 @@ namespace Main
                 using (var webClient = new System.Net.WebClient())
                 {
                     webClient.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    var response = webClient.UploadData(System.Configuration.ConfigurationManager.AppSettings["LicenceServiceUrl"] + "GetKey", data);
+                    var response = webClient.UploadData(objmain.AppSetting("LicenceServiceUrl") + "GetKey", data);
                     responsetring = Encoding.UTF8.GetString(response);
                 }
                 returnparameters rv = JsonConvert.DeserializeObject<returnparameters>(responsetring);

@@ -54,7 +54,7 @@ namespace Main
                 //Serializing the DataTable
                 string s = Newtonsoft.Json.JsonConvert.SerializeObject(ds.Tables[0]);
                 HttpWebRequest request;
-                request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"] + "SetGroupMaster");
+                request = (HttpWebRequest)HttpWebRequest.Create(objmain.AppSetting("SyncServiceUrl") + "SetGroupMaster");
 
                 ASCIIEncoding encoding = new ASCIIEncoding();
 
@@ -104,7 +104,7 @@ namespace Main
 
                 s = Newtonsoft.Json.JsonConvert.SerializeObject(ds1.Tables[0]);
 
-                request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"] + "SetCategoryMaster");
+                request = (HttpWebRequest)HttpWebRequest.Create(objmain.AppSetting("SyncServiceUrl") + "SetCategoryMaster");
 
                 encoding = new ASCIIEncoding();
 
@@ -148,7 +148,7 @@ namespace Main
 
                 s = Newtonsoft.Json.JsonConvert.SerializeObject(ds2.Tables[0]);
 
-                request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"] + "SetItemMaster");
+                request = (HttpWebRequest)HttpWebRequest.Create(objmain.AppSetting("SyncServiceUrl") + "SetItemMaster");
 
                 encoding = new ASCIIEncoding();
 

@@ -322,14 +322,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Sets the number format of every cell of the range, e.g. "@" for text.</summary>
         public object NumberFormat
         {
-            get { ICell cell = ws.Cell(row1, col1, false); return cell == null ? "General" : cell.CellStyle.GetDataFormatString(); }
             set { Format(null, (string)value); }
         }
 
         /// <summary>Width of the range's columns in characters.</summary>
         public object ColumnWidth
         {
-            get { return ws.sheet.GetColumnWidth(col1 - 1) / 256; }
             set { for (int c = col1; c <= col2; c++) ws.sheet.SetColumnWidth(c - 1, Convert.ToDouble(value) * 256); }
         }
 

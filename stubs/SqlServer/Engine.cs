@@ -181,6 +181,7 @@ namespace SqlServerStandIn
             try
             {
                 var f = RunStatement(st);
+                if (!(st is IfStatement || st is WhileStatement || st is BeginEndBlockStatement)) s.LastError = 0;
                 return f;
             }
             catch (Exception ex) when (ex is SqlError || ex is MySqlException || ex is NotSupportedException || ex is InvalidCastException || ex is FormatException || ex is OverflowException)
@@ -448,7 +449,8 @@ namespace SqlServerStandIn
                 case "@@FETCH_STATUS": return (long)s.FetchStatus;
                 case "@@ROWCOUNT": return (long)s.RowCount;
                 case "@@TRANCOUNT": return (long)s.TranCount;
-                case "@@IDENTITY": return name.StartsWith("@@") && frame.ScopeIdentity is DBNull ? s.LastIdentity : frame.ScopeIdentity;
+                case "@@IDENTITY": return s.LastIdentity;
+                case "SCOPE_IDENTITY": return frame.ScopeIdentity;
                 case "@@SPID": return (long)s.Spid;
                 case "@@VERSION": return "Microsoft SQL Server 2016 (SQL Server stand-in on MariaDB)";
                 case "@@SERVERNAME": return "STANDIN";
@@ -507,8 +509,7 @@ namespace SqlServerStandIn
                         break;
                     }
             }
-            v = null;
-            return false;
+            return TryFastMore(e, out v);
         }
 
         static DateTime Now()

@@ -18,8 +18,7 @@ namespace NetErpDll
             // table (items added on the bill screen carry the shown bill number as their order)
             // go into one new KOT. Every line of the table is written again from @tmpitem, the
             // taxes come from @tmptax as shown on screen, and the bill number comes back in @bl
-            // as "B0001^". One bill is made per call; POS_ORDERBILL is read by outlet, and with
-            // several rows the last one wins, as on the screens.
+            // as "B0001^". One bill is made per call.
             strcmd = "create  procedure [dbo].[BillSaveNew](@Remark nvarchar(50),@tbl nvarchar(20),@uid nvarchar(10),@GUEST nvarchar(20),@cardNo nvarchar(20),@propertyid int,@pos int,@dt datetime,@GFlag nvarchar(1),@stw nvarchar(30),@pax int,@printflag nvarchar(1),@comptype nvarchar(50),@tmpitem POS_TMP_ITEM_Type readonly,@tmpvariant POS_TMP_SUBITEM_Type readonly,@tmptax POS_TMP_TAX_TYPE readonly,@tmpsett POS_TMP_SETT_Type readonly,@packingcharge float,@deliverycharge float,@SHIFT nvarchar(8),@IPADD nvarchar(20),@bl nvarchar(100) output) \n";
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
@@ -34,7 +33,7 @@ namespace NetErpDll
             newkot += "   begin \n";
             newkot += "     if @newkot='' \n";
             newkot += "     begin \n";
-            newkot += "       select @newkot=ORD from POS_ORDERBILL where POSID=@pos \n";
+            newkot += "       set @newkot=(select max(ORD) from POS_ORDERBILL where POSID=@pos) \n";
             newkot += "       set @nextno=(select dbo.OrderNo(@newkot)) \n";
             newkot += "       update POS_ORDERBILL set ORD=@nextno where POSID=@pos \n";
             newkot += "       " + SaleOrderInsert("@newkot,@tbl,substring(@stw,1,10),'',@pax,'O',@GUEST,@SHIFT,'','','',getdate(),@uid,null,null");
@@ -93,7 +92,7 @@ namespace NetErpDll
             strcmd += SaleDeclare();
             strcmd += " begin tran \n";
             strcmd += " set @nctype=@COMPGUEST \n";
-            strcmd += " select @kotno=ORD from POS_ORDERBILL where POSID=@pos \n";
+            strcmd += " set @kotno=(select max(ORD) from POS_ORDERBILL where POSID=@pos) \n";
             strcmd += SaleLines("   set @lord=@kotno \n");
             strcmd += " if @nctype<>'' set @osts='Q' else set @osts='O' \n";
             strcmd += " " + SaleOrderInsert("@kotno,@tbl,@Steward,@ROOM,@PAX,@osts,@GUEST,@SHIFT,@COMPGUEST,'',@Remark,getdate(),@uid,null,@subtot-@disctot");
@@ -176,7 +175,7 @@ namespace NetErpDll
             strcmd += SaleDeclare();
             strcmd += SaleHisFlag();
             strcmd += " begin tran \n";
-            strcmd += " select @curbill=Bill_No from @tmpsett \n";
+            strcmd += " set @curbill=(select max(Bill_No) from @tmpsett) \n";
             strcmd += SaleHisOrLive(SaleReceipts("@GFlag", "@room"));
             strcmd += SaleLog("@IPADD", "ADD", "Bill Settlement", "''", "@curbill");
             strcmd += " IF (@@ERROR = 0) \n";
@@ -303,7 +302,7 @@ namespace NetErpDll
             strcmd += " End \n";
             strcmd += " Close Item \n";
             strcmd += " deallocate Item \n";
-            strcmd += " select @sts=GFlag from POS_BILL_TRN where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and BILL_NO=@BillNo \n";
+            strcmd += " set @sts=(select GFlag from POS_BILL_TRN where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and BILL_NO=@BillNo) \n";
             strcmd += " if @sts<>'Y' \n";
             strcmd += " begin \n";
             strcmd += "   delete from POS_TAX_TRN where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and BILL_NO=@BillNo and TAXID not in (select ID from POS_TAXCODE where TaxType in (6,7)) \n";
@@ -348,15 +347,15 @@ namespace NetErpDll
             strcmd += "     Rollback tran \n";
             CreateProcedure("StockOperationCancel", strcmd);
 
-            // Finds the delivery guest by phone as GuestReceipt does, or adds one, brings name,
-            // address and last visit up to date, and returns the guest ID as a one-column result
-            // set.
+            // Finds the delivery guest by phone as GuestReceipt does (the newest, should several
+            // share the phone) or adds one, brings name, address and last visit up to date, and
+            // returns the guest ID as a one-column result set.
             strcmd = "create  procedure [dbo].[insertGuestMaster](@propertyid int,@GuestName nvarchar(40),@Phone nvarchar(12),@Email nvarchar(50),@Address_Line1 nvarchar(50),@Address_Line2 nvarchar(50),@Comment nvarchar(50),@Flag nvarchar(1),@Status nvarchar(1),@G_Date datetime,@LAST_VISIT datetime,@GSTIN_NO nvarchar(20),@AADHAR nvarchar(20),@Bal_Point float,@Title nvarchar(20),@Nationality int,@country int,@Sex nvarchar(1),@ID_TYPE nvarchar(20),@ID_NO nvarchar(20)) \n";
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += " declare @id int \n";
             strcmd += " begin tran \n";
-            strcmd += " select @id=ID from POS_Guest where Phone=@Phone and Flag=@Flag \n";
+            strcmd += " set @id=(select max(ID) from POS_Guest where Phone=@Phone and Flag=@Flag) \n";
             strcmd += " if @id is null \n";
             strcmd += " begin \n";
             strcmd += "   insert into POS_Guest(PropertyID,GuestName,Phone,Email,Address_Line1,Address_Line2,Comment,Flag,Status,G_Date,LAST_VISIT,GSTIN_NO,AADHAR,Bal_Point,Title,Nationality,country,Sex,ID_TYPE,ID_NO) values(@propertyid,@GuestName,@Phone,@Email,@Address_Line1,@Address_Line2,@Comment,@Flag,@Status,@G_Date,@LAST_VISIT,@GSTIN_NO,@AADHAR,@Bal_Point,@Title,@Nationality,@country,@Sex,@ID_TYPE,@ID_NO) \n";
@@ -484,14 +483,15 @@ namespace NetErpDll
             return "insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,Room,Pax,STS,GUEST,Shift,Comp_Guest,C_No,Remark,Time,UID,Bill_No,Total) values(@propertyid,@pos,@dt," + values + ") \n";
         }
 
-        // The next KOT number of the outlet. A number typed by hand (KOT_Manual outlets) is used
-        // as it is and does not move the series.
+        // The next KOT number of the outlet's POS_ORDERBILL row (the highest, should the outlet
+        // have several rows). A number typed by hand (KOT_Manual outlets) is used as it is and
+        // does not move the series.
         private string SaleNextKot()
         {
             string s = " if @ORDERN<>'' \n";
             s += "   set @kotno=@ORDERN \n";
             s += " else \n";
-            s += "   select @kotno=ORD from POS_ORDERBILL where POSID=@pos \n";
+            s += "   set @kotno=(select max(ORD) from POS_ORDERBILL where POSID=@pos) \n";
             return s;
         }
 
@@ -510,11 +510,11 @@ namespace NetErpDll
         private string SaleNextBill()
         {
             string s = " if @nctype<>'' \n";
-            s += "   select @ncno=NC from POS_ORDERBILL where POSID=@pos \n";
+            s += "   set @ncno=(select max(NC) from POS_ORDERBILL where POSID=@pos) \n";
             s += " if @ncno<>'' \n";
             s += "   set @curbill=@ncno \n";
             s += " else \n";
-            s += "   select @curbill=BILL from POS_ORDERBILL where POSID=@pos \n";
+            s += "   set @curbill=(select max(BILL) from POS_ORDERBILL where POSID=@pos) \n";
             return s;
         }
 
@@ -692,7 +692,8 @@ namespace NetErpDll
             s += "   set @paytyp=(select SETT_TYP from POS_SETTLEMENT_MST where ID=@ssett) \n";
             s += "   if @paytyp='P' \n";
             s += "   begin \n";
-            s += "     select @cguest=Guest,@csession=Session from POS_CARD_MASTER where Card_No=@sccno \n";
+            s += "     set @csession=(select max(Session) from POS_CARD_MASTER where Card_No=@sccno) \n";
+            s += "     set @cguest=(select Guest from POS_CARD_MASTER where Card_No=@sccno and Session=@csession) \n";
             s += "     update POS_CARD_MASTER set Balance=Balance-@amt,Last_Use=@dt where Card_No=@sccno and Session=@csession \n";
             s += "     set @cardref=(select Card_Pay_RefNo from POS_Config) \n";
             s += "     insert into POS_CARD_TRN{H}(PropertyID,Ref_No,DT,Head,Rec,Pay,Flag,Guest,C_No,Session,SETTID,Remark,IPADD,TRN_REFNO,Time,UID) values(@propertyid,@cardref,@dt,'Bill',0,@amt,'N',@cguest,@sccno,@csession,@ssett,@srem,@IPADD,@curbill,getdate(),@uid) \n";

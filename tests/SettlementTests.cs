@@ -69,8 +69,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Goes into the box (its Enter handler fills the list) and picks the entry from the list;
-        /// again: the entry the list preselected when it was filled is picked as a change too.
+        /// Goes into the box (its Enter handler fills the list) and picks the entry as from the
+        /// list. A bill list preselects its first bill when filled without loading it, so with
+        /// again that bill is picked as a change; the mode list took its first mode when filled.
         /// </summary>
         static void Choose(ComboBox box, string text, bool again = true)
         {

@@ -23,8 +23,9 @@ services_start() {
     mariadb-install-db --no-defaults --datadir="$RUN/mariadb" --auth-root-authentication-method=normal \
       --skip-test-db >"$RUN/mariadb-install.log" 2>&1 || { cat "$RUN/mariadb-install.log"; return 1; }
   fi
+  mkdir -p "$RUN/tmp"
   mariadbd --no-defaults --user="$(id -un)" --datadir="$RUN/mariadb" --socket="$YST_MARIADB_SOCKET" \
-    --skip-networking --pid-file="$RUN/mariadb.pid" --lower-case-table-names=1 \
+    --tmpdir="$RUN/tmp" --skip-networking --pid-file="$RUN/mariadb.pid" --lower-case-table-names=1 \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     --log-error="$RUN/mariadb.err" >/dev/null 2>&1 &
   wait_for 30 test -S "$YST_MARIADB_SOCKET" || { echo "MariaDB did not start"; cat "$RUN/mariadb.err"; return 1; }

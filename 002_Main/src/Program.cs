@@ -19,7 +19,16 @@ namespace Main
             objmain.FrmPos = new Restaurant.frmpos();
             objmain.frmMdiPos = new Restaurant.MdiPos();
             objmain.frmBilling = objmain.billingform = new Restaurant.frmBilling();
-            Application.Run(new frmmain(args.Length > 0 ? args[0] : ""));
+            frmmain main = new frmmain(args.Length > 0 ? args[0] : "");
+            try
+            {
+                Application.Run(main);
+            }
+            catch (ObjectDisposedException) when (main.IsDisposed)
+            {
+                // The licence check ends the program (Application.Exit) while the main menu is
+                // still loading; Mono closes the window then, before Run can show it.
+            }
         }
     }
 }

@@ -39,7 +39,7 @@ namespace SqlServerStandIn
         public object ReturnValue;
         public bool InProc, IsFunction;
         public RoutineDef Routine;
-        public int Depth;
+        public int Depth, TryDepth;
     }
 
     partial class Session
@@ -70,6 +70,7 @@ namespace SqlServerStandIn
         Frame frame;
         public Session Session => s;
         bool abortBatch;
+        SqlError lastCaught;
 
         public Engine(Session s) { this.s = s; frame = new Frame(); }
 
@@ -118,34 +119,38 @@ namespace SqlServerStandIn
             var f = new Frame { InProc = true };
             RunExecuteSqlIn(f, pars);
             s.Out.Byte(0x79); s.Out.Int(abortBatch ? -6 : 0);
+            for (int i = 2; i < pars.Count; i++)
+            {
+                var p = pars[i];
+                if (p.Output && f.Vars.TryGetValue(p.Name, out var v) && v.Table == null) WriteReturnValue(i, p.Name, v);
+            }
             s.Out.Done(0xFE, abortBatch ? TdsWriter.DoneError : 0, 0, 0);
+        }
+
+        /// <summary>RETURNVALUE token: an OUTPUT parameter's value, in its declared type.</summary>
+        void WriteReturnValue(int ordinal, string name, Var v)
+        {
+            var w = s.Out;
+            w.Byte(0xAC); w.UShort(ordinal); w.BVarChar(name); w.Byte(1); w.Int(0); w.UShort(0x0001);
+            var tt = v.Type.Tds();
+            tt.WriteInfo(w);
+            tt.WriteValue(w, v.Value);
         }
 
         void RunExecuteSqlIn(Frame f, List<Session.RpcParam> pars)
         {
             if (pars.Count == 0) return;
             string text = Values.ToText(pars[0].Value);
-            if (pars.Count > 1 && !Values.IsNull(pars[1].Value))
+            try
             {
-                var decl = Values.ToText(pars[1].Value);
-                if (decl.Trim() != "")
-                {
-                    try
-                    {
-                        var ds = Parse("DECLARE " + decl).Batches[0].Statements.OfType<DeclareVariableStatement>().First();
-                        foreach (var d in ds.Declarations)
-                            f.Vars[d.VariableName.Value] = new Var { Name = d.VariableName.Value, Type = Translator.TypeOf(d.DataType) };
-                    }
-                    catch (SqlError e) { SendError(e.Number, e.Message, e.Class); abortBatch = true; return; }
-                }
+                IList<ProcedureParameter> decls = new List<ProcedureParameter>();
+                if (pars.Count > 1 && !Values.IsNull(pars[1].Value) && Values.ToText(pars[1].Value).Trim() != "")
+                    decls = ((ProcedureStatementBody)Parse("CREATE PROCEDURE ss_executesql (" + Values.ToText(pars[1].Value) + ") AS RETURN").Batches[0].Statements[0]).Parameters;
+                var args = pars.Skip(2).Select(p => new Arg { Name = p.Name, Value = p.Value ?? DBNull.Value, Tvp = p.Table, Output = p.Output }).ToList();
+                frame = f;
+                BindParameters(f, decls, args, "sp_executesql", false);
             }
-            for (int i = 2; i < pars.Count; i++)
-            {
-                var p = pars[i];
-                if (!f.Vars.TryGetValue(p.Name, out var v))
-                    f.Vars[p.Name] = v = new Var { Name = p.Name, Type = TdsToSqlType(p.Type) };
-                v.Value = Values.Coerce(p.Value, v.Type);
-            }
+            catch (SqlError e) { SendError(e.Number, e.Message, e.Class); abortBatch = true; return; }
             RunBatch(text, f);
         }
 
@@ -188,7 +193,7 @@ namespace SqlServerStandIn
             {
                 var (num, msg, cls, abort) = MapError(ex);
                 s.LastError = num;
-                if (frame.IsFunction) throw ex is SqlError ? ex : new SqlError(num, msg, cls);
+                if (frame.IsFunction || frame.TryDepth > 0) throw ex is SqlError ? ex : new SqlError(num, msg, cls);
                 SendError(num, msg, cls);
                 SendDone(0, 0, TdsWriter.DoneError);
                 if (abort || !frame.InProc) abortBatch = true;
@@ -336,6 +341,36 @@ namespace SqlServerStandIn
                     }
                 case ExecuteStatement ex: Execute(ex); return Flow.Normal;
                 case BackupDatabaseStatement bk: Backup(bk); return Flow.Normal;
+                case RaiseErrorStatement re:
+                    {
+                        var msg = Values.ToText(Evaluate(re.FirstParameter));
+                        var args = re.OptionalParameters.Select(x => Evaluate(x)).ToArray();
+                        int ai = 0;
+                        msg = System.Text.RegularExpressions.Regex.Replace(msg, "%[-+ 0#]*\\d*(\\.\\d+)?[dislux]", m => ai < args.Length ? Values.ToText(args[ai++]) : m.Value);
+                        int sev = Convert.ToInt32(Values.ToNumber(Evaluate(re.SecondParameter)));
+                        if (sev <= 10) { s.Out.Message(false, 50000, 1, (byte)sev, msg, frame.Routine?.Name, 1); return Flow.Normal; }
+                        throw new SqlError(50000, msg, (byte)Math.Min(sev, 18));
+                    }
+                case ThrowStatement th:
+                    {
+                        if (th.ErrorNumber == null) { if (lastCaught != null) throw lastCaught; throw new SqlError(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block."); }
+                        throw new SqlError(Convert.ToInt32(Values.ToNumber(Evaluate(th.ErrorNumber))), Values.ToText(Evaluate(th.Message)));
+                    }
+                case TryCatchStatement tc:
+                    {
+                        frame.TryDepth++;
+                        Flow f;
+                        try { f = RunList(tc.TryStatements.Statements); }
+                        catch (SqlError e) when (frame.TryDepth > 0)
+                        {
+                            frame.TryDepth--;
+                            var saved = lastCaught; lastCaught = e;
+                            try { return RunList(tc.CatchStatements.Statements); }
+                            finally { lastCaught = saved; }
+                        }
+                        frame.TryDepth--;
+                        return f;
+                    }
             }
             if (Ddl(st)) return Flow.Normal;
             throw new SqlError(50000, "The SQL Server stand-in does not run " + st.GetType().Name + " statements.");
@@ -456,6 +491,9 @@ namespace SqlServerStandIn
                 case "@@SERVERNAME": return "STANDIN";
                 case "@@DATEFIRST": return 7L;
                 case "@@NESTLEVEL": return (long)frame.Depth;
+                case "ERROR_MESSAGE": return lastCaught?.Message ?? (object)DBNull.Value;
+                case "ERROR_NUMBER": return lastCaught != null ? (object)(long)lastCaught.Number : DBNull.Value;
+                case "ERROR_SEVERITY": return lastCaught != null ? (object)(long)lastCaught.Class : DBNull.Value;
             }
             return DBNull.Value;
         }
@@ -649,9 +687,8 @@ namespace SqlServerStandIn
                 s.RowCount = rows.Count;
                 return;
             }
-            if (sel.Into != null)
-                throw new SqlError(50000, "SELECT INTO is not supported by the SQL Server stand-in.");
             var t = new Translator(this, sel);
+            if (sel.Into != null) { SelectInto(sel, t); return; }
             var sql = t.Translate(sel);
             // Column types the T-SQL text fixes (variables, CONVERT, literals) win over MariaDB's.
             List<SqlType> types = null; List<string> names = null;
@@ -675,6 +712,45 @@ namespace SqlServerStandIn
                 s.RowCount = n;
                 SendDone(CmdSelect, n);
             }
+        }
+
+        /// <summary>SELECT ... INTO #t / T: the new table takes the query's columns.</summary>
+        void SelectInto(SelectStatement sel, Translator t)
+        {
+            int into = sel.Into.FirstTokenIndex - 1;
+            while (into > 0 && sel.ScriptTokenStream[into].TokenType != TSqlTokenType.Into) into--;
+            t.Skip.Add((into, sel.Into.LastTokenIndex));
+            var sql = t.Translate(sel);
+            var name = sel.Into.BaseIdentifier.Value;
+            string table;
+            if (name.StartsWith("#"))
+            {
+                table = s.NewTempName();
+                using (var cmd = Cmd("CREATE TEMPORARY TABLE `" + table + "` AS " + sql, t.Params)) s.RowCount = cmd.ExecuteNonQuery();
+                var cols = new List<ColumnInfo>();
+                using (var cmd = Cmd("SELECT * FROM `" + table + "` LIMIT 0", null))
+                using (var r = cmd.ExecuteReader())
+                {
+                    var schema = r.GetColumnSchema();
+                    for (int i = 0; i < r.FieldCount; i++)
+                    {
+                        var c = schema[i];
+                        var st = r.GetFieldType(i) == typeof(bool) ? SqlType.Of("bit")
+                            : Catalog.FromMaria(c.DataTypeName ?? "varchar", (c.DataTypeName ?? "") + (r.GetFieldType(i) == typeof(byte) ? " unsigned" : ""),
+                                c.ColumnSize, c.NumericPrecision, c.NumericScale);
+                        cols.Add(new ColumnInfo { Name = c.ColumnName, Type = st, Nullable = c.AllowDBNull != false });
+                    }
+                }
+                if (!s.HashTables.TryGetValue(name, out var l)) s.HashTables[name] = l = new List<(string, List<ColumnInfo>, int)>();
+                l.Add((table, cols, frame.Depth));
+            }
+            else
+            {
+                if (ObjectExists(name)) throw new SqlError(2714, "There is already an object named '" + name + "' in the database.");
+                using (var cmd = Cmd("CREATE TABLE " + t.TableName(sel.Into) + " AS " + sql, t.Params)) s.RowCount = cmd.ExecuteNonQuery();
+                Catalog.Invalidate(s.Database, name);
+            }
+            SendDone(CmdSelect, s.RowCount);
         }
 
         void AssignKind(SelectSetVariable sv, object val)

@@ -73,8 +73,8 @@ namespace SqlServerStandIn
             f is SchemaObjectName || f is NamedTableReference || f is VariableTableReference || f is SchemaObjectFunctionTableReference
             || f is FunctionCall || f is ConvertCall || f is CastCall || f is TryConvertCall || f is IIfCall || f is LeftFunctionCall || f is RightFunctionCall
             || f is BinaryExpression || f is QuerySpecification || f is TopRowFilter || f is VariableReference || f is GlobalVariableExpression
-            || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is SelectScalarExpression
-            || f is ExistsPredicate || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
+            || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is UpdateSpecification || f is SelectScalarExpression
+            || f is ExistsPredicate || f is SelectSetVariable || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
 
         public string Translate(TSqlFragment f)
         {
@@ -109,11 +109,16 @@ namespace SqlServerStandIn
             finally { busy.Remove(f); }
         }
 
+        /// <summary>Token ranges left out of the translation (the INTO of SELECT ... INTO).</summary>
+        public readonly List<(int, int)> Skip = new List<(int, int)>();
+
         void EmitRange(int lo, int hi)
         {
             int i = lo;
             while (i <= hi)
             {
+                var sk = Skip.FirstOrDefault(r => r.Item1 == i);
+                if (sk.Item2 > 0) { i = sk.Item2 + 1; continue; }
                 TSqlFragment best = null;
                 if (starts.TryGetValue(i, out var l))
                     foreach (var c in l)
@@ -144,7 +149,10 @@ namespace SqlServerStandIn
                     sb.Append(Quote(Unquote(t.Text)));
                     return;
                 case TSqlTokenType.UnicodeStringLiteral:
-                    sb.Append(t.Text.Substring(1));
+                    sb.Append(t.Text.Substring(1).Replace("\\", "\\\\"));
+                    return;
+                case TSqlTokenType.AsciiStringLiteral:
+                    sb.Append(t.Text.Replace("\\", "\\\\"));
                     return;
                 case TSqlTokenType.Variable:
                     AddParam(scope.VarValue(t.Text));
@@ -184,7 +192,7 @@ namespace SqlServerStandIn
             if (Values.IsNull(v)) return "NULL";
             switch (v)
             {
-                case string s: return "'" + s.Replace("'", "''") + "'";
+                case string s: return "'" + s.Replace("\\", "\\\\").Replace("'", "''") + "'";
                 case bool b: return b ? "1" : "0";
                 case DateTime d: return "'" + d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
                 case double d: return d.ToString("R", CultureInfo.InvariantCulture);
@@ -235,7 +243,7 @@ namespace SqlServerStandIn
                     }
                     return false;
                 case StringLiteral s:
-                    sb.Append("'").Append(s.Value.Replace("'", "''")).Append("'");
+                    sb.Append(Literal(s.Value));
                     return true;
                 case BinaryLiteral bl:
                     sb.Append(bl.Value.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? "X'" + bl.Value.Substring(2) + "'" : bl.Value);
@@ -252,6 +260,17 @@ namespace SqlServerStandIn
                         return true;
                     }
                     return false;
+                case UpdateSpecification u:
+                    if (u.FromClause == null) return false;
+                    // UPDATE t SET ... FROM a, b WHERE ...  ->  UPDATE a, b SET ... WHERE ...
+                    sb.Append("UPDATE ");
+                    for (int i = 0; i < u.FromClause.TableReferences.Count; i++) { if (i > 0) sb.Append(", "); Emit(u.FromClause.TableReferences[i]); }
+                    if (!(u.Target is NamedTableReference tn && u.FromClause.TableReferences.Any(r => Mentions(r, tn.SchemaObject.BaseIdentifier.Value))))
+                    { sb.Append(", "); Emit(u.Target); }
+                    sb.Append(" SET ");
+                    for (int i = 0; i < u.SetClauses.Count; i++) { if (i > 0) sb.Append(", "); Emit(u.SetClauses[i]); }
+                    if (u.WhereClause != null) { sb.Append(' '); Emit(u.WhereClause); }
+                    return true;
                 case SelectScalarExpression se:
                     if (se.ColumnName != null && se.ColumnName.FirstTokenIndex >= 0 && se.ColumnName.FirstTokenIndex < se.Expression.FirstTokenIndex)
                     {
@@ -266,6 +285,7 @@ namespace SqlServerStandIn
                 case IIfCall ii:
                     sb.Append("IF(("); Emit(ii.Predicate); sb.Append("),"); Emit(ii.ThenExpression); sb.Append(','); Emit(ii.ElseExpression); sb.Append(')');
                     return true;
+                case SelectSetVariable sv: Emit(sv.Expression); return true;
                 case ExistsPredicate ex:
                     sb.Append("EXISTS ("); Emit(ex.Subquery.QueryExpression); sb.Append(')');
                     return true;
@@ -311,6 +331,19 @@ namespace SqlServerStandIn
             if (special == null) return false;
             sb.Append(special).Append(" AS ").Append(Quote(t.Alias?.Value ?? n.BaseIdentifier.Value));
             return true;
+        }
+
+        static bool Mentions(TableReference r, string name)
+        {
+            switch (r)
+            {
+                case JoinTableReference j: return Mentions(j.FirstTableReference, name) || Mentions(j.SecondTableReference, name);
+                case JoinParenthesisTableReference p: return Mentions(p.Join, name);
+                case NamedTableReference n:
+                    return string.Equals(n.Alias?.Value, name, StringComparison.OrdinalIgnoreCase) || string.Equals(n.SchemaObject.BaseIdentifier.Value, name, StringComparison.OrdinalIgnoreCase);
+                case TableReferenceWithAlias a: return string.Equals(a.Alias?.Value, name, StringComparison.OrdinalIgnoreCase);
+            }
+            return false;
         }
 
         void Call(string name, IList<ScalarExpression> args)
@@ -466,7 +499,7 @@ namespace SqlServerStandIn
                 case "db_name": AddParam(S.Database); return true;
                 case "user_name": case "suser_sname": case "suser_name": AddParam("dbo"); return true;
                 case "host_name": AddParam("localhost"); return true;
-                case "error_message": AddParam(scope.GlobalVar("ERROR_MESSAGE")); return true;
+                case "error_message": case "error_number": case "error_severity": AddParam(scope.GlobalVar(name.ToUpperInvariant())); return true;
             }
             return false;
         }
@@ -659,7 +692,7 @@ namespace SqlServerStandIn
             if (c.ColumnType != ColumnType.Regular || c.MultiPartIdentifier == null) return null;
             var ids = c.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value, qual = ids.Count >= 2 ? ids[ids.Count - 2].Value : null;
-            var owners = all.Where(f => (f is QuerySpecification || f is UpdateSpecification || f is DeleteSpecification || f is InsertSpecification)
+            var owners = all.Where(f => (f is QuerySpecification || f is UpdateSpecification || f is DeleteSpecification || f is UpdateSpecification || f is InsertSpecification)
                     && f.FirstTokenIndex <= c.FirstTokenIndex && f.LastTokenIndex >= c.LastTokenIndex)
                 .OrderBy(f => f.LastTokenIndex - f.FirstTokenIndex);
             foreach (var o in owners)

@@ -29,8 +29,15 @@ namespace Tests
         {
             DataTable sett = global.Settlement();
             sett.Rows.Add("B0001", 1000, Session.CashId, "", "", "B", 599, 0, "");
-            DataTable r = OrderBillSaveNew(TwoLines(), "", sett);
+            // The first line has a typed name and a variant, as an open item with a variant.
+            DataTable items = TwoLines();
+            items.Rows[0]["Extra1"] = "TIKKA HALF";
+            DataTable variants = global.Variant();
+            variants.Rows.Add(7, Session.ItemIds[0], 1, 20);
+            DataTable r = OrderBillSaveNew(items, "", sett, variants);
             Assert.Equal(new object[] { "K0001^", "B0001^" }, r.Rows[0].ItemArray);
+            Assert.Equal("TIKKA HALF", One("select ITEM_DESC from POS_ITEM_DEVIATION where ORDER_NO='K0001' and S_NO=1")[0]);
+            Assert.Equal("7|20", Row("select Variant_Code,Variant_Rate from POS_Variant_TRN where ORDER_No='K0001' and S_No=1"));
 
             DataRow bill = One("select * from POS_BILL_TRN where BILL_NO='B0001'");
             Assert.Equal(new object[] { 620m, 50m, 14.25m, 14.25m, 0.5m, 599m, "P", 1000m },
@@ -47,8 +54,8 @@ namespace Tests
             // A no-charge bill takes the NC series; bill, order and lines are 'Q' with the NC type.
             r = OrderBillSaveNew(TwoLines(), "STAFF", global.Settlement());
             Assert.Equal(new object[] { "K0002^", "N0001^" }, r.Rows[0].ItemArray);
-            Assert.Equal("Q|STAFF", One("select STS,Reason from POS_BILL_TRN where BILL_NO='N0001'").ItemArray.Aggregate((a, b) => a + "|" + b));
-            Assert.Equal("Q|STAFF", One("select STS,Comp_Guest from POS_ORDER_TRN where ORDER_NO='K0002'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("Q|STAFF", Row("select STS,Reason from POS_BILL_TRN where BILL_NO='N0001'"));
+            Assert.Equal("Q|STAFF", Row("select STS,Comp_Guest from POS_ORDER_TRN where ORDER_NO='K0002'"));
             Assert.Equal(2, Count("select count(*) from POS_ITEM_TRN where ORDER_NO='K0002' and STS='Q' and COMP_TYPE='STAFF'"));
             Assert.Equal("K0003|B0002|N0002", Numbers());
         }
@@ -64,9 +71,9 @@ namespace Tests
             string bl = BillSaveNew("T1", items, Taxes(), "");
             // The output is not cut to ten characters any more.
             Assert.Equal("B0001^", bl);
-            Assert.Equal("B|B0001", One("select STS,Bill_No from POS_ORDER_TRN where ORDER_NO='K0100'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("B|B0001", Row("select STS,Bill_No from POS_ORDER_TRN where ORDER_NO='K0100'"));
             // The added line went into a new KOT of the table, billed with the rest.
-            Assert.Equal("B|B0001|T1", One("select STS,Bill_No,Tbl from POS_ORDER_TRN where ORDER_NO='K0001'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("B|B0001|T1", Row("select STS,Bill_No,Tbl from POS_ORDER_TRN where ORDER_NO='K0001'"));
             Assert.Equal(1, Count("select count(*) from POS_ITEM_TRN where ORDER_NO='K0100'"));
             DataRow bill = One("select * from POS_BILL_TRN where BILL_NO='B0001'");
             Assert.Equal("B|599.0000|T1", bill["STS"] + "|" + bill["TOTAL"] + "|" + bill["Tbl"]);
@@ -78,8 +85,12 @@ namespace Tests
         {
             OrderBillSaveNew(TwoLines(), "", global.Settlement());
             Assert.Equal("B", Status("B0001"));
-            Ossettn("B0001", Today.AddHours(15), 300);
+            // Part by smart card: the card pays 300 from its balance.
+            int smart = Session.Insert("POS_SETTLEMENT_MST", "SETT_DESC", "SMART CARD", "SETT_TYP", "P", "Status", "A");
+            Session.Exec("insert into POS_CARD_MASTER(PropertyID,Card_No,DT,Type,Session,Balance,Guest) values(1,'C1',@p0,'S',1,1000,'')", Today);
+            Ossettn("B0001", Today.AddHours(15), 300, smart, "C1");
             Assert.Equal("B", Status("B0001"));
+            Assert.Equal("700|300.0000|B0001", Row("select Balance,Pay,TRN_REFNO from POS_CARD_MASTER,POS_CARD_TRN where Card_No=C_No and Head='Bill'"));
             Ossettn("B0001", Today.AddHours(15), 299);
             Assert.Equal("P", Status("B0001"));
             Assert.Equal(2, Count("select count(*) from POS_REC_TRN where BILL_NO='B0001'"));
@@ -87,7 +98,7 @@ namespace Tests
             Assert.Equal("B", Status("B0001"));
             Assert.Equal(0, Count("select count(*) from POS_REC_TRN where BILL_NO='B0001'"));
             BillCommand("BillCancellation", "B0001", Today.ToString("yyyy/MM/dd"), "@uid", "@BillNo", "@propertyid", "@POS", "@Remark", "@dt");
-            Assert.Equal("C|WRONG ORDER", One("select STS,Reason from POS_BILL_TRN where BILL_NO='B0001'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("C|WRONG ORDER", Row("select STS,Reason from POS_BILL_TRN where BILL_NO='B0001'"));
             Assert.Equal("C", One("select STS from POS_ORDER_TRN where Bill_No='B0001'")[0]);
             BillCommand("UndoCancellation", "B0001", Today.AddHours(15), "@uid", "@BillNo", "@propertyid", "@POS", "@Remark", "@dt");
             Assert.Equal("B", Status("B0001"));
@@ -104,8 +115,8 @@ namespace Tests
             Assert.Equal("P", One("select STS from POS_BILL_TRN_HIS where BILL_NO='B0001'")[0]);
             Assert.Equal(1, Count("select count(*) from POS_REC_TRN_HIS where BILL_NO='B0001'"));
             BillCommand("BillComplimentary", "B0001", Today.AddDays(-1).AddHours(9), "@IPADD", "@uid", "@BillNo", "@propertyid", "@POS", "@Remark", "@dt", "@compguest");
-            Assert.Equal("Q|STAFF", One("select STS,Reason from POS_BILL_TRN_HIS where BILL_NO='B0001'").ItemArray.Aggregate((a, b) => a + "|" + b));
-            Assert.Equal("Q|STAFF", One("select STS,Comp_Guest from POS_ORDER_TRN_HIS where Bill_No='B0001'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("Q|STAFF", Row("select STS,Reason from POS_BILL_TRN_HIS where BILL_NO='B0001'"));
+            Assert.Equal("Q|STAFF", Row("select STS,Comp_Guest from POS_ORDER_TRN_HIS where Bill_No='B0001'"));
             Assert.Equal(0, Count("select count(*) from POS_REC_TRN_HIS where BILL_NO='B0001'"));
         }
 
@@ -115,10 +126,10 @@ namespace Tests
             OpenKot("K0100", "T1");
             OpenKot("K0101", "T1");
             KotCommand("OrderTrnCancel", "K0100", "@printflag", "N");
-            Assert.Equal("C|WRONG ORDER", One("select STS,Remark from POS_ORDER_TRN where ORDER_NO='K0100'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("C|WRONG ORDER", Row("select STS,Remark from POS_ORDER_TRN where ORDER_NO='K0100'"));
             KotCommand("COMPOC", "K0101", "@CompGuest", "STAFF");
-            Assert.Equal("Q|STAFF", One("select STS,Comp_Guest from POS_ORDER_TRN where ORDER_NO='K0101'").ItemArray.Aggregate((a, b) => a + "|" + b));
-            Assert.Equal("Q|STAFF", One("select STS,COMP_TYPE from POS_ITEM_TRN where ORDER_NO='K0101'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("Q|STAFF", Row("select STS,Comp_Guest from POS_ORDER_TRN where ORDER_NO='K0101'"));
+            Assert.Equal("Q|STAFF", Row("select STS,COMP_TYPE from POS_ITEM_TRN where ORDER_NO='K0101'"));
         }
 
         [Fact]
@@ -163,7 +174,7 @@ namespace Tests
             Session.Exec("update POS_Bill_TRN set GFlag='Y' where Bill_No='B0001'");
             Session.Exec("Delete POS_TAX_TRN where Bill_No='B0001' and TAXID=@p0", Session.SgstId);
             Repost("B0001");
-            Assert.Equal("0.0000|789.0000", One("select TAX2,TOTAL from POS_BILL_TRN where BILL_NO='B0001'").ItemArray.Aggregate((a, b) => a + "|" + b));
+            Assert.Equal("0.0000|789.0000", Row("select TAX2,TOTAL from POS_BILL_TRN where BILL_NO='B0001'"));
         }
 
         [Fact]
@@ -207,12 +218,12 @@ namespace Tests
         }
 
         /// <summary>As frmKotGenTA's print (NC type "") and NC buttons.</summary>
-        static DataTable OrderBillSaveNew(DataTable items, string ncType, DataTable sett)
+        static DataTable OrderBillSaveNew(DataTable items, string ncType, DataTable sett, DataTable variants = null)
         {
             SqlCommand cmd = Proc("OrderBillSaveNew", "@Propertyid", I, Obj.getPropertyID(), "@pos", I, Obj.Get_strPosCode(), "@dt", D, Obj.Get_SYSDATE(),
                 "@Remark", S, "", "@KOTRemark", S, "", "@Steward", S, "", "@tbl", S, "", "@ROOM", S, "", "@PAX", I, 0, "@GUEST", S, "",
                 "@SHIFT", S, Obj.Get_Shift(), "@COMPGUEST", S, ncType, "@C_NO", S, "", "@uid", S, Obj.GetUID(), "@couponType", S, "",
-                "@couponno", I, 0, "@ORDERN", S, "", "@tmpitem", 0, items, "@tmpVariant", 0, global.Variant(), "@printflag", S, "N",
+                "@couponno", I, 0, "@ORDERN", S, "", "@tmpitem", 0, items, "@tmpVariant", 0, variants ?? global.Variant(), "@printflag", S, "N",
                 "@tmptax", 0, Taxes(), "@GFlag", S, "N", "@tmpsett", 0, sett, "@packingcharge", 0, 0.0, "@deliverycharge", 0, 0.0,
                 "@IPADD", S, Obj.Get_IPADD());
             DataTable t = new DataTable();
@@ -266,14 +277,14 @@ namespace Tests
         }
 
         /// <summary>As the settlement page: one 'B' row of the amount, the picker's date and time.</summary>
-        static void Ossettn(string bill, DateTime picker, double amount)
+        static void Ossettn(string bill, DateTime picker, double amount, int mode = 0, string card = "")
         {
             DataTable sett = global.Settlement();
             DataRow row = sett.NewRow();
             row["Bill_No"] = bill;
             row["Tender"] = amount;
-            row["SETT_Code"] = Session.CashId;
-            row["Card_No"] = "";
+            row["SETT_Code"] = mode == 0 ? Session.CashId : mode;
+            row["Card_No"] = card;
             row["Remark"] = "";
             row["Type"] = "B";
             row["BillAmt"] = amount;
@@ -390,6 +401,12 @@ namespace Tests
             return t.Rows[0];
         }
 
+        /// <summary>The one row's values joined by '|'.</summary>
+        static string Row(string sql, params object[] values)
+        {
+            return string.Join("|", One(sql, values).ItemArray);
+        }
+
         static int Count(string sql)
         {
             return Convert.ToInt32(Session.Scalar(sql));
@@ -407,7 +424,7 @@ namespace Tests
 
         static string Numbers()
         {
-            return One("select ORD,BILL,NC from POS_ORDERBILL").ItemArray.Aggregate((a, b) => a + "|" + b).ToString();
+            return Row("select ORD,BILL,NC from POS_ORDERBILL");
         }
     }
 }

@@ -154,7 +154,7 @@ namespace Restaurant
 
         private void MdiClient_Paint(object sender, PaintEventArgs e)
         {
-            ScreenStyle.PaintGradient((Control)sender, e);
+            global.PaintDialogBack((Control)sender, e);
         }
     }
 }

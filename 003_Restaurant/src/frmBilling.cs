@@ -21,7 +21,7 @@ namespace Restaurant
 
         private void frmBilling_Load(object sender, EventArgs e)
         {
-            ScreenStyle.ColorButtons(panel1, btnclose);
+            global.ColorDialogButtons(btnclose, btntable, btnstart, btnoutlet);
         }
 
         private void frmBilling_FormClosed(object sender, FormClosedEventArgs e)
@@ -46,7 +46,7 @@ namespace Restaurant
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            ScreenStyle.PaintGradient(panel1, e);
+            global.PaintDialogBack(panel1, e);
         }
 
         private void showstart()

@@ -32,12 +32,12 @@ namespace Restaurant
             cboStore.ValueMember = "S_CODE";
             cboStore.SelectedIndex = -1;
             grd.BackgroundColor = global.objmain.Get_grdbackcolor();
-            ScreenStyle.ColorButtons(this, btnclose);
+            global.ColorDialogButtons(btnclose, btnshow);
         }
 
         private void frmMaterialReceiptNote_Paint(object sender, PaintEventArgs e)
         {
-            ScreenStyle.PaintGradient(this, e);
+            global.PaintDialogBack(this, e);
         }
 
         private DataTable GetDocument(string sql)

@@ -26,12 +26,12 @@ namespace Restaurant
         private void frmOrderSplit_Load(object sender, EventArgs e)
         {
             grd.BackgroundColor = global.objmain.Get_grdbackcolor();
-            ScreenStyle.ColorButtons(this, btnclose);
+            global.ColorDialogButtons(btnclose, btnsave, btnfromtable, btntotable);
         }
 
         private void frmOrderSplit_Paint(object sender, PaintEventArgs e)
         {
-            ScreenStyle.PaintGradient(this, e);
+            global.PaintDialogBack(this, e);
         }
 
         /// <summary>

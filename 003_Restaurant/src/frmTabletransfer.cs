@@ -34,12 +34,12 @@ namespace Restaurant
                 topos = frompos;
                 lblToPos.Text = lblFromPOS.Text;
             }
-            ScreenStyle.ColorButtons(this, btnclose);
+            global.ColorDialogButtons(btnclose, btnsave, btnfromtable, btntotable);
         }
 
         private void frmTabletransfer_Paint(object sender, PaintEventArgs e)
         {
-            ScreenStyle.PaintGradient(this, e);
+            global.PaintDialogBack(this, e);
         }
 
         private void btnfromtable_Click(object sender, EventArgs e)

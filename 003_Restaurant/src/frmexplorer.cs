@@ -20,14 +20,14 @@ namespace Restaurant
         {
             grdbills.BackgroundColor = global.objmain.Get_grdbackcolor();
             grditems.BackgroundColor = global.objmain.Get_grdbackcolor();
-            ScreenStyle.ColorButtons(this, btnclose);
+            global.ColorDialogButtons(btnclose);
             dtpdate.Value = global.objmain.Get_SYSDATE();
             fillbills();
         }
 
         private void frmexplorer_Paint(object sender, PaintEventArgs e)
         {
-            ScreenStyle.PaintGradient(this, e);
+            global.PaintDialogBack(this, e);
         }
 
         private DataTable GetTable(string sql, string posid, string billno)

@@ -56,12 +56,14 @@ namespace Tests
 
         /// <summary>
         /// A fresh session with two more tables, the KOT and bill number series, a store, and the
-        /// settings the KOT and bill forms and the inventory ledger read without a null check.
+        /// settings the KOT and bill forms, the KOT print and the inventory ledger read without a
+        /// null check.
         /// </summary>
         static void Start()
         {
             Session.Start();
             Session.Exec("update POS_Config set DISCOUNT_REASON=0,def_Store=@p0", Session.Insert("POS_STORE_MST", "S_NAME", "MAIN STORE", "Status", "A", "Property_ID", Session.PropertyId));
+            Session.Exec("update POS_POS_MST set Order_After=0,Bill_After=0");
             foreach (string t in new[] { "T2", "T3" })
                 Session.Insert("POS_Table_MST", "POSID", Session.PosId, "Table_No", t, "Floor", "1", "Status", "A", "STS", "V", "Property_ID", Session.PropertyId, "TTop", 0);
             Session.Exec("insert into POS_ORDERBILL(PROPERTY_ID,POSID,ORD,BILL,NC,GrpID,Reset_Daily,KOT_Manual) values(@p0,@p1,'K0001','B0001','N0001',0,0,0)", Session.PropertyId, Session.PosId);
@@ -76,7 +78,6 @@ namespace Tests
             Pump();
             AddItem(kot, typeof(frmKotGenTA), itemId, qty);
             C<Button>(kot, "btnprint").PerformClick();
-            Console.WriteLine("DBG grid=" + C<DataGridView>(kot, "grd").Rows.Count + " " + string.Join(";", Application.OpenForms.Cast<Form>().Select(f => f.Name)));
             kot.Close();
             return Session.Rows("select ORDER_NO from POS_ORDER_TRN where Tbl=@p0 and STS='O' order by ORDER_NO desc", table).Rows[0][0].ToString();
         }
@@ -108,9 +109,8 @@ namespace Tests
         public void DineInKotOnATableThenItsBill()
         {
             Start();
-            using (ModalDialogs dialogs = new ModalDialogs(f => { if (f is frmmsgok) Console.WriteLine("DBG msg " + ((frmmsgok)f).lblcaption.Text + ": " + ((frmmsgok)f).lblmsg.Text); return false; }))
+            using (ModalDialogs dialogs = new ModalDialogs())
             {
-                try { Kot("T1", Session.ItemIds[0], "2"); } catch (Exception e) { Console.WriteLine("DBG " + e.Message + " seen=" + string.Join(" / ", dialogs.Seen)); }
                 string order = Kot("T1", Session.ItemIds[0], "2");
                 DataRow o = Session.Rows("select * from POS_ORDER_TRN where ORDER_NO=@p0", order).Rows[0];
                 Assert.Equal("K0001", order);
@@ -122,7 +122,6 @@ namespace Tests
                 Assert.Equal(bill, Session.Scalar("select Bill_No from POS_ORDER_TRN where ORDER_NO=@p0 and STS='B'", order));
                 // 2 x 250 with CGST and SGST at 2.5% each.
                 Assert.Equal(525.0, Total(bill));
-                Console.WriteLine("DBG seen=" + string.Join(" / ", dialogs.Seen));
                 Assert.Empty(dialogs.Seen);
             }
         }
@@ -199,7 +198,6 @@ namespace Tests
                 Assert.Equal(new[] { a + "x2", b + "x1" }, Lines(k1));
                 Assert.Equal(714.0, Total(b1));
                 Assert.Equal(42.0, Total(b2));
-                Console.WriteLine("DBG seen=" + string.Join(" / ", dialogs.Seen));
                 Assert.Empty(dialogs.Seen);
             }
         }
@@ -231,6 +229,50 @@ namespace Tests
                 Assert.Equal("C", o["STS"].ToString());
                 Assert.Equal("WRONG TABLE", o["Remark"].ToString());
                 billing.Close();
+            }
+        }
+
+        [Fact]
+        public void InventoryLedgerOpensTheDocumentOfARow()
+        {
+            Start();
+            int store = Convert.ToInt32(Session.Scalar("select S_CODE from POS_STORE_MST"));
+            int item = Session.Insert("POS_INV_ITEM_MST", "NAME", "TOMATO", "Status", "A", "P_UOM", "1", "I_UOM", "1");
+            // One purchase, transfer and wastage document of the store, two lines each.
+            foreach (string typ in new[] { "SP", "ST", "SW" })
+            {
+                Session.Exec("insert into POS_INV_BILL_TRN(PROPERTY_ID,S_CODE,DT,REF_NO,REMARK,UID,TRN_TYPE,Time,Amount,Status) values(@p0,@p1,@p2,'R1',@p3,'ASAPPOS',@p3,getdate(),0,'B')",
+                    Session.PropertyId, store, DateTime.Today, typ);
+                for (int sno = 1; sno <= 2; sno++)
+                    Session.Exec("insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,UOM,TRN_TYPE,STS) values(@p0,@p1,'R1',@p2,@p3,@p4,@p5,20,0,'1',@p6,'B')",
+                        Session.PropertyId, DateTime.Today, store, sno, item, sno * 5, typ);
+            }
+            MdiPos manager = new MdiPos();
+            using (ModalDialogs dialogs = new ModalDialogs())
+            {
+                manager.Show();
+                Pump();
+                manager.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Text == "Inventory Ledger").PerformClick();
+                Pump();
+                frmInventoryLedger ledger = manager.MdiChildren.OfType<frmInventoryLedger>().Single();
+                C<ComboBox>(ledger, "cbostore").SelectedIndex = 0;
+                C<Button>(ledger, "btnShow").PerformClick();
+                DataGridView grd = C<DataGridView>(ledger, "grd");
+                List<string> shown = new List<string>();
+                foreach (string text in new[] { "Stock Purchase", "Stock Transfer", "Stock Wastage" })
+                {
+                    int row = grd.Rows.Cast<DataGridViewRow>().First(r => text.Equals(r.Cells[4].Value)).Index;
+                    Call(ledger, typeof(frmInventoryLedger), "grd_CellDoubleClick", grd, new DataGridViewCellEventArgs(4, row));
+                    Pump();
+                    frmMaterialReceiptNote doc = (frmMaterialReceiptNote)manager.ActiveMdiChild;
+                    DataGridView lines = C<DataGridView>(doc, "grd");
+                    shown.Add(doc.GetType().Name + ":" + C<Label>(doc, "lbltotal").Text + ":" + string.Join(",", lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + "x" + r.Cells[3].Value)));
+                    doc.Close();
+                }
+                Assert.Equal(new[] { "frmMaterialReceiptNote:300.00:TOMATOx5,TOMATOx10", "frmTransferinternal:300.00:TOMATOx5,TOMATOx10",
+                    "frmWastageEntry:300.00:TOMATOx5,TOMATOx10" }, shown);
+                Assert.Empty(dialogs.Seen);
+                manager.Close();
             }
         }
 
@@ -305,6 +347,20 @@ namespace Tests
                 }
                 Assert.Equal(new[] { "frmKotGenRest in billing", "frmKotModify in billing", "frmKotCancel in billing", "frmOrderSplit", "frmTabletransfer",
                     "frmBillGen in billing", "frmbillmodification", "frmBillSplit", "frmBillSettlement", "frmBillSettlement", "frmDashboard", "frmexplorer" }, opened);
+
+                // With more than one outlet the KOT button asks for the outlet; a room service
+                // outlet (type 3) opens the room KOT.
+                int room = Session.Insert("POS_POS_MST", "Property_ID", Session.PropertyId, "POS_DESC", "ROOM SERVICE", "POS_TYP", 3, "Status", "A", "Bill_Format", 1,
+                    "Order_Format", 1, "COMPANY_CARD", false, "PACK_CHG", 0, "DEL_CHG", 0);
+                objmain.RESPOSCOUNT = 2;
+                C<Button>(start, "btnKOT").PerformClick();
+                Pump();
+                Application.OpenForms.OfType<frmposmdi>().Single().Controls.OfType<Button>().Single(x => x.Tag.ToString() == room.ToString()).PerformClick();
+                Pump();
+                Assert.Single(billing.MdiChildren.OfType<frmKotGenRoom>()).Close();
+                objmain.RESPOSCOUNT = 1;
+                objmain.strPosCode = Session.PosId.ToString();
+                objmain.StrPosType = 0;
 
                 C<Button>(billing, "btnoutlet").PerformClick();
                 Pump();

@@ -101,7 +101,10 @@ namespace Restaurant
         {
             foreach (string ord in fromOrders)
             {
-                SqlCommand cmd = NewCommand("update POS_ORDER_TRN set STS='C',Remark='Items Transferred' where POSID=@pos and DT=@dt and Order_No=@ord and not exists(select * from POS_ITEM_TRN where POSID=@pos and DT=@dt and Order_No=@ord)");
+                SqlCommand cmd = NewCommand("select count(*) from POS_ITEM_TRN where POSID=@pos and DT=@dt and Order_No=@ord");
+                cmd.Parameters.AddWithValue("@ord", ord);
+                if (Convert.ToInt32(cmd.ExecuteScalar()) > 0) continue;
+                cmd = NewCommand("update POS_ORDER_TRN set STS='C',Remark='Items Transferred' where POSID=@pos and DT=@dt and Order_No=@ord");
                 cmd.Parameters.AddWithValue("@ord", ord);
                 cmd.ExecuteNonQuery();
             }

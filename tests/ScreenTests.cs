@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -109,9 +110,13 @@ namespace Tests
         public void DineInKotOnATableThenItsBill()
         {
             Start();
+            string spool = Path.Combine(Environment.GetEnvironmentVariable("YST_SPOOL") ?? Path.Combine(Session.OutDir, "spool"), "KITCHEN");
+            long printed = File.Exists(spool) ? new FileInfo(spool).Length : 0;
             using (ModalDialogs dialogs = new ModalDialogs())
             {
                 string order = Kot("T1", Session.ItemIds[0], "2");
+                // The KOT went to the kitchen printer.
+                Assert.Contains("PANEER TIKKA", File.ReadAllText(spool).Substring((int)printed));
                 DataRow o = Session.Rows("select * from POS_ORDER_TRN where ORDER_NO=@p0", order).Rows[0];
                 Assert.Equal("K0001", order);
                 Assert.Equal("O", o["STS"].ToString());

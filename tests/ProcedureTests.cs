@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using Restaurant;
 using Xunit;
 
@@ -68,9 +69,7 @@ namespace Tests
             items.Rows.Add(Line(items, "K0100", 1, 0, 2, 250, 10));
             // A line added on the bill screen carries the shown bill number as its order.
             items.Rows.Add(Line(items, "B0001", 2, 2, 3, 40, 0));
-            string bl = BillSaveNew("T1", items, Taxes(), "");
-            // The output is not cut to ten characters any more.
-            Assert.Equal("B0001^", bl);
+            Assert.Equal("B0001^", BillSaveNew("T1", items, Taxes(), ""));
             Assert.Equal("B|B0001", Row("select STS,Bill_No from POS_ORDER_TRN where ORDER_NO='K0100'"));
             // The added line went into a new KOT of the table, billed with the rest.
             Assert.Equal("B|B0001|T1", Row("select STS,Bill_No,Tbl from POS_ORDER_TRN where ORDER_NO='K0001'"));
@@ -78,6 +77,27 @@ namespace Tests
             DataRow bill = One("select * from POS_BILL_TRN where BILL_NO='B0001'");
             Assert.Equal("B|599.0000|T1", bill["STS"] + "|" + bill["TOTAL"] + "|" + bill["Tbl"]);
             Assert.Equal("K0002|B0002|N0001", Numbers());
+        }
+
+        [Fact]
+        public void BillScreenTakesTheWholeBillNumberBack()
+        {
+            // The bill screen saves a table's bill and posts its stock under the bill number as
+            // BillSaveNew returns it, here one of more than ten characters.
+            Session.Exec("update POS_ORDERBILL set BILL='BILL/24-25/0001'");
+            OpenKot("K0100", "T1");
+            // The flags the bill screen reads as set on the configuration screen.
+            Session.Exec("update POS_Config set Stock_Online=1,DISCOUNT_REASON=0,Bill_Settlement=0,STW_MAN=0,CVR_MAN=0");
+            using (ModalDialogs dialogs = new ModalDialogs())
+            using (frmBillGen f = new frmBillGen())
+            {
+                f.Show();
+                f.cbotable.SelectedIndex = f.cbotable.Items.IndexOf("T1");
+                typeof(frmBillGen).GetMethod("btnsavebill_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Empty(dialogs.Seen);
+            }
+            Assert.Equal("B|525.0000", Row("select STS,TOTAL from POS_BILL_TRN where BILL_NO='BILL/24-25/0001'"));
+            Assert.Equal("2", One("select Iss from POS_STOCK_Operation where Ref_No='BILL/24-25/0001'")[0].ToString());
         }
 
         [Fact]

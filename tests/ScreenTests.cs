@@ -20,7 +20,7 @@ namespace Tests
     /// </summary>
     public class ScreenTests
     {
-        static T C<T>(Control root, string name) where T : Control
+        internal static T C<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
         }
@@ -30,7 +30,7 @@ namespace Tests
             declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        static void Pump()
+        internal static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
         }
@@ -44,7 +44,7 @@ namespace Tests
             C<Button>(kot, "btnhdadd").PerformClick();
         }
 
-        static Button TableButton(Control root, string table)
+        internal static Button TableButton(Control root, string table)
         {
             foreach (Control c in root.Controls)
             {
@@ -60,7 +60,7 @@ namespace Tests
         /// settings the KOT and bill forms, the KOT print and the inventory ledger read without a
         /// null check.
         /// </summary>
-        static void Start()
+        internal static void Start()
         {
             Session.Start();
             Session.Exec("update POS_Config set DISCOUNT_REASON=0,def_Store=@p0", Session.Insert("POS_STORE_MST", "S_NAME", "MAIN STORE", "Status", "A", "Property_ID", Session.PropertyId));
@@ -71,7 +71,7 @@ namespace Tests
         }
 
         /// <summary>A KOT on a table through the dine-in KOT form; returns its order number.</summary>
-        static string Kot(string table, int itemId, string qty)
+        internal static string Kot(string table, int itemId, string qty)
         {
             frmKotGenRest kot = new frmKotGenRest();
             kot.cbotable.Text = table;
@@ -84,7 +84,7 @@ namespace Tests
         }
 
         /// <summary>Bills a table's open KOTs through the bill form; returns the bill number.</summary>
-        static string Bill(string table)
+        internal static string Bill(string table)
         {
             frmBillGen bill = new frmBillGen();
             bill.Show();
@@ -95,7 +95,7 @@ namespace Tests
             return Session.Rows("select BILL_NO from POS_BILL_TRN where Tbl=@p0 and STS='B'", table).Rows[0][0].ToString();
         }
 
-        static double Total(string bill)
+        internal static double Total(string bill)
         {
             return Convert.ToDouble(Session.Scalar("select TOTAL from POS_BILL_TRN where BILL_NO=@p0", bill));
         }

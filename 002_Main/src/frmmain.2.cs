@@ -258,7 +258,7 @@ namespace Main
                     }
                     else
                     {
-                        globalclass.ExecuteNon("update POS_system_Detail set IPADD='" + (ip ?? "").Replace("'", "''") + "',machine='" + (machine ?? "").Replace("'", "''") + "' where SerialNo='" + sno.Replace("'", "''") + "' ");
+                        globalclass.ExecuteNon("update POS_system_Detail set IPADD='" + (ip ?? "").Replace("'", "''") + "',System_Name='" + (machine ?? "").Replace("'", "''") + "' where SerialNo='" + sno.Replace("'", "''") + "' ");
                     }
                 }
             }

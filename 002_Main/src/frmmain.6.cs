@@ -894,7 +894,10 @@ namespace Main
                 ModuleButtonVisible(myUserType);
                 arrangeButtons();
 
-                if (LoginFlag != "")
+                // Application.Exit (the licence check, or the restart above) has closed this window
+                // by now. Under Mono a message box shown after it (the date change prompt) takes
+                // the exit request, so a module window would still open; none opens then.
+                if (LoginFlag != "" && !IsDisposed)
                 {
 
                     string[] DecodedStr;

@@ -182,7 +182,8 @@ namespace Restaurant
 								cmd1.Parameters.Clear();
 								cmd1.Connection = global.conn;
 								reader1=cmd1.ExecuteReader();
-								if (reader1.Read()) 
+								// An empty Table_Startup (never saved) leaves the start screen.
+								if (reader1.Read() && reader1["Table_Startup"].ToString() != "") 
 								{
 									global.acttablestartup=Convert.ToBoolean(reader1["Table_Startup"]);
 								}

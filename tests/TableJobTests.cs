@@ -1,0 +1,145 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Main;
+using Restaurant;
+using Xunit;
+using static Tests.ScreenTests;
+
+namespace Tests
+{
+    /// <summary>
+    /// The table chart's own jobs (frmtable, jobs.md J32, J35-J37), driven through its buttons and
+    /// its right-click menu in the billing window: combine tables, combine bills, remove the
+    /// service charge of a bill and make a bill NC.
+    /// </summary>
+    public class TableJobTests
+    {
+        /// <summary>The table chart, opened by the billing window's Table button.</summary>
+        static frmtable Chart(frmBilling billing)
+        {
+            if (!billing.Visible) billing.Show();
+            Pump();
+            C<Button>(billing, "btntable").PerformClick();
+            Pump();
+            return billing.MdiChildren.OfType<frmtable>().Single();
+        }
+
+        /// <summary>Picks the primary table, then the other tables, of a combine panel.</summary>
+        static void Pick(frmtable chart, string main, string other, string mainButton, string otherButton)
+        {
+            C<Button>(chart, mainButton).PerformClick();
+            TableButton(chart, main).PerformClick();
+            C<Button>(chart, otherButton).PerformClick();
+            TableButton(chart, other).PerformClick();
+        }
+
+        /// <summary>Right-clicks a table of the chart and picks an item of the menu that opens.</summary>
+        static void Menu(frmtable chart, string table, string item)
+        {
+            Button b = TableButton(chart, table);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(frmtable).GetField("contextitem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
+            Assert.True(menu.Visible);
+            ToolStripItem clicked = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == item);
+            menu.Close();
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(clicked) });
+        }
+
+        static string Sts(string bill)
+        {
+            return Session.Scalar("select STS from POS_BILL_TRN where BILL_NO=@p0", bill).ToString();
+        }
+
+        [Fact]
+        public void CombineTablesThenCombineBills()
+        {
+            Start();
+            int a = Session.ItemIds[0], b = Session.ItemIds[1], c = Session.ItemIds[2];
+            frmBilling billing = new frmBilling();
+            using (ModalDialogs dialogs = new ModalDialogs())
+            {
+                string k1 = Kot("T1", a, "2"), k2 = Kot("T2", b, "1");
+                frmtable chart = Chart(billing);
+                C<Button>(chart, "btnJoin").PerformClick();
+                Pick(chart, "T1", "T2", "btnmainjoin", "btnotherjoin");
+                C<Button>(chart, "btnjoinsave").PerformClick();
+                Assert.Equal(new[] { "T1", "T1" }, new[] { k1, k2 }.Select(k => Session.Scalar("select Tbl from POS_ORDER_TRN where ORDER_NO=@p0", k).ToString()));
+                Assert.Equal(1, Session.Rows("select * from POS_Transaction_Log where Remark='Combine Table' and Reason='From Table: T2' and Ref_No='T1'").Rows.Count);
+                // The chart is refreshed: T2 is free, T1 shows both KOTs' amount.
+                Assert.NotEqual(Color.Yellow, TableButton(chart, "T2").BackColor);
+                Assert.Contains("Amount: 680.00", TableButton(chart, "T1").Text);
+                C<Button>(chart, "btnclose").PerformClick();
+                Pump();
+
+                string b1 = Bill("T1");
+                Kot("T3", c, "1");
+                string b3 = Bill("T3");
+                Assert.Equal(714.0, Total(b1));
+                Assert.Equal(42.0, Total(b3));
+                chart = Chart(billing);
+                C<Button>(chart, "btnbillMerge").PerformClick();
+                Pick(chart, "T1", "T3", "btnmaintable", "btnothertables");
+                C<Button>(chart, "btnmerge").PerformClick();
+                // The bill of T3 is cancelled into that of T1, which BillRepost works out again.
+                Assert.Equal("C", Sts(b3));
+                Assert.Equal("Cancelled By Combine Bill" + b1, Session.Scalar("select Remark from POS_BILL_TRN where BILL_NO=@p0", b3));
+                Assert.Equal(0, Session.Rows("select * from POS_TAX_TRN where BILL_NO=@p0", b3).Rows.Count);
+                Assert.Equal(3, Session.Rows("select * from POS_ORDER_TRN where Tbl='T1' and Bill_No=@p0", b1).Rows.Count);
+                Assert.Equal(756.0, Total(b1));
+                Assert.Equal(36.0, Convert.ToDouble(Session.Scalar("select sum(TAXAMT) from POS_TAX_TRN where BILL_NO=@p0", b1)));
+                Assert.Empty(dialogs.Seen);
+                billing.Close();
+            }
+        }
+
+        [Fact]
+        public void ServiceChargeIsRemovedAndABillMadeNcFromTheTableMenu()
+        {
+            Start();
+            // A 10% service charge (tax type 5) on top of the GST.
+            int sc = Session.Insert("POS_TAXCODE", "TaxName", "SERVICE CHARGE", "TaxType", 5, "Status", "A", "PrnOrd", 3, "IS_MANUAL", false);
+            Session.Insert("POS_TAXSTRUTRN", "TaxStruID", Session.TaxStruId, "TaxSrNo", 3, "TaxCodeID", sc, "CalcType", "E", "Factor", 10, "TaxOn", "Disc", "TaxNo", 0, "TaxOnDisc", "N", "BASE", 100);
+            Session.Insert("POS_Online_Mst", "Description", "STAFF MEAL", "Status", "A", "Flag", "CM");
+            frmBilling billing = new frmBilling();
+            using (ModalDialogs dialogs = new ModalDialogs(f =>
+            {
+                if (f is frmselectNCType)
+                    C<FlowLayoutPanel>(f, "flptypes").Controls.OfType<Button>().Single(x => x.Text == "STAFF MEAL").PerformClick();
+                else if (f is frmalphanumkey)
+                {
+                    foreach (string k in new[] { "G", "U", "E", "S", "T" }) C<Panel>(f, "panelkeys").Controls.OfType<Button>().Single(x => x.Text == k).PerformClick();
+                    C<Button>(f, "btnok").PerformClick();
+                }
+                else return false;
+                return true;
+            }))
+            {
+                Kot("T1", Session.ItemIds[0], "2");
+                string b1 = Bill("T1");
+                Kot("T2", Session.ItemIds[1], "1");
+                string b2 = Bill("T2");
+                Assert.Equal(575.0, Total(b1));
+                frmtable chart = Chart(billing);
+
+                Menu(chart, "T1", "Remove Service Charge");
+                Assert.Equal(new[] { "frmalphanumkey", "frmmsgyesno" }, dialogs.Seen);
+                Assert.Equal(0, Session.Rows("select * from POS_TAX_TRN where BILL_NO=@p0 and TAXID=@p1", b1, sc).Rows.Count);
+                Assert.Equal("Y|GUEST", Session.Rows("select GFlag,Reason from POS_BILL_TRN where BILL_NO=@p0", b1).Rows[0].ItemArray.Aggregate("", (s, v) => s + (s == "" ? "" : "|") + v));
+                Assert.Equal(525.0, Total(b1));
+
+                dialogs.Seen.Clear();
+                Menu(chart, "T2", "Bill NC");
+                Assert.Equal(new[] { "frmselectNCType", "frmalphanumkey", "frmmsgyesno" }, dialogs.Seen);
+                Assert.Equal("Q", Sts(b2));
+                Assert.Equal("STAFF MEAL|GUEST", Session.Rows("select Reason,Remark from POS_BILL_TRN where BILL_NO=@p0", b2).Rows[0].ItemArray.Aggregate("", (s, v) => s + (s == "" ? "" : "|") + v));
+                Assert.Equal("Q", Session.Scalar("select STS from POS_ORDER_TRN where Bill_No=@p0", b2));
+                // The chart no longer shows T2 as billed.
+                Assert.NotEqual(Color.Blue, TableButton(chart, "T2").BackColor);
+                billing.Close();
+            }
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -11,9 +12,9 @@ using static Tests.ScreenTests;
 namespace Tests
 {
     /// <summary>
-    /// The table chart's own jobs (frmtable, jobs.md J32, J35-J37), driven through its buttons and
-    /// its right-click menu in the billing window: combine tables, combine bills, remove the
-    /// service charge of a bill and make a bill NC.
+    /// The table chart's own jobs (frmtable, jobs.md J22, J32, J35-J37), driven through its buttons
+    /// and its right-click menu in the billing window: its modes sending a table to its window,
+    /// combine tables, combine bills, remove the service charge of a bill and make a bill NC.
     /// </summary>
     public class TableJobTests
     {
@@ -51,6 +52,53 @@ namespace Tests
         static string Sts(string bill)
         {
             return Session.Scalar("select STS from POS_BILL_TRN where BILL_NO=@p0", bill).ToString();
+        }
+
+        [Fact]
+        public void ModeButtonsSendATableToItsWindow()
+        {
+            Start();
+            frmBilling billing = new frmBilling();
+            List<string> tables = new List<string>();
+            using (ModalDialogs dialogs = new ModalDialogs(f =>
+            {
+                string table = f is frmTabletransfer t ? t.lblFromTable.Text : f is frmBillSplit b ? b.cboBillNumber.Text + ":" + C<DataGridView>(b, "grd").Rows.Count
+                    : f is frmOrderSplit o ? o.btnfromtable.Text + ":" + C<DataGridView>(o, "grd").Rows.Count : f is frmTableOrders v ? v.lblTable.Text : null;
+                if (table != null) tables.Add(table);
+                return false;
+            }))
+            {
+                Kot("T1", Session.ItemIds[0], "1");
+                Kot("T2", Session.ItemIds[1], "1");
+                string bill = Bill("T2");
+                // Shift Table, Transfer Item (from a KOT, from a bill) and Orders View open their
+                // dialogs on the table clicked; Table Status its own.
+                frmtable chart = Chart(billing);
+                foreach (string[] click in new[] { new[] { "cmdtransfer", "T1" }, new[] { "cmdsplit", "T1" }, new[] { "cmdsplit", "T2" }, new[] { "cmdcreatetable", "T1" } })
+                {
+                    C<Button>(chart, click[0]).PerformClick();
+                    TableButton(chart, click[1]).PerformClick();
+                }
+                C<Button>(chart, "cmdarrange").PerformClick();
+                Assert.Equal(new[] { "frmTabletransfer", "frmOrderSplit", "frmBillSplit", "frmTableOrders", "frmTableStatus" }, dialogs.Seen);
+                Assert.Equal(new[] { "T1", "T1:1", bill + ":1", "T1" }, tables);
+
+                // Modify sends an open KOT's table and a bill to their modify screens, the plain
+                // click a bill to its settlement; each closes the chart.
+                List<string> opened = new List<string>();
+                foreach (string[] click in new[] { new[] { "cmdmodify", "T1" }, new[] { "cmdmodify", "T2" }, new[] { "btnClear", "T2" } })
+                {
+                    chart = billing.MdiChildren.OfType<frmtable>().Single();
+                    C<Button>(chart, click[0]).PerformClick();
+                    TableButton(chart, click[1]).PerformClick();
+                    Pump();
+                    opened.Add(billing.ActiveMdiChild.GetType().Name + ":" + objmain.ReturnValue);
+                    billing.ActiveMdiChild.Close();
+                    Pump();
+                }
+                Assert.Equal(new[] { "frmKotModify:T1", "frmbillmodification:" + bill, "frmBillSettlement:" + bill }, opened);
+                billing.Close();
+            }
         }
 
         [Fact]

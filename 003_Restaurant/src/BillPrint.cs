@@ -92,7 +92,7 @@ namespace Restaurant
                 MemoryStream notifDetails = new MemoryStream();
                 using (BinaryWriter notifWriter = new BinaryWriter(notifDetails))
                 {
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip
                     notifWriter.Flush();

@@ -1003,9 +1003,9 @@ namespace Restaurant
                             recptxt += "\n";
                         }
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        // BinaryWriter.Write(string) writes a length prefix before the UTF-8 text,
-                        // so the printer receives that prefix ahead of the ticket.
-                        notifWriter.Write(recptxt);
+                        // Written as chars, so the printer gets the text alone, without the length
+                        // prefix BinaryWriter.Write(string) would put in front of it.
+                        notifWriter.Write(recptxt.ToCharArray());
                         notifWriter.Write((byte)66); // cut paper
                         notifWriter.Write((byte)3); // no of strip    
                         notifWriter.Flush();
@@ -1119,7 +1119,7 @@ namespace Restaurant
                         recptxt += "\n";
                         recptxt += "\n";
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        notifWriter.Write(recptxt);
+                        notifWriter.Write(recptxt.ToCharArray());
                         notifWriter.Write((byte)66); // cut paper
                         notifWriter.Write((byte)3); // no of strip    
                         notifWriter.Flush();
@@ -1196,7 +1196,7 @@ namespace Restaurant
                         recptxt += "\n";
                         recptxt += "\n";
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        notifWriter.Write(recptxt);
+                        notifWriter.Write(recptxt.ToCharArray());
                         notifWriter.Write((byte)66); // cut paper
                         notifWriter.Write((byte)3); // no of strip    
                         notifWriter.Flush();
@@ -1311,7 +1311,7 @@ namespace Restaurant
                             recptxt += "\n";
                         }
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        notifWriter.Write(recptxt);
+                        notifWriter.Write(recptxt.ToCharArray());
                     }
                     if (!ShowFlag)
                     {
@@ -1429,7 +1429,7 @@ namespace Restaurant
                             recptxt += "\n";
                         }
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        notifWriter.Write(recptxt);
+                        notifWriter.Write(recptxt.ToCharArray());
                     }
                     if (!ShowFlag)
                     {
@@ -1548,7 +1548,7 @@ namespace Restaurant
                             recptxt += "\n";
                         }
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        notifWriter.Write(recptxt);
+                        notifWriter.Write(recptxt.ToCharArray());
                         notifWriter.Write((byte)66); // cut paper
                         notifWriter.Write((byte)3); // no of strip    
                         notifWriter.Flush();
@@ -1679,7 +1679,7 @@ namespace Restaurant
                         recptxt += "\n";
                         recptxt += "\n";
                         recptxt += (Convert.ToChar(27).ToString()) + "i";
-                        notifWriter.Write(recptxt);
+                        notifWriter.Write(recptxt.ToCharArray());
                         notifWriter.Write((byte)66); // cut paper
                         notifWriter.Write((byte)3); // no of strip    
                         notifWriter.Flush();
@@ -1727,8 +1727,8 @@ namespace Restaurant
                 MemoryStream notifDetails = new MemoryStream();
                 using (BinaryWriter notifWriter = new BinaryWriter(notifDetails))
                 {
-                    // These chars go into the stream ahead of the length-prefixed string written
-                    // later, so they reach the printer first.
+                    // These chars go into the stream ahead of the text written later, so they
+                    // reach the printer first.
                     notifWriter.Write((char)'\x1B');
                     notifWriter.Write((char)'@');
                     notifWriter.Write((char)'\x1B');
@@ -1769,7 +1769,7 @@ namespace Restaurant
                     recptxt += "\n";
                     recptxt += "\n";
                     recptxt += (Convert.ToChar(27).ToString()) + "i";
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip    
                     notifWriter.Flush();
@@ -1865,7 +1865,7 @@ namespace Restaurant
                     recptxt += "\n";
                     recptxt += "\n";
                     recptxt += (Convert.ToChar(27).ToString()) + "i";
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip    
                     notifWriter.Flush();
@@ -1955,7 +1955,7 @@ namespace Restaurant
                     recptxt += "\n";
                     recptxt += "\n";
                     recptxt += (Convert.ToChar(27).ToString()) + "i";
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip 
                     notifWriter.Flush();
@@ -2046,7 +2046,7 @@ namespace Restaurant
                         recptxt += "\n";
                     }
                     recptxt += (Convert.ToChar(27).ToString()) + "i";
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip 
                     notifWriter.Flush();
@@ -2142,7 +2142,7 @@ namespace Restaurant
                     recptxt += "\n";
                     recptxt += "\n";
                     recptxt += (Convert.ToChar(27).ToString()) + "i";
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip    
                     notifWriter.Flush();
@@ -2220,7 +2220,7 @@ namespace Restaurant
                     recptxt += "\n";
                     recptxt += "\n";
                     recptxt += (Convert.ToChar(27).ToString()) + "i";
-                    notifWriter.Write(recptxt);
+                    notifWriter.Write(recptxt.ToCharArray());
                     notifWriter.Write((byte)66); // cut paper
                     notifWriter.Write((byte)3); // no of strip    
                     notifWriter.Flush();

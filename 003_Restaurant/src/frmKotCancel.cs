@@ -641,7 +641,7 @@ namespace Restaurant
                     txtkotremark.Focus();
                     return;
                 }
-                string OrderNumbers = "";
+                string OrderNumbers = cboKotNo.Text;
                 double ordertotal = 0;
                 for (int i = 0; i <= grd.Rows.Count - 1; i++)
                 {

@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class OrderJobTests
     {
-        static int TakeAwayId, DeliveryId, BarId;
+        static int TakeAwayId, DeliveryId;
 
         static T C<T>(Control root, string name) where T : Control
         {
@@ -61,12 +61,15 @@ namespace Tests
         /// <summary>
         /// A session with a take-away (type 2), a home-delivery (type 4) and a second dine-in
         /// outlet beside the restaurant, each with the seeded items' rates and its KOT / bill / NC
-        /// number series; the line feeds the KOT and bill slips read; a bill printer; an NC type.
+        /// number series; a bill printer; an NC type. The outlets' line feeds after the KOT and
+        /// bill slips, and DISCOUNT_REASON, which the KOT and bill forms read without a null check
+        /// (frmmain_Load gives it no default), are set as the outlet and configuration masters
+        /// set them.
         /// </summary>
         static void Start()
         {
             Session.Start();
-            BarId = Outlet("BAR", 0);
+            Outlet("BAR", 0);
             TakeAwayId = Outlet("TAKE AWAY", 2);
             DeliveryId = Outlet("HOME DELIVERY", 4);
             Session.Insert("POS_ORDERBILL", "PROPERTY_ID", Session.PropertyId, "POSID", Session.PosId, "ORD", "K0001", "BILL", "B0001", "NC", "N0001",

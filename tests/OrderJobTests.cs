@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Main;
 using Restaurant;
 using Xunit;
+using static Tests.ScreenTests;
 
 namespace Tests
 {
@@ -15,26 +15,12 @@ namespace Tests
     /// and home delivery KOT + bill (paid, and NC), a table's bill and an NC KOT from the bill
     /// screen, a KOT cancelled or made NC, an NC KOT and an NC bill modified. Each form is opened
     /// the way the start screen and the outlet chooser open it, filled through its controls and
-    /// checked by the rows it saves and the KOT and bill slips spooled to the printers.
+    /// checked by the rows it saves and the KOT and bill slips spooled to the printers. The
+    /// screen tests' helpers find the controls and add the items.
     /// </summary>
     public class OrderJobTests
     {
         static int TakeAwayId, DeliveryId;
-
-        static T C<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
-        static void Call(object o, Type declaring, string method, params object[] args)
-        {
-            declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        static void Pump()
-        {
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-        }
 
         static void CloseAll()
         {
@@ -117,16 +103,6 @@ namespace Tests
                 Pump();
             }
             return Application.OpenForms.OfType<T>().Single();
-        }
-
-        /// <summary>Types an item's code and quantity into the item line and adds it.</summary>
-        static void AddItem(Form kot, Type declaring, int itemId, string qty)
-        {
-            C<TextBox>(kot, "txtcodehd").Text = itemId.ToString();
-            // What leaving the code box does.
-            Call(kot, declaring, "fillitemdetailhd");
-            C<TextBox>(kot, "txthdqty").Text = qty;
-            C<Button>(kot, "btnhdadd").PerformClick();
         }
 
         /// <summary>Answers the NC type window with STAFF MEAL.</summary>

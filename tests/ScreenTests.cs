@@ -20,7 +20,7 @@ namespace Tests
     /// </summary>
     public class ScreenTests
     {
-        static T C<T>(Control root, string name) where T : Control
+        internal static T C<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
         }
@@ -30,13 +30,13 @@ namespace Tests
             declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        static void Pump()
+        internal static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
         }
 
         /// <summary>Types an item ID and quantity into a KOT form's item line and adds it.</summary>
-        static void AddItem(Form kot, Type declaring, int itemId, string qty)
+        internal static void AddItem(Form kot, Type declaring, int itemId, string qty)
         {
             C<TextBox>(kot, "txtcodehd").Text = itemId.ToString();
             Call(kot, declaring, "fillitemdetailhd");

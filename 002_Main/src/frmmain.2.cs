@@ -600,6 +600,10 @@ namespace Main
             cmd.Connection = globalclass.conn;
             cmd.ExecuteNonQuery();
 
+            cmd.CommandText = "update POS_Config set DISCOUNT_REASON=0 where DISCOUNT_REASON is null";
+            cmd.Connection = globalclass.conn;
+            cmd.ExecuteNonQuery();
+
             cmd.CommandText = "update POS_Config set CODE_PU=0 where CODE_PU is null";
             cmd.Connection = globalclass.conn;
             cmd.ExecuteNonQuery();

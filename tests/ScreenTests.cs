@@ -36,7 +36,7 @@ namespace Tests
         }
 
         /// <summary>Types an item ID and quantity into a KOT form's item line and adds it.</summary>
-        static void AddItem(Form kot, Type declaring, int itemId, string qty)
+        internal static void AddItem(Form kot, Type declaring, int itemId, string qty)
         {
             C<TextBox>(kot, "txtcodehd").Text = itemId.ToString();
             Call(kot, declaring, "fillitemdetailhd");

@@ -604,6 +604,10 @@ namespace Main
             cmd.Connection = globalclass.conn;
             cmd.ExecuteNonQuery();
 
+            cmd.CommandText = "update POS_Config set Table_Startup=0 where Table_Startup is null";
+            cmd.Connection = globalclass.conn;
+            cmd.ExecuteNonQuery();
+
             cmd.CommandText = "update POS_Config set CODE_PU=0 where CODE_PU is null";
             cmd.Connection = globalclass.conn;
             cmd.ExecuteNonQuery();

@@ -182,8 +182,7 @@ namespace Restaurant
 								cmd1.Parameters.Clear();
 								cmd1.Connection = global.conn;
 								reader1=cmd1.ExecuteReader();
-								// An empty Table_Startup (never saved) leaves the start screen.
-								if (reader1.Read() && reader1["Table_Startup"].ToString() != "") 
+								if (reader1.Read()) 
 								{
 									global.acttablestartup=Convert.ToBoolean(reader1["Table_Startup"]);
 								}

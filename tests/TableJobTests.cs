@@ -44,6 +44,7 @@ namespace Tests
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
             ContextMenuStrip menu = (ContextMenuStrip)typeof(frmtable).GetField("contextitem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
             Assert.True(menu.Visible);
+            // The menu closes, then reports the item clicked, as a click on the item does.
             ToolStripItem clicked = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == item);
             menu.Close();
             typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(clicked) });
@@ -175,14 +176,14 @@ namespace Tests
                 Menu(chart, "T1", "Remove Service Charge");
                 Assert.Equal(new[] { "frmalphanumkey", "frmmsgyesno" }, dialogs.Seen);
                 Assert.Equal(0, Session.Rows("select * from POS_TAX_TRN where BILL_NO=@p0 and TAXID=@p1", b1, sc).Rows.Count);
-                Assert.Equal("Y|GUEST", Session.Rows("select GFlag,Reason from POS_BILL_TRN where BILL_NO=@p0", b1).Rows[0].ItemArray.Aggregate("", (s, v) => s + (s == "" ? "" : "|") + v));
+                Assert.Equal("Y|GUEST", string.Join("|", Session.Rows("select GFlag,Reason from POS_BILL_TRN where BILL_NO=@p0", b1).Rows[0].ItemArray));
                 Assert.Equal(525.0, Total(b1));
 
                 dialogs.Seen.Clear();
                 Menu(chart, "T2", "Bill NC");
                 Assert.Equal(new[] { "frmselectNCType", "frmalphanumkey", "frmmsgyesno" }, dialogs.Seen);
                 Assert.Equal("Q", Sts(b2));
-                Assert.Equal("STAFF MEAL|GUEST", Session.Rows("select Reason,Remark from POS_BILL_TRN where BILL_NO=@p0", b2).Rows[0].ItemArray.Aggregate("", (s, v) => s + (s == "" ? "" : "|") + v));
+                Assert.Equal("STAFF MEAL|GUEST", string.Join("|", Session.Rows("select Reason,Remark from POS_BILL_TRN where BILL_NO=@p0", b2).Rows[0].ItemArray));
                 Assert.Equal("Q", Session.Scalar("select STS from POS_ORDER_TRN where Bill_No=@p0", b2));
                 // The chart no longer shows T2 as billed.
                 Assert.NotEqual(Color.Blue, TableButton(chart, "T2").BackColor);

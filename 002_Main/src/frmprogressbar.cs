@@ -1,4 +1,3 @@
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Main
@@ -16,16 +15,7 @@ namespace Main
 
         private void frmprogressbar_Paint(object sender, PaintEventArgs e)
         {
-            try
-            {
-                using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, globalclass.formbackcolor1, globalclass.formbackcolor2, 90f))
-                {
-                    e.Graphics.FillRectangle(brush, this.ClientRectangle);
-                }
-            }
-            catch
-            {
-            }
+            objmain.PaintBackground(this, e.Graphics);
         }
     }
 }

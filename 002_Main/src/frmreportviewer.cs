@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Main
@@ -18,36 +16,12 @@ namespace Main
 
         private void frmreportviewer_Load(object sender, EventArgs e)
         {
-            ColorButton();
+            objmain.ColorButtons(btnclose);
         }
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            try
-            {
-                using (LinearGradientBrush brush = new LinearGradientBrush(panel1.ClientRectangle, globalclass.formbackcolor1, globalclass.formbackcolor2, 90f))
-                {
-                    e.Graphics.FillRectangle(brush, panel1.ClientRectangle);
-                }
-            }
-            catch
-            {
-            }
-        }
-
-        private void ColorButton()
-        {
-            Bitmap bitmap = new Bitmap(btnclose.Width, btnclose.Height);
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-            {
-                Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                using (LinearGradientBrush brush = new LinearGradientBrush(rect, Color.Red, Color.DarkRed, LinearGradientMode.Vertical))
-                {
-                    graphics.FillRectangle(brush, rect);
-                }
-            }
-            btnclose.BackgroundImage = bitmap;
-            btnclose.ForeColor = Color.White;
+            objmain.PaintBackground(panel1, e.Graphics);
         }
 
         private void btnclose_Click(object sender, EventArgs e)

@@ -84,8 +84,8 @@ namespace Tests
                 Assert.Equal(new[] { "frmTabletransfer", "frmOrderSplit", "frmBillSplit", "frmTableOrders", "frmTableStatus" }, dialogs.Seen);
                 Assert.Equal(new[] { "T1", "T1:1", bill + ":1", "T1" }, tables);
 
-                // Modify sends an open KOT's table and a bill to their modify screens, the plain
-                // click a bill to its settlement; each closes the chart.
+                // Modify opens an open KOT's table and a bill in their modify screens, the plain
+                // click a bill in its settlement; each closes the chart.
                 List<string> opened = new List<string>();
                 foreach (string[] click in new[] { new[] { "cmdmodify", "T1" }, new[] { "cmdmodify", "T2" }, new[] { "btnClear", "T2" } })
                 {
@@ -93,7 +93,8 @@ namespace Tests
                     C<Button>(chart, click[0]).PerformClick();
                     TableButton(chart, click[1]).PerformClick();
                     Pump();
-                    opened.Add(billing.ActiveMdiChild.GetType().Name + ":" + objmain.ReturnValue);
+                    Form screen = billing.ActiveMdiChild;
+                    opened.Add(screen.GetType().Name + ":" + C<ComboBox>(screen, screen is frmKotModify ? "cbotable" : screen is frmbillmodification ? "cboBillNo" : "cboSettBillNo").Text);
                     billing.ActiveMdiChild.Close();
                     Pump();
                 }

@@ -90,11 +90,16 @@ namespace Restaurant
                 frm = kot;
             }
             else if (trntype == "ORDERMODIFY")
-                frm = new frmKotModify();
+            {
+                frmKotModify modify = new frmKotModify();
+                modify.strTable = table;
+                frm = modify;
+            }
             else if (trntype == "BILLMODIFY")
             {
                 frmbillmodification bill = new frmbillmodification();
                 bill.dateTimePicker1.Enabled = false;
+                bill.strBillNo = global.objmain.Get_ReturnValue();
                 frm = bill;
             }
             else if (trntype == "BILLSETTLEMENT")

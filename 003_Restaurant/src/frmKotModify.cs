@@ -8,6 +8,9 @@ namespace Restaurant
     /// </summary>
     public partial class frmKotModify : frmNCKotModify
     {
+        // The table clicked on the table chart, chosen when the form opens ("" when none).
+        public string strTable = "";
+
         public frmKotModify()
         {
             InitializeComponent();
@@ -15,13 +18,17 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Callers set the current outlet before opening, so it is chosen here.
+        /// Callers set the current outlet before opening, so it is chosen here, and the table the
+        /// chart handed over.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             lblposName.Text = "KOT Modify";
             cbooutlet.SelectedIndex = cbooutlet.FindStringExact(global.objmain.Get_strPosName());
+            if (strTable == "") return;
+            bindtable();
+            cbotable.SelectedIndex = cbotable.FindStringExact(strTable);
         }
     }
 }

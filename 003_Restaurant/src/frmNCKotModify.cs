@@ -92,7 +92,7 @@ namespace Restaurant
         private Label label2;
         private TextBox txtcover;
         private ComboBox cbosteward;
-        private ComboBox cbotable;
+        protected ComboBox cbotable;
         private Label label12;
         private Button btnselectitem;
         private Button btndeleteitem;
@@ -163,7 +163,7 @@ namespace Restaurant
         }
         #endregion Constructor
         #region Function
-        private void bindtable()
+        protected void bindtable()
         {
             if (cbooutlet.Text != "")
             {

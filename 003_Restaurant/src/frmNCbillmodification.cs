@@ -42,7 +42,7 @@ namespace Restaurant
 
         private System.Windows.Forms.Panel PanelRetail;
         private System.Windows.Forms.Button btnBillHelp;
-        private System.Windows.Forms.ComboBox cboBillNo;
+        protected System.Windows.Forms.ComboBox cboBillNo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView grd;

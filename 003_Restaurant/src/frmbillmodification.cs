@@ -9,6 +9,9 @@ namespace Restaurant
     /// </summary>
     public partial class frmbillmodification : frmNCbillmodification
     {
+        // The bill clicked on the table chart, chosen when the form opens ("" when none).
+        public string strBillNo = "";
+
         public frmbillmodification()
         {
             InitializeComponent();
@@ -21,6 +24,22 @@ namespace Restaurant
         {
             base.OnActivated(e);
             lblpos.Text = "Bill Modify";
+        }
+
+        /// <summary>
+        /// The bill list is loaded each time the bill box is entered, which clears the box, so
+        /// the handed-over bill is chosen after the first entry.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (strBillNo == "") return;
+            cboBillNo.Enter += delegate
+            {
+                cboBillNo.Text = strBillNo;
+                strBillNo = "";
+            };
+            ActiveControl = cboBillNo;
         }
     }
 }

@@ -11,6 +11,7 @@ export LANG=en_GB.UTF-8 MONO_IOMAP=all
 # when the program itself runs.
 RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)"
 cp -u "$RUNNER"/xunit.console.exe* "$RUNNER"/xunit.runner.*.dll out/
+rm -f .run/results.xml
 xvfb-run -a -s "-screen 0 1366x768x24" mono out/xunit.console.exe out/Tests.dll -noshadow -xml .run/results.xml "$@"
 rc=$?
 services_stop

@@ -296,13 +296,15 @@ namespace Tests
                 Assert.Contains("Total".PadRight(30) + "651.00".PadLeft(12), Text(slip));
                 Assert.Empty(dialogs.Seen);
 
-                // The other table's lines as an NC KOT for the chosen NC type.
+                // The other table's lines as an NC KOT for the chosen NC type, in place of its
+                // open KOT.
                 bill.cbotable.SelectedItem = "T2";
                 C<Button>(bill, "btnncKot").PerformClick();
                 Pump();
                 Assert.Equal(new[] { "frmselectNCType" }, dialogs.Seen);
                 Assert.Equal("Q|T2|STAFF MEAL", Row("select STS,Tbl,Comp_Guest from POS_ORDER_TRN where ORDER_NO='K0001'"));
                 Assert.Equal(Lines("K0101"), Lines("K0001"));
+                Assert.Equal("C|NC Order K0001", Row("select STS,Remark from POS_ORDER_TRN where ORDER_NO='K0101'"));
                 string kot = Text(Spooled("KITCHEN"));
                 Assert.Contains("K0001".PadRight(19), kot);
                 Assert.Contains("NC Guest: STAFF MEAL", kot);

@@ -83,9 +83,9 @@ namespace NetErpDll
             strcmd += "     Rollback tran \n";
             CreateProcedure("OrderBillSaveNew", SaleLive(strcmd));
 
-            // Saves a no-charge KOT for a table (the screens always send an NC type). The order
-            // and its lines get STS 'Q' and no bill number; the KOT number comes back in @ORDNN
-            // as "K0001^".
+            // Saves a KOT for a table: a no-charge one (STS 'Q', no bill number) for an NC type,
+            // which takes the place of the table's open KOTs whose lines the bill screen sends,
+            // else an open one (STS 'O'). The KOT number comes back in @ORDNN as "K0001^".
             strcmd = "create  procedure [dbo].[OrdTrn](@propertyid int,@dt datetime,@pos int,@Remark nvarchar(50),@Steward nvarchar(10),@tbl nvarchar(20),@ROOM nvarchar(20),@PAX int,@GUEST nvarchar(20),@SHIFT nvarchar(10),@COMPGUEST nvarchar(50),@printflag nvarchar(1),@uid nvarchar(10),@tmpitem POS_TMP_ITEM_Type readonly,@tmpvariant POS_TMP_SUBITEM_Type readonly,@ORDNN nvarchar(100) output) \n";
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
@@ -95,6 +95,7 @@ namespace NetErpDll
             strcmd += " set @kotno=(select max(ORD) from POS_ORDERBILL where POSID=@pos) \n";
             strcmd += SaleLines("   set @lord=@kotno \n");
             strcmd += " if @nctype<>'' set @osts='Q' else set @osts='O' \n";
+            strcmd += " if @nctype<>'' update POS_ORDER_TRN set STS='C',Remark='NC Order '+@kotno,AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and Tbl=@tbl and STS='O' \n";
             strcmd += " " + SaleOrderInsert("@kotno,@tbl,@Steward,@ROOM,@PAX,@osts,@GUEST,@SHIFT,@COMPGUEST,'',@Remark,getdate(),@uid,null,@subtot-@disctot");
             strcmd += " set @nextno=(select dbo.OrderNo(@kotno)) \n";
             strcmd += " update POS_ORDERBILL set ORD=@nextno where POSID=@pos \n";

@@ -32,7 +32,7 @@ namespace Tests
         /// What the report window that the form opened shows: caption → data table (the formula
         /// texts, the report's tables, then "Subreport n: ..." tables). The window is closed.
         /// </summary>
-        static Dictionary<string, DataTable> Shown()
+        internal static Dictionary<string, DataTable> Shown()
         {
             frmreportviewer viewer = Application.OpenForms.OfType<frmreportviewer>().Single();
             TabControl tabs = (TabControl)viewer.crystalReportViewer1.Controls[0];
@@ -64,7 +64,7 @@ namespace Tests
         }
 
         /// <summary>An order (KOT) of today with its lines (item id, quantity, rate, ...).</summary>
-        static void Order(string order, string sts, params object[] lines)
+        internal static void Order(string order, string sts, params object[] lines)
         {
             DateTime d = DateTime.Today;
             Session.Insert("POS_ORDER_TRN", "PROPERTY_ID", Session.PropertyId, "POSID", Session.PosId, "DT", d, "ORDER_NO", order, "Tbl", "T1", "Stw", "", "Pax", 2,
@@ -83,7 +83,7 @@ namespace Tests
         /// K2 billed as B2 (220, paid by card), K3 complimentary (NC), K4 cancelled, and K5 billed
         /// as B3, then cancelled with its bill.
         /// </summary>
-        static void Sales()
+        internal static void Sales()
         {
             Session.Start();
             int[] it = Session.ItemIds;

@@ -341,7 +341,8 @@ namespace Main
                     cmd.Dispose();
 
                     //Card Cash Recovery
-                    cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
+                    // SETTID takes a settlement's ID: 1 is CASH, the first row checkTableBlank writes.
+                    cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'1','Date Change Collection',@ipadd,'',@time,@uid)";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@propertyid", "" + objmain.propertyID);
                     cmd.Parameters.AddWithValue("@refno", refno);
@@ -432,7 +433,7 @@ namespace Main
                             cmd.Dispose();
 
                             //Card Cash Recovery
-                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
+                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'1','Date Change Collection',@ipadd,'',@time,@uid)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@propertyid", "" + objmain.propertyID);
                             cmd.Parameters.AddWithValue("@refno", refno);
@@ -495,7 +496,7 @@ namespace Main
                             cmd.Dispose();
 
                             //Card Cash Recovery
-                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'CASH','Date Change Collection',@ipadd,'',@time,@uid)";
+                            cmd.CommandText = "Insert into POS_card_TRN(Propertyid,Ref_No,DT,Head,rec,Pay,Flag,Guest,C_No,Session,SETTID,remark,ipadd,trn_refno,time,uid) values(@propertyid,@refno,@dt,'DCC',0,@pay,'N',@guest,@cno,@session,'1','Date Change Collection',@ipadd,'',@time,@uid)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@propertyid", "" + objmain.propertyID);
                             cmd.Parameters.AddWithValue("@refno", refno);

@@ -1226,7 +1226,8 @@ namespace Restaurant
                 cmd.ExecuteNonQuery();
 
                 // The commit comes before the email work. Report or mail failures cannot undo the
-                // archive, but they still reach the catch block below.
+                // archive; they still reach the catch block below, which rolls back only a
+                // transaction not yet committed.
                 trn.Commit();
 
 
@@ -1368,7 +1369,8 @@ namespace Restaurant
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
-                trn.Rollback();
+                if (trn.Connection != null)
+                    trn.Rollback();
             }
         }
 

@@ -302,6 +302,8 @@ namespace Restaurant.Reports
                 }
 
                 grd.Rows.Clear();//clear all the rows first
+                // Each row below is a clone of the grid's empty new row, so no figures of an
+                // earlier row come along where a runtime's Clone copies the cell values.
                 if (txtItemCode.Text == "")
                 {
                     // The inner join to POS_INV_BILL_TRN keeps only item transactions that have a
@@ -330,7 +332,7 @@ namespace Restaurant.Reports
                         itemcode = row["Code"].ToString();
 
                         //insert row for opening balance
-                        DataGridViewRow rowOpBal = (DataGridViewRow)grd.Rows[0].Clone();
+                        DataGridViewRow rowOpBal = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                         
                         rowOpBal.Cells[2].Value = itemcode;
                         rowOpBal.Cells[3].Value = "Opening Balance : ";
@@ -347,7 +349,7 @@ namespace Restaurant.Reports
                         if (itemcode != row["code"].ToString())
                         {
                             //writing total result
-                            DataGridViewRow totalRow = (DataGridViewRow)grd.Rows[0].Clone();
+                            DataGridViewRow totalRow = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                             totalRow.Cells[6].Value = "Total:";
                             // The receipt total adds the opening balance to the period receipts,
                             // so it is already the total inflow and Balance only subtracts the
@@ -358,7 +360,7 @@ namespace Restaurant.Reports
                             totalRow.Cells[12].Value = outflow;
                             totalRow.DefaultCellStyle.Font = new Font("Arial", 8, FontStyle.Bold);
                             grd.Rows.Add(totalRow);    
-                            DataGridViewRow totalbalrow = (DataGridViewRow)grd.Rows[0].Clone();
+                            DataGridViewRow totalbalrow = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                             // Balance quantity is opening plus receipts minus issues. For example,
                             // opening 11, receipts 5 and issues 3 give 13.
                             totalbalrow.Cells[3].Value = "Balance Qty :  " + (singleValue + qty - qtyOutward);
@@ -374,7 +376,7 @@ namespace Restaurant.Reports
                             singleValue = 0;
                             sgDblval = 0;
                             itemcode = row["Code"].ToString();
-                            DataGridViewRow rowOp = (DataGridViewRow)grd.Rows[0].Clone();
+                            DataGridViewRow rowOp = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                             
                             rowOp.Cells[2].Value = itemcode;
                             rowOp.Cells[3].Value = "Opening Balance : ";
@@ -390,7 +392,7 @@ namespace Restaurant.Reports
                
                     //fill data row
                    
-                    DataGridViewRow rowData = (DataGridViewRow)grd.Rows[0].Clone();
+                    DataGridViewRow rowData = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                     rowData.Cells[0].Value = Convert.ToDateTime(row["dt"]).ToString("dd/MM/yyyy");
                     rowData.Cells[1].Value = row["Ref_no"].ToString();
                     rowData.Cells[2].Value = row["code"].ToString();
@@ -446,7 +448,7 @@ namespace Restaurant.Reports
                 // item box is empty, the lookup runs with an empty code.
                 if (!flag)
                 {
-                    DataGridViewRow rowOp = (DataGridViewRow)grd.Rows[0].Clone();
+                    DataGridViewRow rowOp = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                     
                     rowOp.Cells[2].Value = itemcode;
                     rowOp.Cells[3].Value = "Opening Balance : ";
@@ -460,7 +462,7 @@ namespace Restaurant.Reports
                 }
 
                 //writing total result
-                DataGridViewRow row2 = (DataGridViewRow)grd.Rows[0].Clone();
+                DataGridViewRow row2 = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                 row2.Cells[6].Value = "Total:";
                 row2.Cells[7].Value = (qty + singleValue);
                 row2.Cells[9].Value = (clValue + sgDblval).ToString("0.00");
@@ -469,7 +471,7 @@ namespace Restaurant.Reports
                 row2.DefaultCellStyle.Font = new Font("Arial", 8, FontStyle.Bold);
                 grd.Rows.Add(row2);
 
-                DataGridViewRow row3 = (DataGridViewRow)grd.Rows[0].Clone();
+                DataGridViewRow row3 = (DataGridViewRow)grd.Rows[grd.NewRowIndex].Clone();
                 row3.Cells[3].Value = "Balance Qty :  " + (singleValue + qty - qtyOutward);
                 row3.Cells[4].Value = "Value : ";
                 row3.Cells[6].Value = (sgDblval + clValue - outflow).ToString("0.00");

@@ -69,6 +69,9 @@ namespace Tests
             objmain.RESPOSCOUNT = 2;
             // A program just started has no settlement table from an earlier bill screen.
             global.dtsettglobal = null;
+            // Nor a billing window left by an earlier test, which would hold the screens opened
+            // from the outlet chooser.
+            objmain.frmBilling = objmain.billingform = null;
             foreach (string p in new[] { "KITCHEN", "BILL" }) File.Delete(SpoolFile(p));
         }
 

@@ -258,7 +258,7 @@ namespace Main
                     }
                     else
                     {
-                        globalclass.ExecuteNon("update POS_system_Detail set IPADD='" + (ip ?? "").Replace("'", "''") + "',machine='" + (machine ?? "").Replace("'", "''") + "' where SerialNo='" + sno.Replace("'", "''") + "' ");
+                        globalclass.ExecuteNon("update POS_system_Detail set IPADD='" + (ip ?? "").Replace("'", "''") + "',System_Name='" + (machine ?? "").Replace("'", "''") + "' where SerialNo='" + sno.Replace("'", "''") + "' ");
                     }
                 }
             }
@@ -601,6 +601,10 @@ namespace Main
             cmd.ExecuteNonQuery();
 
             cmd.CommandText = "update POS_Config set DISCOUNT_REASON=0 where DISCOUNT_REASON is null";
+            cmd.Connection = globalclass.conn;
+            cmd.ExecuteNonQuery();
+
+            cmd.CommandText = "update POS_Config set Table_Startup=0 where Table_Startup is null";
             cmd.Connection = globalclass.conn;
             cmd.ExecuteNonQuery();
 

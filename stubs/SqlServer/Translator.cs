@@ -731,6 +731,7 @@ namespace SqlServerStandIn
         {
             var bas = n.BaseIdentifier.Value;
             if (bas.StartsWith("#")) return scope.TempTableColumns(bas);
+            if (bas.Equals("sysobjects", StringComparison.OrdinalIgnoreCase)) return null; // a derived table (Catalog.SysObjectsSql), no MariaDB table
             var db = n.DatabaseIdentifier?.Value ?? S.Database;
             return Catalog.Columns(S.Db, db, bas);
         }

@@ -202,7 +202,7 @@ namespace SqlServerStandIn
                             List<ColumnInfo> cols = null;
                             if (triggerTable != null && (bas.Equals("inserted", StringComparison.OrdinalIgnoreCase) || bas.Equals("deleted", StringComparison.OrdinalIgnoreCase)))
                                 cols = Catalog.Columns(s.Db, s.Database, triggerTable);
-                            else if (!bas.StartsWith("#") && !bas.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) && n.SchemaObject.SchemaIdentifier?.Value?.ToLowerInvariant() != "sys")
+                            else if (!bas.StartsWith("#") && !Translator.IsCatalogView(n.SchemaObject))
                                 cols = Catalog.Columns(s.Db, n.SchemaObject.DatabaseIdentifier?.Value ?? s.Database, bas);
                             yield return (alias, cols);
                             break;

@@ -318,9 +318,14 @@ namespace SqlServerStandIn
             return Quote(bas);
         }
 
+        /// <summary>sysobjects and the sys.* views: derived tables over the catalog, no MariaDB table of their own.</summary>
+        public static bool IsCatalogView(SchemaObjectName n) =>
+            n.BaseIdentifier.Value.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || string.Equals(n.SchemaIdentifier?.Value, "sys", StringComparison.OrdinalIgnoreCase);
+
         bool HandleNamedTable(NamedTableReference t)
         {
             var n = t.SchemaObject;
+            if (!IsCatalogView(n)) return false;
             string bas = n.BaseIdentifier.Value.ToLowerInvariant();
             string schema = n.SchemaIdentifier?.Value?.ToLowerInvariant();
             string special = null;
@@ -731,7 +736,7 @@ namespace SqlServerStandIn
         {
             var bas = n.BaseIdentifier.Value;
             if (bas.StartsWith("#")) return scope.TempTableColumns(bas);
-            if (bas.Equals("sysobjects", StringComparison.OrdinalIgnoreCase)) return null; // a derived table (Catalog.SysObjectsSql), no MariaDB table
+            if (IsCatalogView(n)) return null;
             var db = n.DatabaseIdentifier?.Value ?? S.Database;
             return Catalog.Columns(S.Db, db, bas);
         }

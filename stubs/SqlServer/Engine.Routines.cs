@@ -107,7 +107,7 @@ namespace SqlServerStandIn
         /// </summary>
         void CheckBody(TSqlStatement st, string triggerTable)
         {
-            var c = new CollectAll();
+            var c = new Translator.Collector();
             st.Accept(c);
             var tableVars = new Dictionary<string, List<ColumnInfo>>(StringComparer.OrdinalIgnoreCase);
             foreach (var f in c.All)
@@ -169,29 +169,9 @@ namespace SqlServerStandIn
                 throw new SqlError(313, "An insufficient number of arguments were supplied for the procedure or function " + fn.Name + ".");
         }
 
-        class CollectAll : TSqlFragmentVisitor
-        {
-            public List<TSqlFragment> All = new List<TSqlFragment>();
-            public override void Visit(TSqlFragment node) { if (node.FirstTokenIndex >= 0) All.Add(node); }
-        }
-
         IEnumerable<(string, List<ColumnInfo>)> BindTables(TSqlFragment owner, string triggerTable, Dictionary<string, List<ColumnInfo>> tableVars)
         {
-            var refs = new List<TableReference>();
-            void Flat(TableReference t)
-            {
-                if (t is JoinTableReference j) { Flat(j.FirstTableReference); Flat(j.SecondTableReference); }
-                else if (t is JoinParenthesisTableReference p) Flat(p.Join);
-                else if (t != null) refs.Add(t);
-            }
-            switch (owner)
-            {
-                case QuerySpecification q: if (q.FromClause != null) foreach (var t in q.FromClause.TableReferences) Flat(t); break;
-                case UpdateSpecification u: Flat(u.Target); if (u.FromClause != null) foreach (var t in u.FromClause.TableReferences) Flat(t); break;
-                case DeleteSpecification d: Flat(d.Target); if (d.FromClause != null) foreach (var t in d.FromClause.TableReferences) Flat(t); break;
-                case InsertSpecification i: Flat(i.Target); break;
-            }
-            foreach (var r in refs)
+            foreach (var r in Translator.TableRefs(owner))
             {
                 switch (r)
                 {

@@ -39,7 +39,7 @@ namespace SqlServerStandIn
         public readonly List<MySqlParameter> Params = new List<MySqlParameter>();
         Session S => scope.Session;
 
-        class Collector : TSqlFragmentVisitor
+        internal class Collector : TSqlFragmentVisitor
         {
             public List<TSqlFragment> All = new List<TSqlFragment>();
             public override void Visit(TSqlFragment node) { if (node.FirstTokenIndex >= 0) All.Add(node); }
@@ -697,7 +697,7 @@ namespace SqlServerStandIn
             if (c.ColumnType != ColumnType.Regular || c.MultiPartIdentifier == null) return null;
             var ids = c.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value, qual = ids.Count >= 2 ? ids[ids.Count - 2].Value : null;
-            var owners = all.Where(f => (f is QuerySpecification || f is UpdateSpecification || f is DeleteSpecification || f is UpdateSpecification || f is InsertSpecification)
+            var owners = all.Where(f => (f is QuerySpecification || f is UpdateSpecification || f is DeleteSpecification || f is InsertSpecification)
                     && f.FirstTokenIndex <= c.FirstTokenIndex && f.LastTokenIndex >= c.LastTokenIndex)
                 .OrderBy(f => f.LastTokenIndex - f.FirstTokenIndex);
             foreach (var o in owners)
@@ -743,6 +743,16 @@ namespace SqlServerStandIn
 
         IEnumerable<(string, List<ColumnInfo>)> Tables(TSqlFragment owner)
         {
+            foreach (var r in TableRefs(owner))
+            {
+                var cols = ColumnsOf(r, out var alias);
+                yield return (alias, cols);
+            }
+        }
+
+        /// <summary>The tables a query or data change names, joins flattened.</summary>
+        public static List<TableReference> TableRefs(TSqlFragment owner)
+        {
             var refs = new List<TableReference>();
             switch (owner)
             {
@@ -751,11 +761,7 @@ namespace SqlServerStandIn
                 case DeleteSpecification d: Flatten(d.Target, refs); if (d.FromClause != null) foreach (var t in d.FromClause.TableReferences) Flatten(t, refs); break;
                 case InsertSpecification i: Flatten(i.Target, refs); break;
             }
-            foreach (var r in refs)
-            {
-                var cols = ColumnsOf(r, out var alias);
-                yield return (alias, cols);
-            }
+            return refs;
         }
 
         static void Flatten(TableReference t, List<TableReference> into)

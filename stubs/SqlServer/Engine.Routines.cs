@@ -112,8 +112,7 @@ namespace SqlServerStandIn
             var tableVars = new Dictionary<string, List<ColumnInfo>>(StringComparer.OrdinalIgnoreCase);
             foreach (var f in c.All)
             {
-                if (f is ProcedureParameter pp && Translator.TypeOf(pp.DataType).TableType is string tt1) tableVars[pp.VariableName.Value] = Catalog.TableType(s.Database, tt1);
-                if (f is DeclareVariableElement dv && !(f is ProcedureParameter) && Translator.TypeOf(dv.DataType).TableType is string tt2) tableVars[dv.VariableName.Value] = Catalog.TableType(s.Database, tt2);
+                if (f is DeclareVariableElement dv && Translator.TypeOf(dv.DataType).TableType is string tt) tableVars[dv.VariableName.Value] = Catalog.TableType(s.Database, tt);
                 if (f is DeclareTableVariableBody db) tableVars[db.VariableName.Value] = ColumnsOf(db.Definition);
             }
             var datepartArgs = new HashSet<TSqlFragment>();

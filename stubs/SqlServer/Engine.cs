@@ -537,11 +537,8 @@ namespace SqlServerStandIn
                 case FunctionCall f:
                     {
                         var name = f.FunctionName.Value.ToLowerInvariant();
-                        if (f.CallTarget != null || Catalog.Routine(s.Database, name)?.Type == "FN")
-                        {
-                            var fn = Catalog.Routine(s.Database, f.FunctionName.Value);
-                            if (fn != null && fn.Type == "FN") { v = CallScalarFunction(fn, f.Parameters, null); return true; }
-                        }
+                        var fn = Catalog.Routine(s.Database, name);
+                        if (fn?.Type == "FN") { v = CallScalarFunction(fn, f.Parameters, null); return true; }
                         if (name == "getdate" && f.Parameters.Count == 0) { v = Now(); return true; }
                         if (name == "scope_identity") { v = frame.ScopeIdentity is DBNull ? DBNull.Value : (object)Convert.ToDecimal(frame.ScopeIdentity); return true; }
                         break;

@@ -423,20 +423,10 @@ namespace SqlServerStandIn
         {
             string name = fc.FunctionName.Value.ToLowerInvariant();
             var p = fc.Parameters;
-            bool udf = fc.CallTarget != null;
-            if (!udf)
+            var fn = Catalog.Routine(S.Database, name);
+            if (fc.CallTarget != null || fn?.Type == "FN")
             {
-                var r = Catalog.Routine(S.Database, name);
-                if (r != null && (r.Type == "FN")) udf = true;
-            }
-            if (udf)
-            {
-                var fn = Catalog.Routine(S.Database, fc.FunctionName.Value);
-                if (fn == null)
-                {
-                    if (fc.CallTarget != null) throw new SqlError(4121, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + fc.FunctionName.Value + "\", or the name is ambiguous.");
-                    return false;
-                }
+                if (fn == null) throw new SqlError(4121, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + fc.FunctionName.Value + "\", or the name is ambiguous.");
                 AddParam(scope.CallScalarFunction(fn, p, this));
                 return true;
             }

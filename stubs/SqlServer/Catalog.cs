@@ -68,7 +68,6 @@ namespace SqlServerStandIn
         }
 
         public static string MariaName(string db) => db.ToLowerInvariant();
-        public static string DisplayName(MySqlConnection c, string db) => db;
 
         public static bool DatabaseExists(MySqlConnection c, string db)
         {

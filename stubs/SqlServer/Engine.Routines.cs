@@ -21,7 +21,6 @@ namespace SqlServerStandIn
             public Session.TvpValue Tvp;
             public string TableVar;      // a table variable passed on by name
             public bool Output;
-            public TdsType WireType;
         }
 
         static string RoutineName(string n)
@@ -294,7 +293,7 @@ namespace SqlServerStandIn
             }
         }
 
-        public object CallScalarFunction(RoutineDef fn, IList<ScalarExpression> args, Translator t)
+        public object CallScalarFunction(RoutineDef fn, IList<ScalarExpression> args)
         {
             var body = ParsedBody(fn) as FunctionStatementBody;
             if (body == null || !(body.ReturnType is ScalarFunctionReturnType rt)) throw new SqlError(4121, "'" + fn.Name + "' is not a scalar function.");
@@ -310,7 +309,7 @@ namespace SqlServerStandIn
             finally { EndFrame(f); frame = saved; }
         }
 
-        public string CallTableFunction(RoutineDef fn, IList<ScalarExpression> args, Translator t, out List<ColumnInfo> cols)
+        public string CallTableFunction(RoutineDef fn, IList<ScalarExpression> args)
         {
             var body = ParsedBody(fn) as FunctionStatementBody;
             if (body == null || !(body.ReturnType is TableValuedFunctionReturnType rt)) throw new SqlError(4121, "'" + fn.Name + "' is not a table-valued function.");
@@ -322,8 +321,7 @@ namespace SqlServerStandIn
             Var result;
             try
             {
-                cols = ColumnsOf(rt.DeclareTableVariableBody.Definition);
-                result = CreateTableVar(rt.DeclareTableVariableBody.VariableName.Value, cols, null);
+                result = CreateTableVar(rt.DeclareTableVariableBody.VariableName.Value, ColumnsOf(rt.DeclareTableVariableBody.Definition), null);
                 f.OwnedTables.Remove(result.Table);
                 RunList(body.StatementList.Statements);
             }
@@ -345,9 +343,8 @@ namespace SqlServerStandIn
             }
             var args = pars.Select(p => new Arg
             {
-                Name = string.IsNullOrEmpty(p.Name) ? null : p.Name, Value = p.Value ?? DBNull.Value, Tvp = p.Table, Output = p.Output, WireType = p.Type
+                Name = string.IsNullOrEmpty(p.Name) ? null : p.Name, Value = p.Value ?? DBNull.Value, Tvp = p.Table, Output = p.Output
             }).ToList();
-            bool error = false;
             Frame f = null;
             var body = (ProcedureStatementBody)ParsedBody(def);
             try
@@ -363,13 +360,11 @@ namespace SqlServerStandIn
                 return;
             }
             var saved = frame; frame = f;
-            int errorsBefore = (int)s.Out.Length;
             try
             {
                 RunList(body.StatementList.Statements);
             }
             finally { EndFrame(f); frame = saved; }
-            error = abortBatch;
             var rv = f.ReturnValue;
             s.Out.Byte(0x79); s.Out.Int(Values.IsNull(rv) || rv == null ? 0 : Convert.ToInt32(Values.ToNumber(rv)));
             for (int i = 0; i < args.Count; i++)
@@ -377,7 +372,7 @@ namespace SqlServerStandIn
                 var a = args[i];
                 if (a.Output && a.Name != null && f.Vars.TryGetValue(a.Name, out var v) && v.Table == null) WriteReturnValue(i, a.Name, v);
             }
-            s.Out.Done(0xFE, error ? TdsWriter.DoneError : 0, 0, 0);
+            s.Out.Done(0xFE, abortBatch ? TdsWriter.DoneError : 0, 0, 0);
         }
 
         /// <summary>EXEC proc @a=..., ... inside a batch or routine.</summary>

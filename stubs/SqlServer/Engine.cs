@@ -154,21 +154,6 @@ namespace SqlServerStandIn
             RunBatch(text, f);
         }
 
-        static SqlType TdsToSqlType(TdsType t)
-        {
-            switch (t.Code)
-            {
-                case TdsType.IntN: return SqlType.Of(t.MaxLen == 1 ? "tinyint" : t.MaxLen == 2 ? "smallint" : t.MaxLen == 4 ? "int" : "bigint");
-                case TdsType.BitN: return SqlType.Of("bit");
-                case TdsType.FltN: return SqlType.Of(t.MaxLen == 4 ? "real" : "float");
-                case TdsType.MoneyN: return SqlType.Of("money");
-                case TdsType.DateTimeN: case TdsType.DateTime2N: case TdsType.DateN: case TdsType.DateTimeOffsetN: return SqlType.Of("datetime");
-                case TdsType.DecimalN: case TdsType.NumericN: return SqlType.Of("decimal", 0, t.Precision, t.Scale);
-                case TdsType.BigVarBinary: case TdsType.BigBinary: case TdsType.Image: return SqlType.Of("varbinary", -1);
-            }
-            return SqlType.Of("nvarchar", -1);
-        }
-
         // ---- statements ---------------------------------------------------------------------
 
         Flow RunList(IList<TSqlStatement> list)
@@ -538,7 +523,7 @@ namespace SqlServerStandIn
                     {
                         var name = f.FunctionName.Value.ToLowerInvariant();
                         var fn = Catalog.Routine(s.Database, name);
-                        if (fn?.Type == "FN") { v = CallScalarFunction(fn, f.Parameters, null); return true; }
+                        if (fn?.Type == "FN") { v = CallScalarFunction(fn, f.Parameters); return true; }
                         if (name == "getdate" && f.Parameters.Count == 0) { v = Now(); return true; }
                         if (name == "scope_identity") { v = frame.ScopeIdentity is DBNull ? DBNull.Value : (object)Convert.ToDecimal(frame.ScopeIdentity); return true; }
                         break;

@@ -134,7 +134,7 @@ namespace SqlServerStandIn
         public void UseDatabase(string name)
         {
             Db.ChangeDatabase(Catalog.MariaName(name));
-            Database = Catalog.DisplayName(Db, name);
+            Database = name;
         }
 
         void ResetConnection()
@@ -173,7 +173,6 @@ namespace SqlServerStandIn
         void Rpc(byte[] msg)
         {
             var r = new TdsReader(msg, SkipHeaders(msg));
-            bool first = true;
             while (!r.Eof)
             {
                 string procName = null; int procId = 0;
@@ -202,7 +201,6 @@ namespace SqlServerStandIn
                     Out.Message(true, 2812, 62, 16, "Could not find stored procedure id " + procId + ".", "", 1);
                     Out.Done(0xFE, TdsWriter.DoneError, 0, 0);
                 }
-                first = false;
             }
         }
 

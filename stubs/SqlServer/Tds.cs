@@ -51,8 +51,6 @@ namespace SqlServerStandIn
             return ms.ToArray();
         }
 
-        public bool DataAvailable => stream.DataAvailable;
-
         public void Send(byte type, byte[] data)
         {
             int max = PacketSize - 8, off = 0;
@@ -88,7 +86,6 @@ namespace SqlServerStandIn
         public ushort UShort() { var v = (ushort)(Buf[Pos] | (Buf[Pos + 1] << 8)); Pos += 2; return v; }
         public int Int() { var v = BitConverter.ToInt32(Buf, Pos); Pos += 4; return v; }
         public uint UInt() { var v = BitConverter.ToUInt32(Buf, Pos); Pos += 4; return v; }
-        public long Long() { var v = BitConverter.ToInt64(Buf, Pos); Pos += 8; return v; }
         public ulong ULong() { var v = BitConverter.ToUInt64(Buf, Pos); Pos += 8; return v; }
         public byte[] Bytes(int n) { var b = new byte[n]; Array.Copy(Buf, Pos, b, 0, n); Pos += n; return b; }
         public string UnicodeChars(int chars) { var s = Encoding.Unicode.GetString(Buf, Pos, chars * 2); Pos += chars * 2; return s; }
@@ -109,7 +106,6 @@ namespace SqlServerStandIn
         public void BVarChar(string s) { s = s ?? ""; Byte(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
         public void USVarChar(string s) { s = s ?? ""; UShort(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
         public byte[] ToArray() => Ms.ToArray();
-        public long Length => Ms.Length;
 
         // Latin1_General_CI_AS (the collation reported for every character column).
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
@@ -153,7 +149,7 @@ namespace SqlServerStandIn
             NVarChar = 0xE7, NChar = 0xEF, BigVarChar = 0xA7, BigChar = 0xAF, BigVarBinary = 0xA5, BigBinary = 0xAD,
             NText = 0x63, Text = 0x23, Image = 0x22, Guid = 0x24, DateN = 0x28, TimeN = 0x29, DateTime2N = 0x2A, DateTimeOffsetN = 0x2B,
             Int1 = 0x30, Bit = 0x32, Int2 = 0x34, Int4 = 0x38, DateTim4 = 0x3A, Flt4 = 0x3B, Money = 0x3C, DateTime = 0x3D, Flt8 = 0x3E,
-            Money4 = 0x7A, DateTimeN4 = 0x3A, Int8 = 0x7F, Tvp = 0xF3, Variant = 0x62, Xml = 0xF1;
+            Money4 = 0x7A, Int8 = 0x7F, Tvp = 0xF3, Variant = 0x62, Xml = 0xF1;
 
         public bool IsPlp => (Code == NVarChar || Code == BigVarChar || Code == BigVarBinary) && MaxLen == 0xFFFF || Code == Xml;
 

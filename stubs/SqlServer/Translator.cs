@@ -22,8 +22,8 @@ namespace SqlServerStandIn
         string TempTableName(string name);     // MariaDB temp table of #name, null if none
         List<ColumnInfo> TempTableColumns(string name);
         object GlobalVar(string name);
-        object CallScalarFunction(RoutineDef fn, IList<ScalarExpression> args, Translator t);
-        string CallTableFunction(RoutineDef fn, IList<ScalarExpression> args, Translator t, out List<ColumnInfo> cols);
+        object CallScalarFunction(RoutineDef fn, IList<ScalarExpression> args);
+        string CallTableFunction(RoutineDef fn, IList<ScalarExpression> args);
         object Evaluate(ScalarExpression e);
     }
 
@@ -83,9 +83,6 @@ namespace SqlServerStandIn
             var r = sb.ToString(); sb = save;
             return r;
         }
-
-        /// <summary>Translation of an expression, as a fragment of SQL sharing this translator's parameters.</summary>
-        public string Expr(TSqlFragment f) => Translate(f);
 
         void Emit(TSqlFragment f)
         {
@@ -180,13 +177,6 @@ namespace SqlServerStandIn
             sb.Append(name);
         }
 
-        public string ParamSql(object v)
-        {
-            var save = sb; sb = new StringBuilder();
-            AddParam(v);
-            var r = sb.ToString(); sb = save; return r;
-        }
-
         public static string Literal(object v)
         {
             if (Values.IsNull(v)) return "NULL";
@@ -222,7 +212,7 @@ namespace SqlServerStandIn
                     {
                         var fn = Catalog.Routine(S.Database, tf.SchemaObject.BaseIdentifier.Value);
                         if (fn == null) throw new SqlError(208, "Invalid object name '" + tf.SchemaObject.BaseIdentifier.Value + "'.");
-                        var tmp = scope.CallTableFunction(fn, tf.Parameters, this, out _);
+                        var tmp = scope.CallTableFunction(fn, tf.Parameters);
                         sb.Append(Quote(tmp)).Append(" AS ").Append(Quote(tf.Alias?.Value ?? fn.Name));
                         return true;
                     }
@@ -427,7 +417,7 @@ namespace SqlServerStandIn
             if (fc.CallTarget != null || fn?.Type == "FN")
             {
                 if (fn == null) throw new SqlError(4121, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + fc.FunctionName.Value + "\", or the name is ambiguous.");
-                AddParam(scope.CallScalarFunction(fn, p, this));
+                AddParam(scope.CallScalarFunction(fn, p));
                 return true;
             }
             switch (name)

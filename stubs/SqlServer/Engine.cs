@@ -54,10 +54,16 @@ namespace SqlServerStandIn
 
         public string NewTempName() => "ss_t" + (++TempCounter);
 
+        /// <summary>Drops a MariaDB temp table of this session if it is still there.</summary>
+        public void DropTemp(string table)
+        {
+            try { Exec("DROP TEMPORARY TABLE IF EXISTS `" + table + "`"); } catch { }
+        }
+
         public void DropSessionTemps()
         {
             foreach (var l in HashTables.Values)
-                foreach (var t in l) { try { Exec("DROP TEMPORARY TABLE IF EXISTS `" + t.Table + "`"); } catch { } }
+                foreach (var t in l) DropTemp(t.Table);
             HashTables.Clear();
         }
     }
@@ -186,7 +192,7 @@ namespace SqlServerStandIn
             }
             finally
             {
-                foreach (var t in frame.StatementTables) { try { s.Exec("DROP TEMPORARY TABLE IF EXISTS `" + t + "`"); } catch { } }
+                foreach (var t in frame.StatementTables) s.DropTemp(t);
                 frame.StatementTables.Clear();
             }
         }
@@ -784,14 +790,14 @@ namespace SqlServerStandIn
 
         void EndFrame(Frame f)
         {
-            foreach (var t in f.OwnedTables) { try { s.Exec("DROP TEMPORARY TABLE IF EXISTS `" + t + "`"); } catch { } }
+            foreach (var t in f.OwnedTables) s.DropTemp(t);
             f.OwnedTables.Clear();
             if (f.Depth > 0)
                 foreach (var kv in s.HashTables)
                     kv.Value.RemoveAll(x =>
                     {
                         if (x.Depth != f.Depth) return false;
-                        try { s.Exec("DROP TEMPORARY TABLE IF EXISTS `" + x.Table + "`"); } catch { }
+                        s.DropTemp(x.Table);
                         return true;
                     });
         }

@@ -804,9 +804,7 @@ namespace SqlServerStandIn
 
         public static object ObjectId(Session s, string name)
         {
-            var n = name.Trim();
-            var parts = n.Split('.');
-            var bas = Translator.Unquote(parts[parts.Length - 1].Trim());
+            var bas = RoutineName(name);
             if (bas.StartsWith("#")) return DBNull.Value;
             using (var cmd = new MySqlCommand("SELECT id FROM " + Catalog.SysObjectsSql + " so WHERE so.name=@n LIMIT 1", s.Db))
             {

@@ -527,8 +527,6 @@ namespace SqlServerStandIn
                 }
                 else if (src != null && (src.Name == "money" || src.Name == "smallmoney"))
                     inner = "CAST(CAST(" + e + " AS DECIMAL(38,2)) AS CHAR)";
-                else if (src != null && src.Name == "float")
-                    inner = "CAST(" + e + " AS CHAR)";
                 else
                     inner = "CAST(" + e + " AS CHAR)";
                 int len = target.Length;

@@ -30,7 +30,7 @@ namespace SqlServerStandIn
                 case "int": return "INT";
                 case "bigint": return "BIGINT";
                 case "bit": return "TINYINT(1)";
-                case "float": return Precision > 0 && Precision <= 24 ? "FLOAT" : "DOUBLE";
+                case "float": return "DOUBLE";
                 case "real": return "FLOAT";
                 case "money": return "DECIMAL(19,4)";
                 case "smallmoney": return "DECIMAL(10,4)";

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -33,13 +32,8 @@ namespace Tests
         /// <summary>The folder of the program (out/), where its settings file is.</summary>
         public static string OutDir { get { return Path.GetDirectoryName(typeof(objmain).Assembly.Location); } }
 
-        static KeyValueConfigurationCollection Settings
-        {
-            get { return ConfigurationManager.OpenExeConfiguration(typeof(objmain).Assembly.Location).AppSettings.Settings; }
-        }
-
         /// <summary>The program's database (the company code of its settings file).</summary>
-        public static string Database { get { return Settings["CompCode"].Value; } }
+        public static string Database { get { return objmain.AppSetting("CompCode"); } }
 
         /// <summary>Drops and creates the program's database, empty.</summary>
         public static void FreshDatabase()

@@ -3,5 +3,4 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build YST.slnx -nologo -v q -clp:ErrorsOnly
-[ -f stubs/winspool/Makefile ] && make -s -C stubs/winspool OUT="$PWD/out"
-exit 0
+make -s -C stubs/winspool OUT="$PWD/out"

@@ -29,25 +29,19 @@ services_start() {
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
     --log-error="$RUN/mariadb.err" >/dev/null 2>&1 &
   wait_for 30 test -S "$YST_MARIADB_SOCKET" || { echo "MariaDB did not start"; cat "$RUN/mariadb.err"; return 1; }
-  if [ -f "$ROOT/out/sqlserver/SqlServerStandIn.dll" ]; then
-    dotnet "$ROOT/out/sqlserver/SqlServerStandIn.dll" --port "$YST_SQL_PORT" --mariadb-socket "$YST_MARIADB_SOCKET" \
-      >"$RUN/sqlserver.log" 2>&1 &
-    echo $! >"$RUN/sqlserver.pid"
-    wait_for 30 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_SQL_PORT" || { echo "SQL Server stand-in did not start"; cat "$RUN/sqlserver.log"; return 1; }
-  fi
+  dotnet "$ROOT/out/sqlserver/SqlServerStandIn.dll" --port "$YST_SQL_PORT" --mariadb-socket "$YST_MARIADB_SOCKET" \
+    >"$RUN/sqlserver.log" 2>&1 &
+  echo $! >"$RUN/sqlserver.pid"
+  wait_for 30 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_SQL_PORT" || { echo "SQL Server stand-in did not start"; cat "$RUN/sqlserver.log"; return 1; }
   /usr/bin/python3 -u -m aiosmtpd -n -c aiosmtpd.handlers.Debugging stdout -l "127.0.0.1:$YST_SMTP_PORT" >"$RUN/mail.log" 2>&1 &
   echo $! >"$RUN/smtp.pid"
-  if [ -f "$ROOT/stubs/web/server.py" ]; then
-    python3 "$ROOT/stubs/web/server.py" "$YST_WEB_PORT" "$YST_WEB_DATA" >"$RUN/web.log" 2>&1 &
-    echo $! >"$RUN/web.pid"
-    wait_for 10 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_WEB_PORT" || { echo "web stand-in did not start"; cat "$RUN/web.log"; return 1; }
-  fi
-  # Point the program's settings file at these services.
-  if [ -f "$ROOT/out/Y S T.exe.config" ]; then
-    sed -i -E "s#(key=\"ServerName\" value=\")[^\"]*#\\1127.0.0.1,$YST_SQL_PORT#" "$ROOT/out/Y S T.exe.config"
-    sed -i -E -e "s#(key=\"SyncServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/sync/api/#" \
-      -e "s#(key=\"LicenceServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/licensing/api/#" "$ROOT/out/Y S T.exe.config"
-  fi
+  python3 "$ROOT/stubs/web/server.py" "$YST_WEB_PORT" "$YST_WEB_DATA" >"$RUN/web.log" 2>&1 &
+  echo $! >"$RUN/web.pid"
+  wait_for 10 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_WEB_PORT" || { echo "web stand-in did not start"; cat "$RUN/web.log"; return 1; }
+  # Point the program's settings file (the build made it) at these services.
+  sed -i -E "s#(key=\"ServerName\" value=\")[^\"]*#\\1127.0.0.1,$YST_SQL_PORT#" "$ROOT/out/Y S T.exe.config"
+  sed -i -E -e "s#(key=\"SyncServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/sync/api/#" \
+    -e "s#(key=\"LicenceServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/licensing/api/#" "$ROOT/out/Y S T.exe.config"
 }
 
 services_stop() {

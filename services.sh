@@ -39,8 +39,8 @@ services_start() {
   echo $! >"$RUN/web.pid"
   wait_for 10 bash -c "exec 3<>/dev/tcp/127.0.0.1/$YST_WEB_PORT" || { echo "web stand-in did not start"; cat "$RUN/web.log"; return 1; }
   # Point the program's settings file (the build made it) at these services.
-  sed -i -E "s#(key=\"ServerName\" value=\")[^\"]*#\\1127.0.0.1,$YST_SQL_PORT#" "$ROOT/out/Y S T.exe.config"
-  sed -i -E -e "s#(key=\"SyncServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/sync/api/#" \
+  sed -i -E -e "s#(key=\"ServerName\" value=\")[^\"]*#\\1127.0.0.1,$YST_SQL_PORT#" \
+    -e "s#(key=\"SyncServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/sync/api/#" \
     -e "s#(key=\"LicenceServiceUrl\" value=\")[^\"]*#\\1http://127.0.0.1:$YST_WEB_PORT/licensing/api/#" "$ROOT/out/Y S T.exe.config"
 }
 

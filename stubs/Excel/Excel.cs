@@ -154,10 +154,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public interface _Worksheet
     {
-        Range Cells { get; }
-        Range Columns { get; }
         Range UsedRange { get; }
-        Range get_Range(object Cell1, object Cell2 = null);
     }
 
     public class Worksheet : _Worksheet

@@ -167,8 +167,8 @@ namespace Microsoft.Office.Interop.Excel
         internal Worksheet(Workbook wb, ISheet sheet)
         {
             this.wb = wb; this.sheet = sheet;
-            maxRow = sheet is HSSFSheet ? 65536 : 1048576;
-            maxCol = sheet is HSSFSheet ? 256 : 16384;
+            maxRow = sheet.Workbook.SpreadsheetVersion.MaxRows;
+            maxCol = sheet.Workbook.SpreadsheetVersion.MaxColumns;
         }
 
         public Range Cells { get { return new Range(this, 1, 1, maxRow, maxCol, RangeKind.Cells); } }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Main;
 using Restaurant;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -16,17 +17,6 @@ namespace Tests
     /// </summary>
     public class DialogTests
     {
-        /// <summary>A field of a form, declared on its class or a base class.</summary>
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         /// <summary>Clicks the button of a panel (or form) that shows the text.</summary>
         static void Click(Control parent, string text)
         {
@@ -154,7 +144,7 @@ namespace Tests
         /// <summary>The text the winspool stand-in spooled for a printer, read after it is cleared and printed to.</summary>
         static string Spooled(string printer, Action print)
         {
-            string file = Path.Combine(Environment.GetEnvironmentVariable("YST_SPOOL") ?? Path.Combine(Session.OutDir, "spool"), printer);
+            string file = SpoolFile(printer);
             if (File.Exists(file)) File.Delete(file);
             using (ModalDialogs dialogs = new ModalDialogs())
             {

@@ -7,6 +7,7 @@ using Main;
 using Restaurant;
 using Xunit;
 using static Tests.ScreenTests;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -21,16 +22,6 @@ namespace Tests
     public class OrderJobTests
     {
         static int TakeAwayId, DeliveryId;
-
-        static void CloseAll()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
-        }
-
-        static string SpoolFile(string printer)
-        {
-            return Path.Combine(Environment.GetEnvironmentVariable("YST_SPOOL") ?? Path.Combine(Session.OutDir, "spool"), printer);
-        }
 
         /// <summary>The bytes spooled to a printer since the test started.</summary>
         static byte[] Spooled(string printer)

@@ -8,6 +8,7 @@ using Main;
 using Restaurant;
 using Restaurant.Reports;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -18,16 +19,6 @@ namespace Tests
     /// </summary>
     public class ReportTests
     {
-        static T C<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
-        static void Pump()
-        {
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-        }
-
         /// <summary>
         /// What the report window that the form opened shows: caption → data table (the formula
         /// texts, the report's tables, then "Subreport n: ..." tables). The window is closed.

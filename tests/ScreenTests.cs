@@ -9,6 +9,7 @@ using Main;
 using Restaurant;
 using Restaurant.Reports;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -20,19 +21,9 @@ namespace Tests
     /// </summary>
     public class ScreenTests
     {
-        internal static T C<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
         static void Call(object o, Type declaring, string method, params object[] args)
         {
             declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        internal static void Pump()
-        {
-            for (int i = 0; i < 5; i++) Application.DoEvents();
         }
 
         /// <summary>Types an item ID and quantity into a KOT form's item line and adds it.</summary>
@@ -110,7 +101,7 @@ namespace Tests
         public void DineInKotOnATableThenItsBill()
         {
             Start();
-            string spool = Path.Combine(Environment.GetEnvironmentVariable("YST_SPOOL") ?? Path.Combine(Session.OutDir, "spool"), "KITCHEN");
+            string spool = SpoolFile("KITCHEN");
             long printed = File.Exists(spool) ? new FileInfo(spool).Length : 0;
             using (ModalDialogs dialogs = new ModalDialogs())
             {

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Restaurant;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -14,16 +15,6 @@ namespace Tests
     /// </summary>
     public class SettlementTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Pump()
-        {
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-        }
-
         /// <summary>A pending bill of today: one order of two lines (2 x 250 + 1 x 180 = 680).</summary>
         static void SeedBill(string billNo)
         {
@@ -84,11 +75,6 @@ namespace Tests
             // The box shows the entry (a list filled with its text cleared keeps the index).
             box.Text = text;
             Pump();
-        }
-
-        static void CloseAll()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
         }
 
         [Fact]

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Main;
 using Restaurant;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -18,11 +19,6 @@ namespace Tests
     /// </summary>
     public class StartTests
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>Types a user and password into the login window and presses OK.</summary>
         static void Login(Form login, string uid, string pwd)
         {

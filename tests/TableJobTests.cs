@@ -8,6 +8,7 @@ using Main;
 using Restaurant;
 using Xunit;
 using static Tests.ScreenTests;
+using static Tests.FormDriver;
 
 namespace Tests
 {

@@ -3,17 +3,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using Main;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
     /// <summary>The rights the POS screens check (Get_UserRight) and the approval they ask for (CheckUserPermission).</summary>
     public class UserRightTests
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         [Fact]
         public void RightsComeFromTheUserThenItsTypeAndAnotherUserCanApprove()
         {

@@ -395,39 +395,12 @@ namespace Main
 
         /// <summary>
         /// Rounds a bill total by POS_Config.Round_DBL (the step) and Round_BY (H up, B nearest
-        /// with halves up, L down), as the SQL function GetRoundOff does.
+        /// with halves up, L down) through the SQL function GetRoundOff, as the sales procedures do.
         /// </summary>
         public double GetRoundOff(double amount)
         {
-            DataTable cfg = Query("select Round_DBL,Round_BY from POS_Config");
-            if (cfg.Rows.Count == 0) return amount;
-            return RoundOff(amount, Num(cfg.Rows[0]["Round_DBL"]), cfg.Rows[0]["Round_BY"].ToString());
-        }
-
-        /// <summary>
-        /// The SQL function GetRoundOff(@val money, @Roundby float, @strBy): money values keep 4
-        /// decimals. A step of 1 or more rounds the whole value; a smaller step only the fraction.
-        /// </summary>
-        static double RoundOff(double value, double step, string by)
-        {
-            decimal val = Money(value);
-            double v = (double)val;
-            by = by.ToUpper();
-            if (step == 0) return v;
-            if (Math.Floor(step) > 0)
-            {
-                double i = (double)Money(Math.Floor(v / step));
-                if (by == "H") return (double)(v / step - i > 0 ? Money(i * step + step) : Money(i * step));
-                if (by == "B") return (double)(i * step + step / 2 > v ? Money(i * step) : Money(i * step + step));
-                if (by == "L") return (double)Money(i * step);
-                return v;
-            }
-            double f = (double)(val - Math.Floor(val));
-            double k = Math.Floor(f / step) * step;
-            if (by == "H") return (double)(f - k > 0 ? Money(k + step + Math.Floor(v)) : Money(k + Math.Floor(v)));
-            if (by == "B") return (double)(k + Math.Floor(v) + step / 2 > v ? Money(k + Math.Floor(v)) : Money(k + step + Math.Floor(v)));
-            if (by == "L") return (double)Money(k + Math.Floor(v));
-            return v;
+            DataTable cfg = Query("declare @step float,@by nvarchar(1) select @step=Round_DBL,@by=Round_BY from POS_Config select dbo.GetRoundOff(@p0,@step,@by)", amount);
+            return Convert.ToDouble(cfg.Rows[0][0]);
         }
 
         /// <summary>A float stored into an SQL money value: 4 decimals.</summary>

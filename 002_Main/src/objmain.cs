@@ -328,69 +328,22 @@ namespace Main
 
         #region Tax and money
         /// <summary>
-        /// The taxes of one amount under a tax structure, by the rules of the SQL function
-        /// dblTax_Calculation: one entry per line of the structure, entries separated by
-        /// character 2, fields by character 1: tax name, tax, taxable amount. taxCodes limits
-        /// the lines to those codes (hand-edited taxes); null takes every line.
+        /// The taxes of one amount under a tax structure, worked out by the SQL function
+        /// dblTax_Calculation as the sales procedures do: one entry per line of the structure,
+        /// entries separated by character 2, fields by character 1: tax name, tax, taxable
+        /// amount. taxCodes limits the lines to those codes (hand-edited taxes); null takes every
+        /// line.
         /// </summary>
         public string CalculateTax(string taxStru, string amount, string discount, List<string> taxCodes)
         {
-            double amt = Convert.ToDouble(amount), disc = Convert.ToDouble(discount);
-            DataTable lines = Query("select t.TaxSrNo,t.TaxCodeID,t.TaxOn,t.Factor,t.TaxNo,t.CalculatedOn,t.TaxOnDisc,t.BASE,c.TaxName from POS_TAXSTRUTRN t left join POS_TAXCODE c on c.ID=t.TaxCodeID where t.TaxStruID=@p0 order by t.TaxSrNo", taxStru);
-            List<DataRow> rows = lines.Rows.Cast<DataRow>().Where(r => taxCodes == null || taxCodes.Contains(r["TaxCodeID"].ToString())).ToList();
-            List<string> result = new List<string>();
-            // As in the SQL text, a line whose TaxOn matches no rule keeps the previous line's
-            // values.
-            decimal taxable = 0, tax = 0;
-            foreach (DataRow r in rows)
-            {
-                double factor = Num(r["Factor"]), bas = Num(r["BASE"]);
-                string taxOn = r["TaxOn"].ToString().ToUpper();
-                if (taxOn == "VAL") { taxable = Money(amt); tax = Money(amt * factor / 100); }
-                if (taxOn == "AMOUNT") { taxable = Money(amt); tax = Money(amt); }
-                if (taxOn == "DISC") { tax = Money((amt - disc) * factor / 100); taxable = Money(amt - disc); }
-                if (taxOn == "TAX")
-                {
-                    double dep = (double)DependentTax(rows, Num(r["TaxNo"]), amt, disc, 0);
-                    string on = r["CalculatedOn"].ToString().ToUpper();
-                    if (r["TaxOnDisc"].ToString().ToUpper() == "Y")
-                    {
-                        if (on == "B") { taxable = Money((amt - disc) * bas / 100 + dep); tax = Money(((amt - disc) * bas / 100 + dep) * factor / 100); }
-                        else if (on == "S") { taxable = Money((amt + dep - disc) * bas / 100); tax = Money((amt + dep - disc) * bas / 100 * factor / 100); }
-                        else { taxable = Money(dep); tax = Money(dep * factor / 100); }
-                    }
-                    else
-                    {
-                        if (on == "B") { taxable = Money(amt * bas / 100 + dep); tax = Money((amt * bas / 100 + dep) * factor / 100); }
-                        else if (on == "S") { taxable = Money(amt * bas / 100 + dep); tax = Money((amt + dep) * bas / 100 * factor / 100); }
-                        else { taxable = Money(dep); tax = Money(dep * factor / 100); }
-                    }
-                }
-                tax = Math.Round(tax, 2, MidpointRounding.AwayFromZero);
-                result.Add(r["TaxName"] + Convert.ToChar(1).ToString() + tax.ToString("0.00") + Convert.ToChar(1).ToString() + Math.Round(taxable, 2, MidpointRounding.AwayFromZero).ToString("0.00"));
-            }
-            return string.Join(Convert.ToChar(2).ToString(), result);
-        }
-
-        /// <summary>
-        /// The tax of the structure line numbered taxNo, as the SQL function dblRecTaxonDepend
-        /// gives it: the last such line decides, a line on a tax follows its own TaxNo, and the
-        /// result is rounded to 2 places at every level (0 when no line matches).
-        /// </summary>
-        static decimal DependentTax(List<DataRow> rows, double taxNo, double amt, double disc, int depth)
-        {
-            decimal ret = 0;
-            // SQL Server stops a chain of more than 32 nested calls.
-            if (depth >= 32) throw new InvalidOperationException("Maximum nesting level of tax lines exceeded");
-            foreach (DataRow r in rows.Where(x => Num(x["TaxSrNo"]) == taxNo))
-            {
-                string taxOn = r["TaxOn"].ToString().ToUpper();
-                double factor = Num(r["Factor"]);
-                if (taxOn == "VAL") ret = Money(amt * factor / 100);
-                if (taxOn == "DISC") ret = Money((amt - disc) * factor / 100);
-                if (taxOn == "TAX") ret = DependentTax(rows, Num(r["TaxNo"]), amt, disc, depth + 1);
-            }
-            return Math.Round(ret, 2, MidpointRounding.AwayFromZero);
+            List<object> values = new List<object> { taxStru, Convert.ToDouble(amount), Convert.ToDouble(discount) };
+            // The null keeps the list valid when no code is given; it matches no line.
+            string only = taxCodes == null ? "" : " and TaxCodeID in (null" + string.Concat(taxCodes.Select((c, i) => ",@p" + (i + 3))) + ")";
+            if (taxCodes != null) values.AddRange(taxCodes);
+            DataTable lines = Query("declare @codes POS_TMP_TAX_TYPE insert into @codes(TaxCode) select TaxCodeID from POS_TAXSTRUTRN where TaxStruID=@p0" + only +
+                " select c.TaxName,isnull(t.y,0) y,isnull(t.x,0) x from dbo.dblTax_Calculation(@p0,@p1,@p2,@codes) t left join POS_TAXCODE c on c.ID=t.taxid", values.ToArray());
+            return string.Join(Convert.ToChar(2).ToString(), lines.Rows.Cast<DataRow>().Select(r =>
+                r["TaxName"] + Convert.ToChar(1).ToString() + Convert.ToDecimal(r["y"]).ToString("0.00") + Convert.ToChar(1).ToString() + Convert.ToDecimal(r["x"]).ToString("0.00")));
         }
 
         /// <summary>
@@ -401,17 +354,6 @@ namespace Main
         {
             DataTable cfg = Query("declare @step float,@by nvarchar(1) select @step=Round_DBL,@by=Round_BY from POS_Config select dbo.GetRoundOff(@p0,@step,@by)", amount);
             return Convert.ToDouble(cfg.Rows[0][0]);
-        }
-
-        /// <summary>A float stored into an SQL money value: 4 decimals.</summary>
-        static decimal Money(double d)
-        {
-            return Math.Round((decimal)d, 4, MidpointRounding.AwayFromZero);
-        }
-
-        static double Num(object o)
-        {
-            return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
         }
         #endregion
 

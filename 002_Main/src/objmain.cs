@@ -387,6 +387,9 @@ namespace Main
         /// <summary>The theme's form gradient, for the Paint handler of a window.</summary>
         internal static void PaintBackground(Control c, Graphics g)
         {
+            // A minimized form has an empty client area, which LinearGradientBrush refuses, so
+            // that paint is skipped.
+            if (c.ClientRectangle.Width <= 0 || c.ClientRectangle.Height <= 0) return;
             objmain obj = new objmain();
             using (LinearGradientBrush brush = new LinearGradientBrush(c.ClientRectangle, obj.Get_FormBackColor1(), obj.Get_FormBackColor2(), 90f))
             {
@@ -394,24 +397,30 @@ namespace Main
             }
         }
 
-        /// <summary>The theme's button gradient: one bitmap sized for the first button, shared by all.</summary>
+        /// <summary>The theme's button gradient and fore colour, one gradient image per button.</summary>
         internal static void ColorButtons(params Button[] buttons)
         {
             objmain obj = new objmain();
-            Bitmap bitmap = new Bitmap(buttons[0].Width, buttons[0].Height);
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-            {
-                Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                using (LinearGradientBrush brush = new LinearGradientBrush(rect, obj.Get_btnbackcolor1(), obj.Get_btnbackcolor2(), LinearGradientMode.Vertical))
-                {
-                    graphics.FillRectangle(brush, rect);
-                }
-            }
             foreach (Button b in buttons)
             {
-                b.BackgroundImage = bitmap;
+                b.BackgroundImage = GradientImage(b.Size, obj.Get_btnbackcolor1(), obj.Get_btnbackcolor2());
+                b.BackgroundImageLayout = ImageLayout.Stretch;
                 b.ForeColor = obj.Get_btnForecolor();
             }
+        }
+
+        internal static Bitmap GradientImage(Size size, Color c1, Color c2)
+        {
+            Bitmap bmp = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                Rectangle fillRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
+                using (LinearGradientBrush br = new LinearGradientBrush(fillRect, c1, c2, LinearGradientMode.Vertical))
+                {
+                    g.FillRectangle(br, fillRect);
+                }
+            }
+            return bmp;
         }
 
         public void Set_Mdi_Height(double h) { mdiHeight = h; }

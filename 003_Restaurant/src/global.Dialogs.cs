@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Restaurant
@@ -11,17 +10,11 @@ namespace Restaurant
     public static partial class global
     {
         /// <summary>
-        /// Fills a dialog or panel with the form gradient (angle 90) in the objmain colours. A
-        /// minimized form has an empty client area, which LinearGradientBrush refuses, so that
-        /// paint is skipped.
+        /// Fills a dialog or panel with the form gradient (angle 90) in the objmain colours.
         /// </summary>
         public static void PaintDialogBack(Control c, PaintEventArgs e)
         {
-            if (c.ClientRectangle.Width <= 0 || c.ClientRectangle.Height <= 0) return;
-            using (LinearGradientBrush br = new LinearGradientBrush(c.ClientRectangle, objmain.Get_FormBackColor1(), objmain.Get_FormBackColor2(), 90F))
-            {
-                e.Graphics.FillRectangle(br, c.ClientRectangle);
-            }
+            Main.objmain.PaintBackground(c, e.Graphics);
         }
 
         /// <summary>
@@ -30,15 +23,10 @@ namespace Restaurant
         /// </summary>
         public static void ColorDialogButtons(Button close, params Button[] buttons)
         {
-            foreach (Button b in buttons)
-            {
-                b.BackgroundImage = GradientImage(b.Size, objmain.Get_btnbackcolor1(), objmain.Get_btnbackcolor2());
-                b.BackgroundImageLayout = ImageLayout.Stretch;
-                b.ForeColor = objmain.Get_btnForecolor();
-            }
+            Main.objmain.ColorButtons(buttons);
             if (close != null)
             {
-                close.BackgroundImage = GradientImage(close.Size, Color.Red, Color.DarkRed);
+                close.BackgroundImage = Main.objmain.GradientImage(close.Size, Color.Red, Color.DarkRed);
                 close.BackgroundImageLayout = ImageLayout.Stretch;
                 close.ForeColor = Color.White;
             }
@@ -59,20 +47,6 @@ namespace Restaurant
             parent.Controls.Add(btn);
             ColorDialogButtons(null, btn);
             return btn;
-        }
-
-        private static Bitmap GradientImage(Size size, Color c1, Color c2)
-        {
-            Bitmap bmp = new Bitmap(System.Math.Max(size.Width, 1), System.Math.Max(size.Height, 1));
-            using (Graphics g = Graphics.FromImage(bmp))
-            {
-                Rectangle fillRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-                using (LinearGradientBrush br = new LinearGradientBrush(fillRect, c1, c2, LinearGradientMode.Vertical))
-                {
-                    g.FillRectangle(br, fillRect);
-                }
-            }
-            return bmp;
         }
     }
 }

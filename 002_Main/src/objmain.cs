@@ -117,17 +117,14 @@ namespace Main
                 return;
             }
             colourRow = null;
-            DataSet ds = globalclass.GetDataset("select * from sysobjects where name='POS_COMP'", "tbl");
+            // GetDataset gives null while the database has no POS_COMP yet.
+            DataSet ds = globalclass.GetDataset("select * from POS_COMP", "tbl");
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
-                ds = globalclass.GetDataset("select * from POS_COMP", "tbl");
-                if (ds != null && ds.Tables[0].Rows.Count > 0)
-                {
-                    DataRow row = ds.Tables[0].Rows[0];
-                    globalclass.CompName = row["Comp_Name"].ToString();
-                    if (row["Client_ID"].ToString() != "") clientid = Convert.ToInt32(row["Client_ID"]);
-                    if (row["Property_ID"].ToString() != "") propertyID = PropertyId = Convert.ToInt32(row["Property_ID"]);
-                }
+                DataRow row = ds.Tables[0].Rows[0];
+                globalclass.CompName = row["Comp_Name"].ToString();
+                if (row["Client_ID"].ToString() != "") clientid = Convert.ToInt32(row["Client_ID"]);
+                if (row["Property_ID"].ToString() != "") propertyID = PropertyId = Convert.ToInt32(row["Property_ID"]);
             }
             if (loginFlag == "")
             {

@@ -191,21 +191,14 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// A quantity in another unit, as the SQL function UOM_Conversion gives it: the same unit
-        /// keeps the quantity; otherwise the POS_CUR_Conversion row (flag 'U') from one unit to
-        /// the other multiplies by To_R when From_R &lt;= To_R and divides by From_R otherwise (the
+        /// A quantity in another unit, by the SQL function UOM_Conversion: the same unit keeps
+        /// the quantity; otherwise the POS_CUR_Conversion row (flag 'U') from one unit to the
+        /// other multiplies by To_R when From_R &lt;= To_R and divides by From_R otherwise (the
         /// last row decides; 0 when there is none). Money result: 4 decimals.
         /// </summary>
         public static double UOM_Conversion(string fromUom, string toUom, double qty)
         {
-            if (fromUom == toUom) return Math.Round(qty, 4, MidpointRounding.AwayFromZero);
-            double result = 0;
-            foreach (DataRow r in Main.objmain.Query("select From_R,To_R from POS_CUR_Conversion where From_CUR=@p0 and TO_CUR=@p1 and flag='U'", fromUom, toUom).Rows)
-            {
-                double from = Convert.ToDouble(r["From_R"]), to = Convert.ToDouble(r["To_R"]);
-                result = from <= to ? qty * to : qty / from;
-            }
-            return Math.Round(result, 4, MidpointRounding.AwayFromZero);
+            return Convert.ToDouble(Main.objmain.Query("select isnull(dbo.UOM_Conversion(@p0,@p1,@p2),0)", fromUom, toUom, qty).Rows[0][0]);
         }
 
         public static void setFormLabel(Form f)

@@ -231,8 +231,7 @@ namespace Restaurant
         /// </summary>
         public static void ResizeAllPanel(Panel p)
         {
-            SizeF area = Main.objmain.ScreenArea();
-            Main.objmain.ResizeTo(p, area.Width, area.Height);
+            Main.globalclass.ResizeAll(p);
         }
     }
 }

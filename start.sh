@@ -7,10 +7,12 @@ cd "$(dirname "$0")"
 . ./services.sh
 services_start || { services_stop; exit 1; }
 trap services_stop EXIT
-export LANG=en_GB.UTF-8 MONO_IOMAP=all
+export LANG=en_GB.UTF-8 MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 cd out
 # The database the settings file names (the company code) must exist: on the first start it is
 # created empty through the SQL Server stand-in (creating one that exists fails and is ignored).
 setting() { sed -n -E "s/.*key=\"$1\" value=\"([^\"]*)\".*/\1/p" "Y S T.exe.config"; }
 csharp -r:System.Data.dll -e "var c = new System.Data.SqlClient.SqlConnection(\"initial catalog=master;uid=$(setting SqlUid);password=$(setting SqlPwd);server=$(setting ServerName)\"); c.Open(); try { new System.Data.SqlClient.SqlCommand(\"create database [$(setting CompCode)]\", c).ExecuteNonQuery(); } catch (System.Data.SqlClient.SqlException) { } c.Close();" || exit 1
-if [ -n "$DISPLAY" ]; then mono "Y S T.exe" "$@"; else xvfb-run -a -s "-screen 0 1366x768x24" mono "Y S T.exe" "$@"; fi
+# Without a display: Xvfb, with a window manager (openbox) that maximizes the maximized windows.
+if [ -n "$DISPLAY" ]; then mono "Y S T.exe" "$@"; else
+  xvfb-run -a -s "-screen 0 1366x768x24" sh -c '(openbox >/dev/null 2>&1 &); sleep 1; exec mono "$@"' sh "Y S T.exe" "$@"; fi

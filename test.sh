@@ -6,13 +6,16 @@ cd "$(dirname "$0")"
 . ./services.sh
 rm -rf .run/mariadb
 services_start || { services_stop; echo "0 passed, 1 failed"; exit 1; }
-export LANG=en_GB.UTF-8 MONO_IOMAP=all
+# The forms' fonts are drawn with free fonts of the same measure (fonts.conf).
+export LANG=en_GB.UTF-8 MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 # The runner runs from out/, so that Application.StartupPath is the program's folder (RPT/, DOC/) as
 # when the program itself runs.
 RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)"
 cp -u "$RUNNER"/xunit.console.exe* "$RUNNER"/xunit.runner.*.dll out/
 rm -f .run/results.xml
-xvfb-run -a -s "-screen 0 1366x768x24" mono out/xunit.console.exe out/Tests.dll -noshadow -xml .run/results.xml "$@"
+# A window manager (openbox) maximizes the maximized windows as on a desktop.
+xvfb-run -a -s "-screen 0 1366x768x24" sh -c '(openbox >/dev/null 2>&1 &); sleep 1; exec mono "$@"' sh \
+  out/xunit.console.exe out/Tests.dll -noshadow -xml .run/results.xml "$@"
 rc=$?
 services_stop
 python3 - .run/results.xml <<'PY'

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Restaurant
@@ -206,10 +207,13 @@ namespace Restaurant
             Main.objmain.setFormLabel(f);
         }
 
-        /// <summary>Stretches a screen laid out for 1024 x 768 to the screen.</summary>
+        /// <summary>
+        /// Stretches a screen laid out for 1024 x 768 to the area it fills: the client area of
+        /// its MDI window (below that window's buttons), else the screen.
+        /// </summary>
         public static void ResizeAll(Form f)
         {
-            Main.globalclass.ResizeAll(f);
+            ResizeTo(f, f);
         }
 
         /// <summary>Stretches a screen of the POS window to that window's client area.</summary>
@@ -231,7 +235,14 @@ namespace Restaurant
         /// </summary>
         public static void ResizeAllPanel(Panel p)
         {
-            Main.globalclass.ResizeAll(p);
+            ResizeTo(p, p.FindForm());
+        }
+
+        static void ResizeTo(Control c, Form screen)
+        {
+            MdiClient client = screen.MdiParent == null ? null : screen.MdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
+            SizeF area = client != null ? (SizeF)client.ClientSize : Main.objmain.ScreenArea();
+            Main.objmain.ResizeTo(c, area.Width, area.Height);
         }
     }
 }

@@ -188,22 +188,39 @@ namespace Tests
         }
 
         /// <summary>
-        /// The combo item master marks the combo's item as a combo and writes one line per item
-        /// with its category, quantity, category minimum and maximum and default flag.
+        /// The combo item master, from its window: a new combo typed in (its code is an item's ID)
+        /// marks that item as a combo and writes one line per item with its category, quantity,
+        /// category minimum and maximum and default flag; the combo code help opens it again.
         /// </summary>
         [Fact]
-        public void ComboItemMasterSavesTheCombosLines()
+        public void ComboItemMasterSavesTheCombosLinesAndOpensThemAgain()
         {
             Session.Start();
             int[] it = Session.ItemIds;
             int thali = Session.Insert("POS_ITEM_MST", "ITEM_DESC", "VEG THALI", "ITEM_SCODE", "I9", "CATID", Session.CategoryId, "ITEM_DISC", true, "ITEM_OPEN", false,
                 "Status", true, "ITEM_COMBO", "N", "KITID", Session.KitchenId, "Position", 9, "IS_Decimal", false);
             MdiPos manager = Manager();
-            using (ModalDialogs dialogs = new ModalDialogs())
+            using (ModalDialogs dialogs = new ModalDialogs(f =>
+            {
+                // The combo code help: the saved combo is picked.
+                if (!(f is frmhelp)) return false;
+                Field<Button>(f, "btnok").PerformClick();
+                return true;
+            }))
             {
                 Form form = Open(manager, "Combo Item Master");
-                C<TextBox>(form, "txtcombocode").Text = thali.ToString();
-                C<TextBox>(form, "txtcomboDesc").Text = "VEG THALI";
+                TextBox code = C<TextBox>(form, "txtcombocode"), desc = C<TextBox>(form, "txtcomboDesc");
+                // The code and the description are typed, Enter going on from each.
+                code.Focus();
+                Pump();
+                Assert.True(code.Focused);
+                code.Text = thali.ToString();
+                Raise(code, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Pump();
+                Assert.True(desc.Focused);
+                desc.Text = "VEG THALI";
+                Raise(desc, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Pump();
                 C<ComboBox>(form, "cbocategory").Text = "MAIN COURSE";
                 C<TextBox>(form, "txtMinQty").Text = "1";
                 C<TextBox>(form, "txtMaxQty").Text = "2";
@@ -216,11 +233,18 @@ namespace Tests
                     C<CheckBox>(form, "chkisDefault").Checked = (bool)line[2];
                     C<Button>(form, "btnaddOpen").PerformClick();
                 }
-                Assert.Equal(new[] { "MAIN COURSE|DAL MAKHANI", "MAIN COURSE|BUTTER NAAN" },
-                    C<DataGridView>(form, "grdopen").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + "|" + r.Cells[3].Value));
+                string[] lines = { "MAIN COURSE|DAL MAKHANI|1", "MAIN COURSE|BUTTER NAAN|2" };
+                Assert.Equal(lines, C<DataGridView>(form, "grdopen").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + "|" + r.Cells[3].Value + "|" + r.Cells[4].Value));
                 C<Button>(form, "btnok").PerformClick();
                 Assert.True(form.IsDisposed);
                 Assert.Empty(dialogs.Seen);
+
+                form = Open(manager, "Combo Item Master");
+                C<Button>(form, "btncomphelp").PerformClick();
+                Assert.Equal(new[] { "frmhelp" }, dialogs.Seen);
+                Assert.Equal(thali.ToString(), C<TextBox>(form, "txtcombocode").Text);
+                Assert.Equal("VEG THALI", C<TextBox>(form, "txtcomboDesc").Text);
+                Assert.Equal(lines, C<DataGridView>(form, "grdopen").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[3].Value + "|" + r.Cells[4].Value));
             }
             manager.Close();
             Assert.Equal("C", Session.Scalar("select Item_Combo from POS_ITEM_MST where ID=@p0", thali));

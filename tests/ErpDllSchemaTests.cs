@@ -23,18 +23,16 @@ namespace Tests
         static readonly string[] Modules = { "COMMON", "SALES", "INVENTORY", "BANQUET", "FO", "PAYROLL" };
 
         // What SQL Server itself refuses in these declarations: POS_ITEM_TRN_BOOK declares ITEM_TAX1
-        // twice; the POS_ORDER_TRN_MOD index names POS_CODE, which the table lacks; FO_Company_Master's
-        // index has no name or columns; FO_BILL_TRN_Detail_His's key includes the nullable Edit_No;
-        // UPDATEBILL calls dblTax_Calculation with five arguments. On the ALTER path (a module run
-        // again) DROP INDEX refuses the UNIQUE constraints and re-adding them finds them there; table
-        // types in use by routines can be neither dropped nor re-created; the keys that failed to be
-        // created cannot be dropped.
+        // twice; the POS_ORDER_TRN_MOD index names POS_CODE, which the table lacks; UPDATEBILL calls
+        // dblTax_Calculation with five arguments. On the ALTER path (a module run again) DROP INDEX
+        // refuses the UNIQUE constraints and re-adding them finds them there; table types in use by
+        // routines can be neither dropped nor re-created.
         static readonly Regex Expected = new Regex(
-            "ITEM_TAX1' is specified more than once|\"POS_ITEM_TRN_BOOK\"|Column name 'POS_CODE' does not exist|Incorrect syntax near 'on'"
-            + "|nullable column in table 'FO_BILL_TRN_Detail_His'|dblTax_Calculation has too many arguments"
+            "ITEM_TAX1' is specified more than once|\"POS_ITEM_TRN_BOOK\"|Column name 'POS_CODE' does not exist"
+            + "|dblTax_Calculation has too many arguments"
             + "|explicit DROP INDEX is not allowed on index .* UNIQUE KEY|There is already an object named '\\w+_(INDX|Indx)\\w*'"
             + "|The type '(POS|FO)_TMP_\\w+' already exists|Cannot drop type '(POS|FO)_TMP_\\w+' because it is being referenced"
-            + "|Cannot drop the index 'POS_ORDER_TRN_MOD.POS_ORDER_TRN_MOD_INDX'|'FO_BILL_TRN_Detail_INDX_His' is not a constraint|^Could not drop constraint");
+            + "|Cannot drop the index 'POS_ORDER_TRN_MOD.POS_ORDER_TRN_MOD_INDX'");
 
         static string Root()
         {
@@ -142,6 +140,14 @@ namespace Tests
 
                     var bad = log.Split('\n').Where(l => l.Trim() != "" && !Expected.IsMatch(l)).ToList();
                     Assert.True(bad.Count == 0, string.Join("\n", bad));
+
+                    // The FO masters keyed on their number take each name once (their second index).
+                    foreach (var t in new[] { "FO_ROOM_TYPE_MST(Room_Type)", "FO_TRANSACTION_HEAD_MST(Name)", "FO_Agent_MST(Name)" })
+                    {
+                        var insert = new SqlCommand("insert into " + t + " values('SUITE')", c);
+                        insert.ExecuteNonQuery();
+                        Assert.Throws<SqlException>(() => insert.ExecuteNonQuery());
+                    }
 
                     // A second run takes the ALTER path and leaves the schema as it was.
                     var before = Schema(c, tables.Keys.Where(k => !k.StartsWith("TT")));

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -24,6 +26,44 @@ namespace Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>Raises a control's event through its On-method, as the user's focus change, key or pick does.</summary>
+        public static void Raise(Control c, string onEvent, EventArgs e)
+        {
+            c.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>
+        /// Shows a window modally and plays the steps in its message loop, one each half second, as
+        /// a user does; Click and Xdo go through the X server, so focus and keys take their real
+        /// path. An exception in the loop ends it and is thrown.
+        /// </summary>
+        public static void AsUser(Form window, params Action[] steps)
+        {
+            Timer timer = new Timer { Interval = 500 };
+            int step = 0;
+            timer.Tick += delegate
+            {
+                if (step == steps.Length) { timer.Stop(); window.Close(); }
+                else steps[step++]();
+            };
+            timer.Start();
+            try { window.ShowDialog(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>Clicks a control at a point of its own through the X server.</summary>
+        public static void Click(Control c, Point at)
+        {
+            Point p = c.PointToScreen(at);
+            Xdo("mousemove " + p.X + " " + p.Y + " click 1");
+        }
+
+        /// <summary>Runs xdotool (keys, typing, the mouse) on the display.</summary>
+        public static void Xdo(string args)
+        {
+            Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
         }
 
         public static void Pump()

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Main;
 using Restaurant;
+using Restaurant.Reports;
 using Xunit;
 using static Tests.ScreenTests;
 using static Tests.FormDriver;
@@ -321,6 +323,13 @@ namespace Tests
                 frmKotCancel cancel = Open<frmKotCancel>("btnKotCancel", "RESTAURANT");
                 ComboBox table = C<ComboBox>(cancel, "cbotable"), kots = C<ComboBox>(cancel, "cboKotNo");
                 table.SelectedItem = "T1";
+                // Leaving the table box tells of the running table once per open KOT and takes
+                // its covers; its KOTs were saved without a steward.
+                Raise(table, "OnLeave", EventArgs.Empty);
+                Pump();
+                Assert.Equal(new[] { "frmmsgok", "frmmsgok" }, dialogs.Seen);
+                Assert.Equal("2", C<TextBox>(cancel, "txtcover").Text);
+                dialogs.Seen.Clear();
                 kots.SelectedItem = "K0100";
                 Assert.Equal(2, C<DataGridView>(cancel, "grd").Rows.Count);
                 C<TextBox>(cancel, "txtkotremark").Text = "GUEST LEFT";
@@ -410,8 +419,7 @@ namespace Tests
                 ComboBox bills = C<ComboBox>(modify, "cboBillNo");
                 bills.Focus();
                 Pump();
-                // Filling the list preselects its first bill (shown blank); the user picks it.
-                bills.SelectedIndex = -1;
+                // Going into the box lists the bills; the user picks the first.
                 bills.SelectedIndex = bills.FindStringExact("N0001");
                 Assert.Equal("STAFF MEAL", C<TextBox>(modify, "txtNCGuest").Text);
                 // One tikka instead of two.
@@ -420,6 +428,7 @@ namespace Tests
                 grd.BeginEdit(true);
                 grd.EditingControl.Text = "1";
                 grd.EndEdit();
+                DateTime saved = DateTime.Now;
                 C<Button>(modify, "btnsave").PerformClick();
                 Pump();
                 Assert.Equal(new[] { "frmalphanumkey" }, dialogs.Seen);
@@ -431,6 +440,22 @@ namespace Tests
                 Assert.Equal(new byte[] { 27, 64 }, slip.Take(2).ToArray());
                 Assert.Contains("NC Guest: STAFF MEAL", Text(slip));
                 Assert.Contains("Total".PadRight(30) + "389.00".PadLeft(12), Text(slip));
+
+                // The bill modification report shows the bill as it was (651) as its first
+                // modification, at the time the change was saved, beside the bill as it is.
+                DateTime changed = Convert.ToDateTime(Session.Scalar("select DV_Time from POS_BILL_TRN_MOD where BILL_NO='N0001' and SNO=1"));
+                Assert.InRange(changed, saved.AddSeconds(-2), DateTime.Now);
+                new objmain().Set_reportflag("BILLMOD");
+                frmmiscellaneousreport report = new frmmiscellaneousreport();
+                report.Show();
+                Pump();
+                C<Button>(report, "btnok").PerformClick();
+                Dictionary<string, DataTable> shown = ReportTests.Shown();
+                report.Close();
+                Assert.Equal(new[] { "N0001|651|1|" + changed.ToString("HH:mm") },
+                    shown["BillMod"].Rows.Cast<DataRow>().Select(r => r["BillNo"] + "|" + r["BillAmount"] + "|" + r["modno"] + "|" + r["Cantime"]).Distinct());
+                Assert.Equal(new[] { "N0001|389" }, shown["Subreport 1: BillMod"].Rows.Cast<DataRow>().Select(r => r["BillNo"] + "|" + r["BillAmount"]).Distinct());
+                Assert.Equal(new[] { "frmalphanumkey" }, dialogs.Seen);
             }
             finally
             {

@@ -154,11 +154,19 @@ namespace Tests
                 C<ComboBox>(modify, "cboKotNo").SelectedIndex = 0;
                 AddItem(modify, typeof(frmNCKotModify), b, "1");
                 C<TextBox>(modify, "txtkotremark").Text = "ADD DAL";
+                string spool = SpoolFile("KITCHEN");
+                long printed = new FileInfo(spool).Length;
                 C<Button>(modify, "btnprintkot").PerformClick();
                 modify.Close();
                 Assert.Equal(new[] { a + "x2", b + "x1" }, Lines(k1));
                 Assert.Equal("O", Session.Scalar("select STS from POS_ORDER_TRN where ORDER_NO=@p0", k1));
                 Assert.Equal(1, Session.Rows("select * from POS_ITEM_TRN_MOD where ORDER_NO=@p0 and SN=1", k1).Rows.Count);
+                // The kitchen gets a modify slip of the change alone: the added line.
+                string slip = File.ReadAllText(spool).Substring((int)printed);
+                Assert.Contains("MODIFIED", slip);
+                Assert.Contains("Remark  : ADD DAL", slip);
+                Assert.Contains("DAL MAKHANI", slip);
+                Assert.DoesNotContain("PANEER TIKKA", slip);
 
                 // KOT item transfer: the new line goes to the open KOT of T3.
                 string k2 = Kot("T3", c, "1");

@@ -95,13 +95,72 @@ namespace Tests
                     TableButton(chart, click[1]).PerformClick();
                     Pump();
                     Form screen = billing.ActiveMdiChild;
-                    opened.Add(screen.GetType().Name + ":" + C<ComboBox>(screen, screen is frmKotModify ? "cbotable" : screen is frmbillmodification ? "cboBillNo" : "cboSettBillNo").Text);
+                    opened.Add(screen.GetType().Name + ":" + C<ComboBox>(screen, screen is frmKotModify ? "cbotable" : screen is frmbillmodification ? "cboBillNo" : "cboSettBillNo").Text
+                        + (screen is frmbillmodification ? ":" + C<DataGridView>(screen, "grd").Rows.Count : screen is frmBillSettlement ? ":" + C<TextBox>(screen, "txtSettAmt").Text : ""));
+                    if (screen is frmBillSettlement)
+                    {
+                        // The bill handed over is settled in cash.
+                        ComboBox mode = C<ComboBox>(screen, "cboSettMode");
+                        mode.SelectedIndex = mode.FindStringExact("CASH");
+                        mode.Text = "CASH";
+                        C<Button>(screen, "btnOK").PerformClick();
+                        Pump();
+                    }
                     billing.ActiveMdiChild.Close();
                     Pump();
                 }
-                Assert.Equal(new[] { "frmKotModify:T1", "frmbillmodification:" + bill, "frmBillSettlement:" + bill }, opened);
+                Assert.Equal(new[] { "frmKotModify:T1", "frmbillmodification:" + bill + ":1", "frmBillSettlement:" + bill + ":189.00" }, opened);
+                Assert.Equal("P", Sts(bill));
                 billing.Close();
             }
+        }
+
+        /// <summary>
+        /// The chart, opened in the billing window as Touch Billing opens it, is stretched once to
+        /// the window: its command buttons and its Close lie on the screen.
+        /// </summary>
+        [Fact]
+        public void ChartCommandButtonsLieOnTheScreen()
+        {
+            Start();
+            frmBilling billing = new frmBilling();
+            using (new ModalDialogs())
+            {
+                frmtable chart = Chart(billing);
+                Rectangle screen = Screen.PrimaryScreen.Bounds;
+                foreach (Button b in C<Panel>(chart, "panel1").Controls.OfType<Button>().Concat(new[] { C<Button>(chart, "btnclose") }))
+                    Assert.True(screen.Contains(b.RectangleToScreen(b.ClientRectangle)), b.Text + " at " + b.RectangleToScreen(b.ClientRectangle));
+                billing.Close();
+            }
+        }
+
+        /// <summary>
+        /// The bill modify screen opened from the chart (Modify, then the billed table): a quantity
+        /// clicked, typed and entered stays, and the line's amount follows.
+        /// </summary>
+        [Fact]
+        public void BillModifyFromTheChartKeepsAQuantityTypedAndEntered()
+        {
+            Start();
+            Kot("T1", Session.ItemIds[0], "2");
+            Kot("T1", Session.ItemIds[1], "1");
+            Bill("T1");
+            frmBilling billing = new frmBilling();
+            DataGridView grd = null;
+            string[] lines = null;
+            AsUser(billing,
+                () => C<Button>(billing, "btntable").PerformClick(),
+                () => Click(C<Button>(billing.MdiChildren.OfType<frmtable>().Single(), "cmdmodify"), new Point(10, 10)),
+                () => Click(TableButton(billing.MdiChildren.OfType<frmtable>().Single(), "T1"), new Point(10, 10)),
+                () =>
+                {
+                    grd = C<DataGridView>(billing.MdiChildren.OfType<frmbillmodification>().Single(), "grd");
+                    Click(grd, grd.GetCellDisplayRectangle(6, 0, false).Location + new Size(10, 5));
+                },
+                () => Xdo("type 5"),
+                () => Xdo("key Return"),
+                () => lines = grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[6].FormattedValue + "|" + r.Cells[7].FormattedValue).ToArray());
+            Assert.Equal(new[] { "5|1250", "1|180.00" }, lines);
         }
 
         [Fact]

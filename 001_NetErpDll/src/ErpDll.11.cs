@@ -134,10 +134,11 @@ namespace NetErpDll
             CreateProcedure("NCKOTMOD", SaleLive(strcmd));
 
             // Modifies an NC bill of any date: the bill, its orders and their lines as they were
-            // go to the _MOD tables under the next SNO, then the lines and taxes are written again
-            // from the screen and the totals follow. The NC type is kept in the bill's Reason
-            // (the screen reads it back from there) and in the orders' Comp_Guest. Variant rows
-            // stay as they are, because the screen sends none.
+            // go to the _MOD tables under the next SNO, the bill's snapshot with the time of the
+            // modification in DV_Time; then the lines and taxes are written again from the screen
+            // and the totals follow. The NC type is kept in the bill's Reason (the screen reads it
+            // back from there) and in the orders' Comp_Guest. Variant rows stay as they are,
+            // because the screen sends none.
             strcmd = "create  procedure [dbo].[NCBillModify](@Remark nvarchar(50),@tbl nvarchar(20),@uid nvarchar(10),@GUEST nvarchar(20),@ROOM nvarchar(20),@PAX int,@Propertyid int,@dt datetime,@GFlag nvarchar(1),@BillNo nvarchar(20),@Steward nvarchar(30),@Online nvarchar(1),@Pos int,@CompGuest nvarchar(50),@PrintFlag nvarchar(1),@tmpitem POS_TMP_ITEM_Type readonly,@tmpvariant POS_TMP_SUBITEM_Type readonly,@tmptax POS_TMP_TAX_TYPE readonly,@tmpsett POS_TMP_SETT_Type readonly,@packingcharge float,@deliverycharge float) \n";
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
@@ -150,6 +151,7 @@ namespace NetErpDll
             body += " if @sno is null set @sno=0 \n";
             body += " set @sno=@sno+1 \n";
             body += " insert into POS_BILL_TRN_MOD(" + SaleBillCols + ",SNO) select " + SaleBillCols + ",@sno from POS_BILL_TRN{H} where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and BILL_NO=@BillNo \n";
+            body += " update POS_BILL_TRN_MOD set DV_Time=getdate() where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and BILL_NO=@BillNo and SNO=@sno \n";
             body += " insert into POS_ORDER_TRN_MOD(" + SaleOrderCols + ",SNO) select " + SaleOrderCols + ",@sno from POS_ORDER_TRN{H} where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and Bill_No=@BillNo \n";
             body += " insert into POS_ITEM_TRN_MOD(" + SaleItemCols + ",SN) select " + SaleItemCols + ",@sno from POS_ITEM_TRN{H} where " + SaleOrdersOf("Bill_No=@BillNo") + " \n";
             body += " delete from POS_ITEM_TRN{H} where " + SaleOrdersOf("Bill_No=@BillNo") + " \n";
@@ -414,7 +416,7 @@ namespace NetErpDll
         // tables. POS_BILL_TRN_MOD has no DISC column, so the bill list leaves it out.
         private const string SaleOrderCols = "PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,Room,Pax,STS,GUEST,Shift,Comp_Guest,C_No,Remark,Time,UID,AUID,Bill_No,Total,DV_Time";
         private const string SaleItemCols = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_AMT,ITEM_DISC,ITEM_FLAG,ITEM_DISCTYP,TAXID,ITEM_REMARK,ITEM_TAX1,ITEM_TAX2,ITEM_TAX3,ITEM_TAX4,Order_Rate,TAX_TYPE,ITEM_TYP,MAIN_ITEM,GrpID,STS,COMP_TYPE";
-        private const string SaleBillCols = "PROPERTY_ID,POSID,DT,BILL_NO,Taxable,NonTaxable,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,IPADD,SHIFT,Remark,Reason,UID,AUID,Time,GUEST,CARDNO,GFlag,BILL_TYP,SR_BILL,SUB_TOTAL,DV_Time,Tbl,Stw,Room,Pax,Tender";
+        private const string SaleBillCols = "PROPERTY_ID,POSID,DT,BILL_NO,Taxable,NonTaxable,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,IPADD,SHIFT,Remark,Reason,UID,AUID,Time,GUEST,CARDNO,DISC,GFlag,BILL_TYP,SR_BILL,SUB_TOTAL,DV_Time,Tbl,Stw,Room,Pax,Tender";
 
         // Variables of the shared parts. The names differ from every parameter of the
         // procedures, because names of variables and parameters are matched without regard to

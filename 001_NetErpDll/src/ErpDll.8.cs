@@ -72,7 +72,7 @@ namespace NetErpDll {
             No_of_Indexes = 2;
 
             Index_Name[0] = "FO_Company_Master_INDX"; Indx_field_Name[0] = "ID"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[0] = "FO_Company_Master_UNQ_INDX"; Indx_field_Name[0] = "Name"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_Company_Master_UNQ_INDX"; Indx_field_Name[1] = "Name"; Prim_info[1] = false; Uniq_info[1] = true;
 
             data_table = "FO_Company_Master";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -255,7 +255,7 @@ namespace NetErpDll {
             // The primary index is on the auto-increment ID. The second entry targets the
             // Room_Type name with a unique index.
             Index_Name[0] = "FO_ROOM_TYPE_INDX"; Indx_field_Name[0] = "ID"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[1] = "FO_ROOM_TYPE_UNQ_INDX"; Indx_field_Name[1] = "Room_Type"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_ROOM_TYPE_UNQ_INDX"; Indx_field_Name[1] = "Room_Type"; Prim_info[1] = false; Uniq_info[1] = true;
 
             data_table = "FO_ROOM_TYPE_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -342,7 +342,7 @@ namespace NetErpDll {
 
             // The primary index is on Code. The entry at slot 1 adds a unique index on Name.
             Index_Name[0] = "FO_TRANSACTION_HEAD_MST_INDX"; Indx_field_Name[0] = "Code"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[1] = "FO_TRANSACTION_UNQ_HEAD_MST_INDX"; Indx_field_Name[1] = "Name"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_TRANSACTION_UNQ_HEAD_MST_INDX"; Indx_field_Name[1] = "Name"; Prim_info[1] = false; Uniq_info[1] = true;
 
             data_table = "FO_TRANSACTION_HEAD_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -436,7 +436,7 @@ namespace NetErpDll {
             // The primary key is Code. The entry at slot 1 targets a unique index on the agent
             // Name.
             Index_Name[0] = "FO_Agent_MST_INDX"; Indx_field_Name[0] = "Code"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[1] = "FO_Agent_MST_UNQ_INDX"; Indx_field_Name[1] = "Name"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_Agent_MST_UNQ_INDX"; Indx_field_Name[1] = "Name"; Prim_info[1] = false; Uniq_info[1] = true;
 
             data_table = "FO_Agent_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -979,7 +979,7 @@ namespace NetErpDll {
             m_Data_Field[17] = "SN"; m_dat_type[17] = "dbInteger"; m_dat_size[17] = 8; Field_Not_Null[17] = true;
             // Edit_No here is a one-character text column, while the other history tables use an
             // integer. It is still part of the key below.
-            m_Data_Field[18] = "Edit_No"; m_dat_type[18] = "dbText"; m_dat_size[18] = 1;
+            m_Data_Field[18] = "Edit_No"; m_dat_type[18] = "dbText"; m_dat_size[18] = 1; Field_Not_Null[18] = true;
             m_Data_Field[19] = "TYP"; m_dat_type[19] = "dbText"; m_dat_size[19] = 1;
 
 

@@ -376,7 +376,7 @@ namespace Restaurant
 
         }
 
-        private void cboSettBillNo_SelectedIndexChanged(object sender, EventArgs e)
+        internal void cboSettBillNo_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {

@@ -109,8 +109,15 @@ namespace Restaurant
                 sett.tabControl1.TabPages.RemoveAt(2);
                 sett.tabControl1.TabPages.RemoveAt(1);
                 sett.Text = "Bill Settlement";
-                sett.cboSettPOS.Text = global.objmain.Get_strPosName();
-                sett.cboSettBillNo.Text = global.objmain.Get_ReturnValue();
+                string bill = global.objmain.Get_ReturnValue();
+                // Once its Load has listed the outlets, the bill is chosen as the bill help
+                // chooses one.
+                sett.Load += delegate
+                {
+                    sett.cboSettPOS.Text = global.objmain.Get_strPosName();
+                    sett.cboSettBillNo.Text = bill;
+                    sett.cboSettBillNo_SelectedIndexChanged(sett, EventArgs.Empty);
+                };
                 frm = sett;
             }
             else

@@ -20,6 +20,7 @@ namespace Restaurant
             this.label2 = new System.Windows.Forms.Label();
             this.txtcombocode = new System.Windows.Forms.TextBox();
             this.txtcomboDesc = new System.Windows.Forms.TextBox();
+            this.btncomphelp = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.cbocategory = new System.Windows.Forms.ComboBox();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -79,7 +80,6 @@ namespace Restaurant
             // txtcombocode
             // 
             this.txtcombocode.BackColor = System.Drawing.Color.White;
-            this.txtcombocode.Enabled = false;
             this.txtcombocode.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtcombocode.ForeColor = System.Drawing.Color.Black;
             this.txtcombocode.Location = new System.Drawing.Point(175, 38);
@@ -90,10 +90,22 @@ namespace Restaurant
             this.txtcombocode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtcombocode_KeyDown);
             this.txtcombocode.Leave += new System.EventHandler(this.txtcombocode_Leave);
             // 
+            // btncomphelp
+            // 
+            this.btncomphelp.BackColor = System.Drawing.Color.White;
+            this.btncomphelp.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btncomphelp.ForeColor = System.Drawing.Color.Black;
+            this.btncomphelp.Image = ((System.Drawing.Image)(resources.GetObject("btncomphelp.Image")));
+            this.btncomphelp.Location = new System.Drawing.Point(311, 37);
+            this.btncomphelp.Name = "btncomphelp";
+            this.btncomphelp.Size = new System.Drawing.Size(28, 25);
+            this.btncomphelp.TabIndex = 71;
+            this.btncomphelp.UseVisualStyleBackColor = false;
+            this.btncomphelp.Click += new System.EventHandler(this.btncomphelp_Click);
+            // 
             // txtcomboDesc
             // 
             this.txtcomboDesc.BackColor = System.Drawing.Color.White;
-            this.txtcomboDesc.Enabled = false;
             this.txtcomboDesc.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtcomboDesc.ForeColor = System.Drawing.Color.Black;
             this.txtcomboDesc.Location = new System.Drawing.Point(175, 67);
@@ -441,6 +453,7 @@ namespace Restaurant
             this.Controls.Add(this.label3);
             this.Controls.Add(this.txtcomboDesc);
             this.Controls.Add(this.txtcombocode);
+            this.Controls.Add(this.btncomphelp);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -483,6 +496,7 @@ namespace Restaurant
         private System.Windows.Forms.Label label6;
         public System.Windows.Forms.TextBox txtcombocode;
         public System.Windows.Forms.TextBox txtcomboDesc;
+        private System.Windows.Forms.Button btncomphelp;
         public System.Windows.Forms.TextBox txtItemOpen;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.TextBox txtMaxQty;

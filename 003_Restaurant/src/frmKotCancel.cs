@@ -718,7 +718,7 @@ namespace Restaurant
                     // Steward is selected by Userid, the combo's ValueMember. Text is then taken
                     // from the selected item's display name.
                     cbosteward.SelectedValue = dr["stw"].ToString();
-                    cbosteward.Text = cbosteward.GetItemText(cbosteward.SelectedItem);
+                    cbosteward.Text = cbosteward.SelectedItem == null ? "" : cbosteward.GetItemText(cbosteward.SelectedItem);
                     txtcover.Text = dr["Pax"].ToString();
                     txtPhone.Text = dr["Guest"].ToString();
 

@@ -1066,6 +1066,7 @@ namespace Restaurant
                     objSqlCommand.Parameters.AddWithValue("@tmpitem", tmpItem);
                     objSqlCommand.Parameters.AddWithValue("@tmpvariant", tmpVariant);
                     objSqlCommand.ExecuteNonQuery();
+                    new OrderPrint().PrintOrder(@global.objmain.Get_SYSDATE(), cbooutlet.SelectedValue.ToString(), cboKotNo.Text, false, "M");
 
                     btnclear_Click(this, new EventArgs());
                 }

@@ -476,6 +476,7 @@ namespace Restaurant
                 cboBillNo.ValueMember = "Bill_No";
                 cboBillNo.DataSource = dt;
                 cboBillNo.Text = "";
+                cboBillNo.SelectedIndex = -1;
                 txtTable.Text = "";
                 cboServer.Text = "";
                 grd.Rows.Clear();
@@ -1518,6 +1519,15 @@ namespace Restaurant
             frmalphanumkey frmnumk = new frmalphanumkey();
             frmnumk.ShowDialog();
             txtReason.Text = global.objmain.Get_ReturnValue();
+        }
+        /// <summary>
+        /// The grid takes the focus from the cell's edit box before the edit ends: Mono hides the
+        /// box without doing so, and the focus would pass on to the bill box, whose Enter reloads
+        /// the bill list and clears the grid under the edit.
+        /// </summary>
+        private void grd_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            grd.Focus();
         }
         private void grd_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -3004,6 +3014,7 @@ namespace Restaurant
             this.grd.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grd_CellClick);
             this.grd.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grd_CellContentClick);
             this.grd.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grd_CellEndEdit);
+            this.grd.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grd_CellValidating);
             this.grd.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grd_CellEnter);
             this.grd.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.grd_CellPainting);
             // 

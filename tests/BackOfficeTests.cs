@@ -221,7 +221,8 @@ namespace Tests
                 desc.Text = "VEG THALI";
                 Raise(desc, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Pump();
-                C<ComboBox>(form, "cbocategory").Text = "MAIN COURSE";
+                ComboBox category = C<ComboBox>(form, "cbocategory");
+                category.SelectedIndex = category.FindStringExact("MAIN COURSE");
                 C<TextBox>(form, "txtMinQty").Text = "1";
                 C<TextBox>(form, "txtMaxQty").Text = "2";
                 foreach (object[] line in new[] { new object[] { it[1], "1", true }, new object[] { it[2], "2", false } })

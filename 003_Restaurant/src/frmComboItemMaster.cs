@@ -72,9 +72,10 @@ namespace Restaurant
             cbocategory.DataSource = ds.Tables[0];
             cbocategory.DisplayMember = "Cat_Desc";
             cbocategory.ValueMember = "ID";
-            // Clearing the text after binding leaves no category shown at first, so the "Select
-            // Category" checks apply until the user picks one.
+            // Clearing the text and the selection after binding leaves no category shown at first,
+            // so the "Select Category" checks apply until the user picks one.
             cbocategory.Text = "";
+            cbocategory.SelectedIndex = -1;
 
         }
         private void frmComboItemMaster_Load(object sender, EventArgs e)

@@ -413,7 +413,7 @@ namespace NetErpDll
         }
 
         // Column lists of the order, line and bill tables, used to copy rows into the _MOD
-        // tables. POS_BILL_TRN_MOD has no DISC column, so the bill list leaves it out.
+        // tables.
         private const string SaleOrderCols = "PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,Room,Pax,STS,GUEST,Shift,Comp_Guest,C_No,Remark,Time,UID,AUID,Bill_No,Total,DV_Time";
         private const string SaleItemCols = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_AMT,ITEM_DISC,ITEM_FLAG,ITEM_DISCTYP,TAXID,ITEM_REMARK,ITEM_TAX1,ITEM_TAX2,ITEM_TAX3,ITEM_TAX4,Order_Rate,TAX_TYPE,ITEM_TYP,MAIN_ITEM,GrpID,STS,COMP_TYPE";
         private const string SaleBillCols = "PROPERTY_ID,POSID,DT,BILL_NO,Taxable,NonTaxable,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,IPADD,SHIFT,Remark,Reason,UID,AUID,Time,GUEST,CARDNO,DISC,GFlag,BILL_TYP,SR_BILL,SUB_TOTAL,DV_Time,Tbl,Stw,Room,Pax,Tender";

@@ -62,8 +62,8 @@ namespace Main
             return no.Substring(0, n) + next.Substring(next.Length - digits.Length);
         }
 
-        /// <summary>Stretches a touch screen (or a panel of one) laid out for 1024 x 768 to the screen.</summary>
-        public static void ResizeAll(Control f)
+        /// <summary>Stretches a touch screen laid out for 1024 x 768 to the screen.</summary>
+        public static void ResizeAll(Form f)
         {
             SizeF area = objmain.ScreenArea();
             objmain.ResizeTo(f, area.Width, area.Height);

@@ -72,8 +72,6 @@ namespace Tests
             Assert.True(i >= 0, text + " is not offered in " + box.Name);
             if (box.SelectedIndex == i && again) box.SelectedIndex = -1;
             if (box.SelectedIndex != i) box.SelectedIndex = i;
-            // The box shows the entry (a list filled with its text cleared keeps the index).
-            box.Text = text;
             Pump();
         }
 

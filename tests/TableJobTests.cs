@@ -102,8 +102,6 @@ namespace Tests
                         // The bill handed over is settled in cash.
                         ComboBox mode = C<ComboBox>(screen, "cboSettMode");
                         mode.SelectedIndex = mode.FindStringExact("CASH");
-                        // Under Mono the list took its first mode when filled; the text gives the pick.
-                        mode.Text = "CASH";
                         C<Button>(screen, "btnOK").PerformClick();
                         Pump();
                     }

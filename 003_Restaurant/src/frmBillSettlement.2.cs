@@ -212,12 +212,14 @@ namespace Restaurant
             txtDescription.Text = "";
             cboSettBillNo.Text = "";
             cboSettMode.Text = "";
+            cboSettMode.SelectedIndex = -1;
             txtSettAmt.Text = "";
             txtSettBalAmt.Text = "";
             txtccNo.Text = "";
             txtSettRemark.Text = "";
             txtTipAmt.Text = "";
             cboSettModeTip.Text = "";
+            cboSettModeTip.SelectedIndex = -1;
             txtCCNoTip.Text = "";
             txtRemarkTip.Text = "";
             txtSettTable.Text = "";

@@ -206,6 +206,9 @@ namespace Restaurant
         private void cboSettMode_SelectedIndexChanged(object sender, System.EventArgs e)
         {
            
+            // A cleared selection (load and clear) is no mode to look up.
+            if (cboSettMode.SelectedIndex == -1)
+                return;
             // Resets these panels and labels first so fields from the previously chosen mode do
             // not stay visible.
             panel1.Visible = false;

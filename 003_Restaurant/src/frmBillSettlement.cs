@@ -191,10 +191,12 @@ namespace Restaurant
                 cboSettModeTip.DataSource = dt;
                 cboSettModeTip.DisplayMember = "SETT_DESC";
                 cboSettModeTip.ValueMember = "ID";
-                // The text is cleared after binding so that no settlement mode appears
-                // preselected.
+                // The text and the selection are cleared after binding so that no settlement mode
+                // appears preselected and picking the first one is a change.
                 cboSettMode.Text = "";
                 cboSettModeTip.Text = "";
+                cboSettMode.SelectedIndex = -1;
+                cboSettModeTip.SelectedIndex = -1;
                 // Runs after dtpSettDate is set, so the outlet list follows the system date.
                 fillsettPos();
                 // For operation types O, G and T the table and covers fields are hidden on all

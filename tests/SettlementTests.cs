@@ -62,7 +62,7 @@ namespace Tests
         /// <summary>
         /// Goes into the box (its Enter handler fills the list) and picks the entry as from the
         /// list. A bill list preselects its first bill when filled without loading it, so with
-        /// again that bill is picked as a change; the mode list took its first mode when filled.
+        /// again that bill is picked as a change.
         /// </summary>
         static void Choose(ComboBox box, string text, bool again = true)
         {

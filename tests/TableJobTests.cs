@@ -116,21 +116,39 @@ namespace Tests
 
         /// <summary>
         /// The chart, opened in the billing window as Touch Billing opens it, is stretched once to
-        /// the window: its command buttons and its Close lie on the screen.
+        /// the window: its command buttons and its Close lie on the screen. So do the buttons of the
+        /// settlement screen that the start screen's Bill Settlement opens in the same window.
         /// </summary>
         [Fact]
-        public void ChartCommandButtonsLieOnTheScreen()
+        public void ChartAndSettlementButtonsLieOnTheScreen()
         {
             Start();
             frmBilling billing = new frmBilling();
             using (new ModalDialogs())
             {
                 frmtable chart = Chart(billing);
-                Rectangle screen = Screen.PrimaryScreen.Bounds;
                 foreach (Button b in C<Panel>(chart, "panel1").Controls.OfType<Button>().Concat(new[] { C<Button>(chart, "btnclose") }))
-                    Assert.True(screen.Contains(b.RectangleToScreen(b.ClientRectangle)), b.Text + " at " + b.RectangleToScreen(b.ClientRectangle));
+                    AssertShown(b);
+                chart.Close();
+                Pump();
+                C<Button>(billing.MdiChildren.OfType<frmstartmdi>().Single(), "btnBillSettlement").PerformClick();
+                Pump();
+                foreach (Button b in C<TabPage>(Application.OpenForms.OfType<frmBillSettlement>().Single(), "tabPage1").Controls.OfType<Button>())
+                    AssertShown(b);
                 billing.Close();
             }
+        }
+
+        /// <summary>
+        /// The control lies on the screen, and its middle, where a user clicks it, within each
+        /// window and box that holds it.
+        /// </summary>
+        static void AssertShown(Control c)
+        {
+            Rectangle r = c.RectangleToScreen(c.ClientRectangle), shown = Screen.PrimaryScreen.Bounds;
+            for (Control p = c.Parent; p != null; p = p.Parent)
+                shown.Intersect(p.RectangleToScreen(p.ClientRectangle));
+            Assert.True(Screen.PrimaryScreen.Bounds.Contains(r) && shown.Contains(r.X + r.Width / 2, r.Y + r.Height / 2), c.Text + " at " + r + ", shown " + shown);
         }
 
         /// <summary>

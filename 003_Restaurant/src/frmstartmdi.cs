@@ -408,6 +408,7 @@ namespace Restaurant
             frm.dtpCancelDate.Enabled = false;
             frm.dtpundo.Enabled = false;
             frm.dtpundosettlement.Enabled = false;
+            frm.MdiParent = this.MdiParent;
             frm.Show();
         }
 
@@ -438,6 +439,7 @@ namespace Restaurant
             frm.dtpCancelDate.Enabled = false;
             frm.dtpundo.Enabled = false;
             frm.dtpundosettlement.Enabled = false;
+            frm.MdiParent = this.MdiParent;
             frm.Show();
         }
 
@@ -630,6 +632,7 @@ namespace Restaurant
                     frm.cboSettPOS.SelectedValue = posid;
                     frm.cboSettBillNo.Text = dr["Bill_No"].ToString();
                 }
+                frm.MdiParent = this.MdiParent;
                 frm.Show();
                 frm.cboSettBillNo.Focus();
             }

@@ -350,7 +350,7 @@ namespace Tests
                     if (added != null) added.Close();
                 }
                 Assert.Equal(new[] { "frmKotGenRest in billing", "frmKotModify in billing", "frmKotCancel in billing", "frmOrderSplit", "frmTabletransfer",
-                    "frmBillGen in billing", "frmbillmodification", "frmBillSplit", "frmBillSettlement", "frmBillSettlement", "frmDashboard", "frmexplorer" }, opened);
+                    "frmBillGen in billing", "frmbillmodification in billing", "frmBillSplit", "frmBillSettlement in billing", "frmBillSettlement in billing", "frmDashboard", "frmexplorer" }, opened);
 
                 // With more than one outlet the KOT button asks for the outlet; a room service
                 // outlet (type 3) opens the room KOT.

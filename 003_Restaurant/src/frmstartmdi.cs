@@ -338,6 +338,7 @@ namespace Restaurant
             {
                 Restaurant.frmbillmodification frm = new Restaurant.frmbillmodification();
                 frm.dateTimePicker1.Enabled = false;
+                frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
             else

@@ -145,10 +145,10 @@ namespace Tests
         /// </summary>
         static void AssertShown(Control c)
         {
-            Rectangle r = c.RectangleToScreen(c.ClientRectangle), shown = Screen.PrimaryScreen.Bounds;
+            Rectangle r = c.RectangleToScreen(c.ClientRectangle), screen = Screen.PrimaryScreen.Bounds, shown = screen;
             for (Control p = c.Parent; p != null; p = p.Parent)
                 shown.Intersect(p.RectangleToScreen(p.ClientRectangle));
-            Assert.True(Screen.PrimaryScreen.Bounds.Contains(r) && shown.Contains(r.X + r.Width / 2, r.Y + r.Height / 2), c.Text + " at " + r + ", shown " + shown);
+            Assert.True(screen.Contains(r) && shown.Contains(r.X + r.Width / 2, r.Y + r.Height / 2), c.Text + " at " + r + ", shown " + shown);
         }
 
         /// <summary>

@@ -82,15 +82,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks the start screen's button and, for a KOT of a take-away or delivery outlet, the
-        /// outlet in the chooser it opens; returns the form that opened.
+        /// Clicks the button of the start screen that the billing window opens on and, for a KOT of
+        /// a take-away or delivery outlet, the outlet in the chooser it opens; returns the form that
+        /// opened.
         /// </summary>
         static T Open<T>(string button, string outlet = null) where T : Form
         {
-            frmstartmdi start = new frmstartmdi();
-            start.Show();
+            frmBilling billing = new frmBilling();
+            billing.Show();
             Pump();
-            C<Button>(start, button).PerformClick();
+            C<Button>(billing.MdiChildren.OfType<frmstartmdi>().Single(), button).PerformClick();
             Pump();
             if (outlet != null)
             {
@@ -322,10 +323,11 @@ namespace Tests
             {
                 frmKotCancel cancel = Open<frmKotCancel>("btnKotCancel", "RESTAURANT");
                 ComboBox table = C<ComboBox>(cancel, "cbotable"), kots = C<ComboBox>(cancel, "cboKotNo");
+                cancel.ActiveControl = table;
                 table.SelectedItem = "T1";
-                // Leaving the table box tells of the running table once per open KOT and takes
-                // its covers; its KOTs were saved without a steward.
-                Raise(table, "OnLeave", EventArgs.Empty);
+                // Going on to the steward box tells of the running table once per open KOT and
+                // takes its covers; its KOTs were saved without a steward.
+                cancel.ActiveControl = C<ComboBox>(cancel, "cbosteward");
                 Pump();
                 Assert.Equal(new[] { "frmmsgok", "frmmsgok" }, dialogs.Seen);
                 Assert.Equal("2", C<TextBox>(cancel, "txtcover").Text);

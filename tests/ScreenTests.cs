@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -352,20 +353,6 @@ namespace Tests
                 Assert.Equal(new[] { "frmKotGenRest in billing", "frmKotModify in billing", "frmKotCancel in billing", "frmOrderSplit", "frmTabletransfer",
                     "frmBillGen in billing", "frmbillmodification in billing", "frmBillSplit", "frmBillSettlement in billing", "frmBillSettlement in billing", "frmDashboard", "frmexplorer" }, opened);
 
-                // With more than one outlet the KOT button asks for the outlet; a room service
-                // outlet (type 3) opens the room KOT.
-                int room = Session.Insert("POS_POS_MST", "Property_ID", Session.PropertyId, "POS_DESC", "ROOM SERVICE", "POS_TYP", 3, "Status", "A", "Bill_Format", 1,
-                    "Order_Format", 1, "COMPANY_CARD", false, "PACK_CHG", 0, "DEL_CHG", 0);
-                objmain.RESPOSCOUNT = 2;
-                C<Button>(start, "btnKOT").PerformClick();
-                Pump();
-                Application.OpenForms.OfType<frmposmdi>().Single().Controls.OfType<Button>().Single(x => x.Tag.ToString() == room.ToString()).PerformClick();
-                Pump();
-                Assert.Single(billing.MdiChildren.OfType<frmKotGenRoom>()).Close();
-                objmain.RESPOSCOUNT = 1;
-                objmain.strPosCode = Session.PosId.ToString();
-                objmain.StrPosType = 0;
-
                 C<Button>(billing, "btnoutlet").PerformClick();
                 Pump();
                 Assert.Single(billing.MdiChildren.OfType<frmposBilling>());
@@ -382,6 +369,43 @@ namespace Tests
                 billing.Close();
                 manager.Close();
             }
+        }
+
+        /// <summary>
+        /// Each outlet chooser opens above the modal window that opens it, after a dialog of that
+        /// window has been shown and closed, and a click where its outlet stands opens the outlet's
+        /// screen in that window and puts the chooser away: the start screen's KOT button with more
+        /// than one outlet (a room service outlet opens the room KOT) and the manager's Bill Modify.
+        /// </summary>
+        [Fact]
+        public void OutletChoosersOpenAboveTheirWindowAfterADialog()
+        {
+            Start();
+            int room = Session.Insert("POS_POS_MST", "Property_ID", Session.PropertyId, "POS_DESC", "ROOM SERVICE", "POS_TYP", 3, "Status", "A", "Bill_Format", 1,
+                "Order_Format", 1, "COMPANY_CARD", false, "PACK_CHG", 0, "DEL_CHG", 0);
+            objmain.RESPOSCOUNT = 2;
+            frmBilling billing = new frmBilling();
+            frmposmdi chooser = null;
+            string opened = null;
+            AsUser(billing,
+                () => Click(C<Button>(billing.MdiChildren.OfType<frmstartmdi>().Single(), "btntabletransfer"), new Point(10, 10)),
+                () => Click(C<Button>(Application.OpenForms.OfType<frmTabletransfer>().Single(), "btnclose"), new Point(10, 10)),
+                () => Click(C<Button>(billing.MdiChildren.OfType<frmstartmdi>().Single(), "btnKOT"), new Point(10, 10)),
+                () => Click((chooser = Application.OpenForms.OfType<frmposmdi>().Single()).Controls.OfType<Button>().Single(b => b.Tag.ToString() == room.ToString()), new Point(10, 10)),
+                () => opened = billing.MdiChildren.OfType<frmKotGenRoom>().Count() + ":" + chooser.IsDisposed);
+            Assert.Equal("1:True", opened);
+
+            MdiPos manager = new MdiPos();
+            objmain.frmMdiPos = manager;
+            ToolStripMenuItem[] items = manager.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).ToArray();
+            frmpos outlets = null;
+            AsUser(manager,
+                () => manager.BeginInvoke(new Action(items.Single(i => i.Text == "Change Date").PerformClick)),
+                () => Click(C<Button>(Application.OpenForms.OfType<frmchangedate>().Single(), "cmdclose"), new Point(10, 10)),
+                () => items.Single(i => i.Text == "Bill Modify").PerformClick(),
+                () => Click((outlets = Application.OpenForms.OfType<frmpos>().Single()).Controls.OfType<Button>().Single(b => b.Tag.ToString() == Session.PosId.ToString()), new Point(10, 10)),
+                () => opened = manager.MdiChildren.OfType<frmbillmodification>().Count() + ":" + outlets.Visible);
+            Assert.Equal("1:False", opened);
         }
     }
 }

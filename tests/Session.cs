@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using Main;
 using Xunit;
 
@@ -133,6 +134,7 @@ namespace Tests
             objmain.strPosName = objmain.strRESTposName = "RESTAURANT";
             objmain.StrPosType = 0;
             objmain.strRESTposType = "0";
+            new objmain().Set_Mdi_width(Screen.PrimaryScreen.Bounds.Width);
         }
 
         /// <summary>Inserts one row (column, value, column, value ...) and returns its identity.</summary>

@@ -114,6 +114,19 @@ namespace Restaurant
         }
 
         /// <summary>
+        /// Shows the outlet chooser inside the window that holds this screen, above its screens. A
+        /// window of its own would lie under that modal window once a dialog has been shown, and
+        /// Mono keeps it open when it closes itself while the modal window is active.
+        /// </summary>
+        void ShowChooser(Form chooser)
+        {
+            chooser.TopLevel = false;
+            chooser.Parent = this.MdiParent;
+            chooser.Show();
+            chooser.BringToFront();
+        }
+
+        /// <summary>
         /// Each button handler first checks the user's right by code. If the right is missing it
         /// asks for another user's permission, and an empty result cancels the action.
         /// </summary>
@@ -151,7 +164,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BGN");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 
@@ -187,7 +200,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("OMN");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 
@@ -221,7 +234,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("OCN");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 
@@ -255,7 +268,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("OSN");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 
@@ -310,7 +323,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BN");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 
@@ -345,7 +358,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BMA");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 
@@ -376,7 +389,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BSN");
-                frm.Show();
+                ShowChooser(frm);
             }
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -64,6 +65,33 @@ namespace Tests
         public static void Xdo(string args)
         {
             Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
+        }
+
+        /// <summary>
+        /// Each visible label with text draws some of it in its text colour (Mono leaves out a line
+        /// of text that is taller than the label).
+        /// </summary>
+        public static void AssertCaptionsDrawn(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                AssertCaptionsDrawn(c);
+                if (!(c is Label) || !c.Visible || c.Text.Trim() == "") continue;
+                using (Bitmap b = new Bitmap(c.Width, c.Height))
+                {
+                    Color ink = c.ForeColor;
+                    using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.FromArgb(255 - ink.R, 255 - ink.G, 255 - ink.B));
+                    c.DrawToBitmap(b, new Rectangle(Point.Empty, c.Size));
+                    bool drawn = false;
+                    for (int x = 0; x < b.Width && !drawn; x++)
+                        for (int y = 0; y < b.Height && !drawn; y++)
+                        {
+                            Color p = b.GetPixel(x, y);
+                            drawn = Math.Abs(p.R - ink.R) + Math.Abs(p.G - ink.G) + Math.Abs(p.B - ink.B) < 120;
+                        }
+                    Assert.True(drawn, c.Name + " (" + c.Text + ") draws no text");
+                }
+            }
         }
 
         public static void Pump()

@@ -418,6 +418,8 @@ namespace Tests
                 frmNCbillmodification modify = new frmNCbillmodification();
                 modify.Show();
                 Pump();
+                // Its captions (Outlet, Bill No., ITEM NAME, ...) are drawn.
+                AssertCaptionsDrawn(modify);
                 ComboBox bills = C<ComboBox>(modify, "cboBillNo");
                 bills.Focus();
                 Pump();

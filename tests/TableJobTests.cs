@@ -171,7 +171,9 @@ namespace Tests
                 () => Click(TableButton(billing.MdiChildren.OfType<frmtable>().Single(), "T1"), new Point(10, 10)),
                 () =>
                 {
-                    grd = C<DataGridView>(billing.MdiChildren.OfType<frmbillmodification>().Single(), "grd");
+                    frmbillmodification modify = billing.MdiChildren.OfType<frmbillmodification>().Single();
+                    AssertCaptionsDrawn(modify);
+                    grd = C<DataGridView>(modify, "grd");
                     Click(grd, grd.GetCellDisplayRectangle(6, 0, false).Location + new Size(10, 5));
                 },
                 () => Xdo("type 5"),

@@ -25,15 +25,12 @@ namespace Restaurant
 
         /// <summary>
         /// Opens the outlet chooser for a task; the menu item's Tag holds the task code frmpos
-        /// acts on (BMN, BMA, OSN, TBT, BSN). It opens inside this window, above its forms, as the
-        /// start screen opens its chooser.
+        /// acts on (BMN, BMA, OSN, TBT, BSN). It opens inside this window, above its forms.
         /// </summary>
         private void mnuoutlettask_Click(object sender, EventArgs e)
         {
             global.objmain.Set_ReturnValue(((ToolStripItem)sender).Tag.ToString());
-            frmpos chooser = new frmpos { TopLevel = false, Parent = this };
-            chooser.Show();
-            chooser.BringToFront();
+            global.ShowChooser(new frmpos(), this);
         }
 
         private void mnunckotmodify_Click(object sender, EventArgs e)

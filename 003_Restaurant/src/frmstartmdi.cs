@@ -114,19 +114,6 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Shows the outlet chooser inside the window that holds this screen, above its screens. A
-        /// window of its own would lie under that modal window once a dialog has been shown, and
-        /// Mono keeps it open when it closes itself while the modal window is active.
-        /// </summary>
-        void ShowChooser(Form chooser)
-        {
-            chooser.TopLevel = false;
-            chooser.Parent = this.MdiParent;
-            chooser.Show();
-            chooser.BringToFront();
-        }
-
-        /// <summary>
         /// Each button handler first checks the user's right by code. If the right is missing it
         /// asks for another user's permission, and an empty result cancels the action.
         /// </summary>
@@ -164,7 +151,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BGN");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 
@@ -200,7 +187,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("OMN");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 
@@ -234,7 +221,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("OCN");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 
@@ -268,7 +255,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("OSN");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 
@@ -323,7 +310,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BN");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 
@@ -358,7 +345,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BMA");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 
@@ -389,7 +376,7 @@ namespace Restaurant
             {
                 Restaurant.frmposmdi frm = new Restaurant.frmposmdi();
                 global.objmain.Set_ReturnValue("BSN");
-                ShowChooser(frm);
+                global.ShowChooser(frm, this.MdiParent);
             }
         }
 

@@ -238,6 +238,19 @@ namespace Restaurant
             ResizeTo(p, p.FindForm());
         }
 
+        /// <summary>
+        /// Shows an outlet chooser inside the window that opens it, above that window's screens. A
+        /// window of its own would lie under that modal window once a dialog has been shown, and
+        /// Mono keeps it open when it closes itself while the modal window is active.
+        /// </summary>
+        public static void ShowChooser(Form chooser, Form window)
+        {
+            chooser.TopLevel = false;
+            chooser.Parent = window;
+            chooser.Show();
+            chooser.BringToFront();
+        }
+
         static void ResizeTo(Control c, Form screen)
         {
             MdiClient client = screen.MdiParent == null ? null : screen.MdiParent.Controls.OfType<MdiClient>().FirstOrDefault();

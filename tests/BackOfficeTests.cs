@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -302,6 +303,22 @@ namespace Tests
             using (ModalDialogs dialogs = new ModalDialogs())
             {
                 Form form = Open(manager, "Inventory Search");
+                // Stretched to the manager window, the screen still lies inside its own window
+                // and its caption draws.
+                foreach (Control c in form.Controls.Cast<Control>().Concat(form.Controls.OfType<Panel>().SelectMany(p => p.Controls.Cast<Control>())))
+                {
+                    Rectangle bounds = form.RectangleToClient(c.Parent.RectangleToScreen(c.Bounds));
+                    Assert.True(form.ClientRectangle.Contains(bounds), c.Name + " " + bounds + " lies outside " + form.ClientSize);
+                }
+                AssertCaptionsDrawn(form);
+                // Vendor Name, clicked where it shows, searches the vendor master.
+                RadioButton vendor = C<RadioButton>(form, "OptVendor");
+                Click(vendor, new Point(6, vendor.Height / 2));
+                for (int i = 0; i < 20 && !vendor.Checked; i++) { System.Threading.Thread.Sleep(100); Pump(); }
+                Assert.Equal("Type Vendor Code", C<Label>(form, "lblCaption").Text);
+                C<TextBox>(form, "txtSearch").Text = "FARM";
+                C<Button>(form, "btnsearch").PerformClick();
+                Assert.Equal(new[] { "FRESH FARMS|A" }, Lines((DataTable)C<DataGridView>(form, "grd").DataSource, "Description", "Status"));
                 C<RadioButton>(form, "optItemName").Checked = true;
                 C<TextBox>(form, "txtSearch").Text = "TOM";
                 C<RadioButton>(form, "optMaster").Checked = true;

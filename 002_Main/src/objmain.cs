@@ -452,7 +452,15 @@ namespace Main
             List<Font> fonts = all.Select(x => x.Font).ToList();
             foreach (Control child in c.Controls.Cast<Control>().ToList()) child.Scale(new SizeF(fx, fy));
             for (int i = 0; i < all.Count; i++)
+            {
                 all[i].Font = new Font(fonts[i].FontFamily, fonts[i].Size * fy, fonts[i].Style);
+                // Mono leaves out a line of text taller than its label, so a label keeps one line.
+                if (all[i] is Label) all[i].Height = Math.Max(all[i].Height, TextRenderer.MeasureText("X", all[i].Font).Height);
+            }
+            // A window that isn't maximized grows or shrinks with its controls.
+            Form form = c as Form;
+            if (form != null && form.WindowState != FormWindowState.Maximized)
+                form.ClientSize = new Size((int)Math.Round(form.ClientSize.Width * fx), (int)Math.Round(form.ClientSize.Height * fy));
         }
 
         /// <summary>The area the touch screens fill: the screen size frmmain handed over.</summary>

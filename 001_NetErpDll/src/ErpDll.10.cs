@@ -76,15 +76,15 @@ namespace NetErpDll
             s += " As \n";
             s += " declare @propertyid int \n";
             s += " declare @poscode nvarchar(30) \n";
-            // The POS master takes its property from the changed row, so it logs one row. Its code
-            // goes into the Pos column, not Ref_No.
+            // The POS master takes its property from each changed row. Its code goes into the Pos
+            // column, not Ref_No.
             s += " Select @propertyid=Property_Id from inserted \n";
             s += " select @poscode=Pos_Code from inserted \n";
             s += " declare @dt datetime \n";
             // The time is read once, so every log row written by one firing shares the same
             // Ref_Date.
             s += " set @dt=(select getdate()) \n";
-            s += " insert into POS_Data_Log(Module,Operation,Ref_Date,Pos,Property_Id) values('S','POS MASTER',@dt,@poscode,@propertyid) \n";
+            s += " insert into POS_Data_Log(Module,Operation,Ref_Date,Pos,Property_Id) select 'S','POS MASTER',@dt,Pos_Code,Property_Id from inserted \n";
             // The name passed here matches the name in the create statement. Keep the two in step
             // when renaming.
             CreateTrigger("posmasterinsert", s);
@@ -104,7 +104,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor into @propertyid \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "   insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','ITEM MASTER',@dt,@itemcode,@propertyid) \n";
+            s += "   insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','ITEM MASTER',@dt,Item_Code,@propertyid from inserted \n";
             s += "   fetch next from propertycursor  into @propertyid \n";
             s += " end \n";
             // The cursor must be closed and deallocated before the trigger ends. Under SQL
@@ -121,11 +121,11 @@ namespace NetErpDll
             s += " declare @propertyid int \n";
             s += " declare @itemcode nvarchar(30) \n";
             s += " select @itemcode=Item_Code from inserted \n";
-            // Rates carry their own property, so no cursor is needed and one row is logged.
+            // Rates carry their own property, so no cursor is needed.
             s += " select @propertyid=Property_ID from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
-            s += " insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','ITEM RATE',@dt,@itemcode,@propertyid) \n";            
+            s += " insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','ITEM RATE',@dt,Item_Code,Property_ID from inserted \n";            
             CreateTrigger("itemratemasterinsert", s);
             s = "create trigger [dbo].[kitchenmasterinsert] \n";
             s += "On POS_KIT_MST \n";
@@ -141,7 +141,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor  into @propertyid  \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','KITCHEN MASTER',@dt,@kitcode,@propertyid) \n";
+            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','KITCHEN MASTER',@dt,Property_ID,@propertyid from inserted \n";
             s += "       fetch next from propertycursor  into @propertyid  \n";
             s += " end \n";
             s += " close propertycursor \n";
@@ -162,7 +162,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor  into @propertyid  \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','GROUP MASTER',@dt,@groupcode,@propertyid) \n";
+            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','GROUP MASTER',@dt,GRP_Code,@propertyid from inserted \n";
             s += "       fetch next from propertycursor  into @propertyid \n";
             s += " end \n";
             s += " close propertycursor \n";
@@ -183,7 +183,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor  into @propertyid  \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','CATEGORY MASTER',@dt,@catcode,@propertyid) \n";
+            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','CATEGORY MASTER',@dt,CAT_Code,@propertyid from inserted \n";
             s += "       fetch next from propertycursor  into @propertyid  \n";
             s += " end \n";
             s += " close propertycursor \n";
@@ -204,7 +204,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor  into @propertyid  \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','TAX CODE MASTER',@dt,@taxcode,@propertyid) \n";
+            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','TAX CODE MASTER',@dt,TaxCode,@propertyid from inserted \n";
             s += "       fetch next from propertycursor  into @propertyid  \n";
             s += " end \n";
             s += " close propertycursor \n";
@@ -225,7 +225,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor  into @propertyid  \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','TAX STRUCTURE MASTER',@dt,@taxstrucode,@propertyid) \n";
+            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','TAX STRUCTURE MASTER',@dt,taxstrucode,@propertyid from inserted \n";
             s += "       fetch next from propertycursor  into @propertyid \n";
             s += " end \n";
             s += " close propertycursor \n";
@@ -245,7 +245,7 @@ namespace NetErpDll
             s += " fetch next from propertycursor  into @propertyid  \n";
             s += " while @@fetch_Status=0 \n";
             s += " begin \n";
-            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) values('S','TAX STRUCTURE TRN MASTER',@dt,@taxstrucode,@propertyid) \n";
+            s += "       insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','TAX STRUCTURE TRN MASTER',@dt,taxstrucode,@propertyid from inserted \n";
             s += "       fetch next from propertycursor  into @propertyid  \n";
             s += " end \n";
             s += " close propertycursor \n";

@@ -765,8 +765,8 @@ namespace NetErpDll
             // The composite key "Description,Flag" allows the same Description once per Flag
             // value.
             Indx_field_Name[1] = "Description,Flag";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement,
                 Allow_Default, Default_Value, No_of_Indexes,
                 Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -1151,8 +1151,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_TAXCODE_UNQ_INDX";
             // Index slot 1 is the unique index on TaxName.
             Indx_field_Name[1] = "TaxName";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_TAXCODE";
 
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size,
@@ -1398,8 +1398,8 @@ namespace NetErpDll
             // Index slot 1 is the unique index on TaxStruName.
             Index_Name[1] = "POS_TAXSTRU_UNQ_INDX";
             Indx_field_Name[1] = "TaxStruName";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_TAXSTRU";
 
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement,
@@ -1652,8 +1652,8 @@ namespace NetErpDll
             // Index slot 1 is the unique index on SETT_DESC.
             Index_Name[1] = "POS_SETTLEMENT_MST_UNQ_INDX";
             Indx_field_Name[1] = "SETT_DESC";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             // The table name is written in upper case here, while the region header is mixed case.
             data_table = "POS_SETTLEMENT_MST";
 
@@ -1777,8 +1777,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_UOM_MST_UNQ_INDX";
             // Index slot 1 is the unique index on UOM_DESC.
             Indx_field_Name[1] = "UOM_DESC";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_UOM_MST";
 
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement,
@@ -1845,8 +1845,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_EXPENSE_MST_UNQ_INDX";
             // Index slot 1 is the unique index on Name.
             Indx_field_Name[1] = "Name";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_EXPENSE_MST";
 
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement,
@@ -2459,8 +2459,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_User_Typ_UNQ_INDX";
             // Index slot 1 is the unique index on Description.
             Indx_field_Name[1] = "Description";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
 
             data_table = "POS_User_Typ";
@@ -2632,8 +2632,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_Vendor_MST_UNQ_INDX";
             // Index slot 1 is the unique index on NAME.
             Indx_field_Name[1] = "NAME";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_VENDOR_MST";
 
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement,

@@ -162,7 +162,7 @@ namespace NetErpDll
                 Index_Name[0] = "POS_POS_MST_INDX"; Indx_field_Name[0] = "ID"; Prim_info[0] = true; Uniq_info[0] = true;
                 // A multi-column index lists its fields in one comma-separated string, in key
                 // order.
-                Index_Name[1] = "POS_POS_MST_UNQ_INDX"; Indx_field_Name[1] = "Property_ID,POS_DESC"; Uniq_info[0] = true;
+                Index_Name[1] = "POS_POS_MST_UNQ_INDX"; Indx_field_Name[1] = "Property_ID,POS_DESC"; Uniq_info[1] = true;
                 data_table = "POS_POS_MST";
                 updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
                 #endregion
@@ -423,7 +423,7 @@ namespace NetErpDll
 
                 No_of_Indexes = 2;
                 Index_Name[0] = "POS_FLOOR_MST_INDX"; Indx_field_Name[0] = "ID"; Prim_info[0] = true; Uniq_info[0] = true;
-                Index_Name[1] = "POS_FLOOR_MST_UNQ_INDX"; Indx_field_Name[1] = "POSID,FLOOR_DESC"; Prim_info[0] = true; Uniq_info[0] = true;
+                Index_Name[1] = "POS_FLOOR_MST_UNQ_INDX"; Indx_field_Name[1] = "POSID,FLOOR_DESC"; Prim_info[1] = false; Uniq_info[1] = true;
              
                 data_table = "POS_Floor_MST";
                 updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -1248,7 +1248,7 @@ namespace NetErpDll
                 No_of_Indexes = 1;
                 // This index is neither primary nor unique, so the same order may be logged
                 // several times. SNO tells the entries apart.
-                Index_Name[0] = "POS_ORDER_TRN_MOD_INDX"; Indx_field_Name[0] = "PROPERTY_ID,POS_CODE,DT,ORDER_NO,SNO"; Prim_info[0] = false; Uniq_info[0] = false;
+                Index_Name[0] = "POS_ORDER_TRN_MOD_INDX"; Indx_field_Name[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,SNO"; Prim_info[0] = false; Uniq_info[0] = false;
                 data_table = "POS_ORDER_TRN_MOD";
                 updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
                 #endregion

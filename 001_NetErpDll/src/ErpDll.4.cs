@@ -73,10 +73,9 @@ namespace NetErpDll
                 strcmd += "     set @nim='' \n";
                 strcmd += "     while @cnt < len(@no) \n";
                 strcmd += "         begin \n";
-                // ISNUMERIC is applied to one character at a time. It returns 1 for some
-                // characters that are not digits, such as '+', '-', '.' and '$', so those are
-                // collected into the numeric tail too.
-                strcmd += "             if ISNUMERIC(substring(@no,len(@no)-@cnt,1))=1 \n";
+                // Each character is tested on its own against the range 0 to 9, so signs, dots
+                // and other symbols end the numeric tail.
+                strcmd += "             if substring(@no,len(@no)-@cnt,1) like '[0-9]' \n";
                 strcmd += "                 set @alp=@alp+substring(@no,len(@no)-@cnt,1) \n";
                 strcmd += "             Else \n";
                 strcmd += "                 Break \n";
@@ -122,7 +121,7 @@ namespace NetErpDll
                 strcmd += "     while @cnt < len(@revno) \n";
                 strcmd += "         begin \n";
                 // Stops at the first non-numeric character from the right, as OrderNo does.
-                strcmd += "             if ISNUMERIC(substring(@no,len(@no)-@cnt,1))=0 \n";
+                strcmd += "             if substring(@no,len(@no)-@cnt,1) not like '[0-9]' \n";
                 strcmd += "                 Break \n";
                 strcmd += "             Else \n";
                 strcmd += "                 set @alp=@alp+substring(@no,len(@no)-@cnt,1) \n";
@@ -434,7 +433,7 @@ namespace NetErpDll
                 strcmd += "                                   set @taxbale=((@dblItemamt * @base / 100) + @retval) ;\n";
                 strcmd += "                                   set @retval = ((@dblItemamt * @base / 100) + @retval) * @Factor / 100; \n";
                 strcmd += "                             ElseIf (@CalCulateOn = 'S') then \n";
-                strcmd += "                                   set @taxbale=((@dblItemamt * @base / 100) + @retval); \n";
+                strcmd += "                                   set @taxbale=(((@dblItemamt + @retval) * @base / 100)); \n";
                 strcmd += "                                   set @retval = (((@dblItemamt + @retval) * @base / 100)) * @Factor / 100; \n";
                 strcmd += "                             Else \n";
                 strcmd += "                                   set @taxbale=@retval; \n";
@@ -541,10 +540,9 @@ namespace NetErpDll
                 strcmd += "                                 End \n";
                 strcmd += "                               Else If (@CalCulateOn = 'S') \n";
                 strcmd += "                                 begin \n";
-                // In the 'S' case the reported taxable amount is computed as in 'B', while the tax
-                // itself uses (amount + dependent tax) * base / 100. The two columns of this row
-                // come from different formulas.
-                strcmd += "                                   set @taxbale=((@dblItemamt * @base / 100) + @retval) \n";
+                // In the 'S' case the taxable amount and the tax both use
+                // (amount + dependent tax) * base / 100.
+                strcmd += "                                   set @taxbale=(((@dblItemamt + @retval) * @base / 100)) \n";
                 strcmd += "                                   set @retval = (((@dblItemamt + @retval) * @base / 100)) * @Factor / 100 \n";
                 strcmd += "                                 End \n";
                 strcmd += "                               Else \n";
@@ -711,10 +709,11 @@ namespace NetErpDll
             strcmd += " Declare @refNo nvarchar(20) \n";
             strcmd += " declare @dtt datetime \n";
             strcmd += " set @dtt=(select getdate()) \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             // POS_Config is read without a WHERE clause, so this assumes the table holds one row.
             // With several rows the subquery raises an error.
-            strcmd += " set @refNo =(select DAY_REFNO from POS_Config) \n";
+            strcmd += " set @refNo =(select DAY_REFNO from POS_Config with (updlock)) \n";
             // 'R' posts the amount as a receipt in Rec. Any other flag posts it as a payment in
             // Pay.
             strcmd += " if(@Flg='R') \n";
@@ -742,10 +741,11 @@ namespace NetErpDll
             strcmd += " as  \n";
             strcmd += " Declare @refNo nvarchar(20) \n";
             strcmd += " Declare @tmpguestid nvarchar(20) \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " declare @dtt datetime \n";
             strcmd += " set @dtt=(select getdate()) \n";
-            strcmd += " set @refNo =(select Guest_Receipt from POS_Config) \n";
+            strcmd += " set @refNo =(select Guest_Receipt from POS_Config with (updlock)) \n";
             // Looks up an existing guest by phone with Flag 'D'. If two such guests share a phone,
             // the subquery raises an error. If none exists, a guest is created and its new
             // identity is used.

@@ -74,7 +74,7 @@ namespace SqlServerStandIn
             || f is FunctionCall || f is ConvertCall || f is CastCall || f is TryConvertCall || f is IIfCall || f is LeftFunctionCall || f is RightFunctionCall
             || f is BinaryExpression || f is QuerySpecification || f is TopRowFilter || f is VariableReference || f is GlobalVariableExpression
             || f is ColumnReferenceExpression || f is StringLiteral || f is DeleteSpecification || f is UpdateSpecification || f is SelectScalarExpression
-            || f is ExistsPredicate || f is SelectSetVariable || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral;
+            || f is ExistsPredicate || f is SelectSetVariable || f is CoalesceExpression || f is NullIfExpression || f is ParameterlessCall || f is BinaryLiteral || f is LikePredicate;
 
         public string Translate(TSqlFragment f)
         {
@@ -200,6 +200,7 @@ namespace SqlServerStandIn
             {
                 case SchemaObjectName n: sb.Append(TableName(n)); return true;
                 case NamedTableReference t: return HandleNamedTable(t);
+                case LikePredicate lp: return HandleLike(lp);
                 case VariableTableReference v:
                     {
                         var name = scope.TableVarName(v.Variable.Name) ?? throw new SqlError(1087, "Must declare the table variable \"" + v.Variable.Name + "\".");
@@ -312,10 +313,37 @@ namespace SqlServerStandIn
         public static bool IsCatalogView(SchemaObjectName n) =>
             n.BaseIdentifier.Value.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || string.Equals(n.SchemaIdentifier?.Value, "sys", StringComparison.OrdinalIgnoreCase);
 
+        /// <summary>MariaDB's LIKE has no [...] character classes: a pattern with one becomes an anchored REGEXP.</summary>
+        bool HandleLike(LikePredicate lp)
+        {
+            if (!(lp.SecondExpression is StringLiteral pat) || !pat.Value.Contains("[") || lp.EscapeExpression != null) return false;
+            var re = new StringBuilder("^");
+            for (int i = 0; i < pat.Value.Length; i++)
+            {
+                char ch = pat.Value[i];
+                int close = ch == '[' ? pat.Value.IndexOf(']', i + 1) : -1;
+                if (ch == '%') re.Append(".*");
+                else if (ch == '_') re.Append('.');
+                else if (close > 0) { re.Append(pat.Value, i, close - i + 1); i = close; }
+                else re.Append(System.Text.RegularExpressions.Regex.Escape(ch.ToString()));
+            }
+            Emit(lp.FirstExpression);
+            sb.Append(lp.NotDefined ? " NOT REGEXP " : " REGEXP ");
+            AddParam(re.Append('$').ToString());
+            return true;
+        }
+
         bool HandleNamedTable(NamedTableReference t)
         {
             var n = t.SchemaObject;
-            if (!IsCatalogView(n)) return false;
+            if (!IsCatalogView(n))
+            {
+                if (t.TableHints.Count == 0) return false;
+                // Table hints (UPDLOCK ...) have no MariaDB form: the table and its alias go through without them.
+                EmitRange(n.FirstTokenIndex, n.LastTokenIndex);
+                if (t.Alias != null) sb.Append(" AS ").Append(Quote(t.Alias.Value));
+                return true;
+            }
             string bas = n.BaseIdentifier.Value.ToLowerInvariant();
             string schema = n.SchemaIdentifier?.Value?.ToLowerInvariant();
             string special = null;

@@ -102,6 +102,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @disc float \n";
                 // From here to the final commit or rollback is one transaction, including the
                 // counter update in POS_INV_REF. A save that rolls back does not use up a number.
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @TotAmt=0 \n";
@@ -137,7 +138,7 @@ namespace NetErpDll
                 clStr = clStr + "       set @QOHEFF = (Select dbo.UOM_CONVERSION(@UOM, @PUR_UOM, @qty))\n";
                 clStr = clStr + "       set @QOHRATE = (Select dbo.Rate_Conversion(@UOM, @PUR_UOM, @rate))\n";
                 clStr = clStr + "       set @TotAmt = @qty * @rate - @disc\n";
-                clStr = clStr + "       Delete from POS_INV_ITEM_TRN where REF_NO = @ERefNo and SNO = @SN and CODE = @itemcode and TRN_TYPE = 'SP' and Property_id = @propertyid and S_Code = @Store and dt = @dt\n";
+                clStr = clStr + "       Delete from POS_INV_ITEM_TRN where REF_NO = @ERefNo and SNO = @SN and CODE = @itemcode and TRN_TYPE = 'SR' and Property_id = @propertyid and S_Code = @Store and dt = @dt\n";
                 // This adds back to QOH the converted quantity the saved return took off. Stock
                 // returns to where it stood before that return.
                 clStr = clStr + "       update POS_INV_ITEM_QOH set QOH = QOH + @QOHEFF, QOHAMT = QOHAMT - @TotAmt where S_Code = @store and id = @itemcode and Property_ID = @propertyid\n";
@@ -145,9 +146,10 @@ namespace NetErpDll
                 clStr = clStr + "   End\n";
                 clStr = clStr + "   Close Item\n";
                 clStr = clStr + "   deallocate Item\n";
-                clStr = clStr + "   delete from POS_INV_BILL_TRN Where Ref_no = @ERefNo and S_Code = @Store and TRN_TYPE = 'SP'  and Property_id = @propertyid and dt = @dt\n";
+                clStr = clStr + "   delete from POS_INV_BILL_TRN Where Ref_no = @ERefNo and S_Code = @Store and TRN_TYPE = 'SR'  and Property_id = @propertyid and dt = @dt\n";
                 clStr = clStr + "   delete from POS_INV_TAX_TRN Where REF_NO = @ERefNo and S_Code = @Store and property_id = @propertyid\n";
                 clStr = clStr + " End\n";
+                clStr = clStr + " set @TotAmt=0 \n";
                 clStr = clStr + " declare @Batch_UOM nvarchar(20) \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
@@ -161,7 +163,7 @@ namespace NetErpDll
                 // The current REF_NO for this store and 'SR' is the number this return is saved
                 // under. The scalar subquery must find exactly one row: none leaves the document
                 // number NULL, and more than one raises an error before anything is written.
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='SR') \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='SR') \n";
                 clStr = clStr + "while @@fetch_status = 0 \n";
                 clStr = clStr + "begin \n";
                 clStr = clStr + "declare @tmpbatch nvarchar(20) \n";
@@ -175,7 +177,7 @@ namespace NetErpDll
                 // QTY and RATE are stored in main-unit terms, while BAL_QTY, UOM and SAL_RATE keep
                 // the figures as entered. SRDelete later reads QTY and RATE back without
                 // converting them.
-                clStr = clStr + "insert into POS_INV_ITEM_TRN(Property_ID, DT, REF_NO, S_CODE, SNO, CODE, QTY, RATE, AMOUNT, TAXID, REMARK, TRN_TYPE, UOM, STS, BAL_QTY, BATCH_NO, DISC, SAL_RATE, Taxes)VALUES(@propertyid, @dt, @ORDNO, @Store, @SN, @itemcode, @QOHEFF, @QOHRATE, @QOHRATE, @taxstru, @ItemRem, 'SR', @UOM, 'B', @qty, '', @Disc, @rate, @ItemTax) \n";
+                clStr = clStr + "insert into POS_INV_ITEM_TRN(Property_ID, DT, REF_NO, S_CODE, SNO, CODE, QTY, RATE, AMOUNT, TAXID, REMARK, TRN_TYPE, UOM, STS, BAL_QTY, BATCH_NO, DISC, SAL_RATE, Taxes)VALUES(@propertyid, @dt, @ORDNO, @Store, @SN, @itemcode, @QOHEFF, @QOHRATE, @ActRate, @taxstru, @ItemRem, 'SR', @UOM, 'B', @qty, '', @Disc, @rate, @ItemTax) \n";
                 clStr = clStr + "set @SN = @SN + 1 \n";
                 // A return lowers the store's QOH by the converted quantity and changes QOHAMT by
                 // its converted value.
@@ -280,6 +282,7 @@ namespace NetErpDll
                 clStr = clStr + " Declare @PUR_UOM int \n";
                 clStr = clStr + " Declare @QOHEFF float \n";
                 clStr = clStr + " Declare @QOHRATE float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @disc=0 \n";
@@ -299,7 +302,7 @@ namespace NetErpDll
                 clStr = clStr + " if @EFLAG='E' \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " else \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PO') \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PO') \n";
 
                 clStr = clStr + " declare item  cursor for select  ITEMID,ITEM_QTY,ITEM_RATE,taxid,Remark,Extra1,DISC  from @tmpitem\n";
                 clStr = clStr + " open item \n";
@@ -391,6 +394,7 @@ namespace NetErpDll
                 clStr = clStr + " Declare @PUR_UOM int \n";
                 clStr = clStr + " Declare @QOHEFF float \n";
                 clStr = clStr + " Declare @QOHRATE float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @disc=0 \n";
@@ -404,7 +408,7 @@ namespace NetErpDll
                 clStr = clStr + " if @EFLAG='E' \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " else \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PI') \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PI') \n";
 
                 clStr = clStr + " declare item  cursor for select  ITEMID,ITEM_QTY,ITEM_RATE,taxid,Remark,Extra1,DISC  from @tmpitem\n";
                 clStr = clStr + " open item \n";
@@ -484,10 +488,11 @@ namespace NetErpDll
                 clStr = clStr + " DECLARE @SubItem nvarchar(1) \n";
                 clStr = clStr + " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @subitem='0' \n";
-                clStr = clStr + " set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='MS') \n";
+                clStr = clStr + " set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='MS') \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
                 clStr = clStr + " (select  ITEMID,ITEM_QTY,Remark,EXTRA1,ITEM_RATE from @tmpitem) \n";
@@ -559,6 +564,7 @@ namespace NetErpDll
                 clStr = clStr + " DECLARE @ActRate float \n";
                 clStr = clStr + " DECLARE @ItemRem nvarchar(50) \n";
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @totamt =0 \n";
                 clStr = clStr + " set @ORDNO='' \n";
@@ -575,7 +581,10 @@ namespace NetErpDll
                 clStr = clStr + " open item \n";
                 clStr = clStr + " SET @SN=1 \n";
                 clStr = clStr + " fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom \n";
-                clStr = clStr + " set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='IN') \n";
+                clStr = clStr + " if @EFLAG='E' \n";
+                clStr = clStr + "   set @ORDNO =@ERefNo \n";
+                clStr = clStr + " else \n";
+                clStr = clStr + " set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='IN') \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + " begin \n";
                 clStr = clStr + "     set @totamt =@totamt+@qty*@rate \n";
@@ -638,6 +647,7 @@ namespace NetErpDll
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
                 clStr = clStr + " declare @TotAmt float \n";
                 clStr = clStr + " declare @disc float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @TotAmt=0 \n";
@@ -707,7 +717,7 @@ namespace NetErpDll
                 // The current REF_NO of the store's 'SP' counter is the number used now, and the
                 // counter is advanced only at the end. The subquery must return exactly one row:
                 // none gives a NULL number, and several raise an error.
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='SP' and Property_ID=@propertyid) \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='SP' and Property_ID=@propertyid) \n";
                 clStr = clStr + " else \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
@@ -877,6 +887,7 @@ namespace NetErpDll
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
                 clStr = clStr + " declare @TotAmt float \n";
                 clStr = clStr + " declare @disc float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @TotAmt=0 \n";
@@ -934,7 +945,7 @@ namespace NetErpDll
                 clStr = clStr + " SET @SN=1 \n";
                 clStr = clStr + " fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 clStr = clStr + " if @EFLAG='N' \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='GR' and Property_ID=@propertyid) \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='GR' and Property_ID=@propertyid) \n";
                 clStr = clStr + " else \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
@@ -1075,6 +1086,7 @@ namespace NetErpDll
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
                 clStr = clStr + " declare @TotAmt float \n";
                 clStr = clStr + " declare @disc float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " set @TotAmt=0 \n";
@@ -1114,7 +1126,7 @@ namespace NetErpDll
                 clStr = clStr + " SET @SN=1 \n";
                 clStr = clStr + " fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 clStr = clStr + " if @EFLAG='N' \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='GB' and Property_ID=@propertyid) \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='GB' and Property_ID=@propertyid) \n";
                 clStr = clStr + " else \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
@@ -1125,7 +1137,7 @@ namespace NetErpDll
                 clStr = clStr + "     set @QOHRATE=(Select dbo.Rate_Conversion(@UOM,@PUR_UOM,@rate)) \n";
                 clStr = clStr + "     set @ActRate = @QOHEFF * @QOHRATE  \n";
                 clStr = clStr + "     set @TotAmt=@TotAmt+(@QOHEFF * @QOHRATE) -(@QOHEFF * @QOHRATE*@disc/100) \n";
-                clStr = clStr + "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,STS,BAL_QTY,BATCH_NO,DISC,SAL_RATE,Taxes)VALUES(@propertyid,@dt,@ORDNO,@Store,@SN,@itemcode,@QOHEFF,@QOHRATE,@ActRate,@taxstru,@ItemRem,'GR',@UOM,'B',@qty,'',@Disc,@rate,@ItemTax) \n";
+                clStr = clStr + "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,STS,BAL_QTY,BATCH_NO,DISC,SAL_RATE,Taxes)VALUES(@propertyid,@dt,@ORDNO,@Store,@SN,@itemcode,@QOHEFF,@QOHRATE,@ActRate,@taxstru,@ItemRem,'GB',@UOM,'B',@qty,'',@Disc,@rate,@ItemTax) \n";
                 clStr = clStr + "     set @SN=@SN+1 \n";
                 clStr = clStr + "     fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 clStr = clStr + " End \n";
@@ -1243,13 +1255,14 @@ namespace NetErpDll
                 clStr = clStr + " declare @SubItem int \n";
                 clStr = clStr + " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " if @EFLAG='E' \n";
                 clStr = clStr + " Begin \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
-                clStr = clStr + " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO from POS_INV_ITEM_TRN where REF_NO=@ERefNo and TRN_TYPE='TE') \n";
+                clStr = clStr + " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO from POS_INV_ITEM_TRN where REF_NO=@ERefNo and TRN_TYPE='ST' and Property_ID=@fromproperty and S_CODE=@fromstore) \n";
                 clStr = clStr + " open item \n";
                 clStr = clStr + " SET @SN=1 \n";
                 clStr = clStr + " fetch next from item into @itemcode,@qty,@Uom,@Batch_No,@SN,@rate,@disc,@Store,@RecRefNo \n";
@@ -1264,8 +1277,8 @@ namespace NetErpDll
                 // On edit, this removes the sending line by SNO and every receiving 'TR' row of
                 // that item under the number. The two QOH updates then move the quantity back from
                 // the receiving store to the sending one.
-                clStr = clStr + "     Delete from POS_INV_ITEM_TRN where REF_NO=@ERefNo and SNO=@SN and CODE=@itemcode and TRN_TYPE='ST' \n";
-                clStr = clStr + "     Delete from POS_INV_ITEM_TRN where REF_NO=@ERefNo and CODE=@itemcode and TRN_TYPE='TR' \n";
+                clStr = clStr + "     Delete from POS_INV_ITEM_TRN where REF_NO=@ERefNo and SNO=@SN and CODE=@itemcode and TRN_TYPE='ST' and Property_ID=@fromproperty and S_CODE=@fromstore \n";
+                clStr = clStr + "     Delete from POS_INV_ITEM_TRN where REF_NO=@ERefNo and CODE=@itemcode and TRN_TYPE='TR' and Property_ID=@toproperty and S_CODE=@ToStore \n";
                 clStr = clStr + "     update POS_INV_ITEM_QOH set QOH=QOH+@QOHEFF,QOHAMT=QOHAMT+@TotAmt where S_Code=@store and ID=@itemcode  \n";
                 clStr = clStr + "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@TotAmt where S_Code=@ToStore and ID=@itemcode \n";
                 clStr = clStr + "     fetch next from item into @itemcode,@qty,@Uom,@Batch_No,@SN,@rate,@disc,@Store,@RecRefNo \n";
@@ -1287,7 +1300,7 @@ namespace NetErpDll
                 clStr = clStr + " else \n";
                 // The number comes from the sending store's 'ST' counter only. The receiving
                 // store's counter is never read or advanced.
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@fromproperty and S_CODE =@fromStore  and TRN_TYPE='ST') \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@fromproperty and S_CODE =@fromStore  and TRN_TYPE='ST') \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + "   begin \n";
                 clStr = clStr + "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
@@ -1370,6 +1383,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @ErMessage nvarchar(50) \n";
                 clStr = clStr + " declare @RecRefNo nvarchar(10) \n";
                 clStr = clStr + " declare @SubItem int \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @TotAmt=0 \n";
                 clStr = clStr + " set @ORDNO='' \n";
@@ -1416,6 +1430,7 @@ namespace NetErpDll
                 clStr = clStr + " deallocate Item \n";
                 clStr = clStr + " delete from POS_INV_BILL_TRN Where Ref_no=@ERefNo and TRN_TYPE='SW' and S_Code=@Store \n";
                 clStr = clStr + " End \n";
+                clStr = clStr + " set @TotAmt=0 \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
                 clStr = clStr + " (select  ITEMID,ITEM_QTY,ITEM_RATE,taxID,Remark,Extra1  from @tmpitem) \n";
@@ -1425,14 +1440,14 @@ namespace NetErpDll
                 clStr = clStr + " if @EFLAG='E' \n";
                 clStr = clStr + "   set @ORDNO=@ERefNo \n";
                 clStr = clStr + " else \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='SW') \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='SW') \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + "   begin \n";
                 clStr = clStr + "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
                 clStr = clStr + "     set @QOHEFF =(Select dbo.UOM_CONVERSION(@UOM,@PUR_UOM,@qty)) \n";
                 clStr = clStr + "     set @QOHRATE=(Select dbo.Rate_Conversion(@UOM,@PUR_UOM,@rate)) \n";
                 clStr = clStr + "     set @BalQty = @QOHRATE*@QOHEFF \n";
-                clStr = clStr + "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,STS,Rec_RefNo,BATCH_NO,DISC)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHEFF,@BalQty,'',@ItemRem,'SW',@UOM,@Qty,'P',@issueRefNo,@BatchNo,0) \n";
+                clStr = clStr + "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,STS,Rec_RefNo,BATCH_NO,DISC)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHRATE,@BalQty,'',@ItemRem,'SW',@UOM,@Qty,'P',@issueRefNo,@BatchNo,0) \n";
                 clStr = clStr + "     fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom \n";
                 clStr = clStr + "   End \n";
                 clStr = clStr + " insert into POS_INV_BILL_TRN(PROPERTY_ID,S_CODE,DT,REF_NO,REMARK,UID,TRN_TYPE,VENDORID,Supp_Refno,Time,Amount,Tax,Discount,cgst,sgst,igst,freight,vat,Status)VALUES(@propertyid,@Store,@DT,@ORDNO,@remark,@uid,'SW','','',GetDate(),@TotAmt,0,0,0,0,0,0,0,'B') \n";
@@ -1494,6 +1509,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @RecRefNo nvarchar(10) \n";
                 clStr = clStr + " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
                 clStr = clStr + " if @EFLAG='E' \n";
@@ -1521,6 +1537,7 @@ namespace NetErpDll
                 clStr = clStr + " deallocate Item \n";
                 clStr = clStr + " delete from POS_INV_BILL_TRN Where Ref_no=@ERefNo and TRN_TYPE='CO' and Property_ID=@propertyid and S_CODE=@STORE\n";
                 clStr = clStr + " End \n";
+                clStr = clStr + " set @TotAmt=0 \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
                 clStr = clStr + " (select  ITEMID,ITEM_QTY,ITEM_RATE,Remark,Extra1 from @tmpitem ) \n";
@@ -1530,7 +1547,7 @@ namespace NetErpDll
                 clStr = clStr + " if @EFLAG='E' \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " else \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + "   begin \n";
                 clStr = clStr + "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
@@ -1539,7 +1556,7 @@ namespace NetErpDll
                 clStr = clStr + "     set @BalQty=@QOHEFF*@QOHRATE \n";
                 clStr = clStr + "     set @TotAmt=@TotAmt+@QOHEFF*@QOHRATE \n";
                 clStr = clStr + "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,Rec_RefNo,BATCH_No,DISC,STS,taxes)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHRATE,@BalQty,'',@ItemRem,'CO',@UOM,@qty,@issueRefNo,@BatchNo,0,'P',0) \n";
-                clStr = clStr + "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@issueqty*@issuerat where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
+                clStr = clStr + "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@QOHEFF*@QOHRATE where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
                 clStr = clStr + "               set @SN=@SN+1 \n";
                 clStr = clStr + "     fetch next from item into @itemcode,@qty,@rate,@ItemRem,@Uom \n";
                 clStr = clStr + "   End \n";
@@ -1593,6 +1610,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @RecRefNo nvarchar(10) \n";
                 clStr = clStr + " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 clStr = clStr + " Declare @Uom nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " set @ORDNO='' \n";
 
@@ -1618,6 +1636,7 @@ namespace NetErpDll
                 clStr = clStr + " deallocate Item \n";
                 clStr = clStr + " delete from POS_INV_BILL_TRN Where Ref_no=@ERefNo and TRN_TYPE='CO' and Property_ID=@propertyid and S_CODE=@STORE\n";
                 clStr = clStr + " End \n";
+                clStr = clStr + " set @TotAmt=0 \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
                 clStr = clStr + " (select  ITEMID,ITEM_QTY,ITEM_RATE,Remark,Extra1 from @tmpitem ) \n";
@@ -1627,7 +1646,7 @@ namespace NetErpDll
                 clStr = clStr + " if @EFLAG='E' \n";
                 clStr = clStr + "   set @ORDNO =@ERefNo \n";
                 clStr = clStr + " else \n";
-                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
+                clStr = clStr + "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + "   begin \n";
                 clStr = clStr + "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
@@ -1636,7 +1655,7 @@ namespace NetErpDll
                 clStr = clStr + "     set @BalQty=@QOHEFF*@QOHRATE \n";
                 clStr = clStr + "     set @TotAmt=@TotAmt+@QOHEFF*@QOHRATE \n";
                 clStr = clStr + "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,Rec_RefNo,BATCH_No,DISC,STS,taxes)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHRATE,@BalQty,'',@ItemRem,'CO',@UOM,@qty,@issueRefNo,@BatchNo,0,'P',0) \n";
-                clStr = clStr + "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@issueqty*@issuerat where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
+                clStr = clStr + "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@QOHEFF*@QOHRATE where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
                 clStr = clStr + "               set @SN=@SN+1 \n";
                 clStr = clStr + "     fetch next from item into @itemcode,@qty,@rate,@ItemRem,@Uom \n";
                 clStr = clStr + "   End \n";
@@ -1676,6 +1695,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @recrefno nvarchar(10) \n";
                 clStr = clStr + " declare @rate float \n";
                 clStr = clStr + " declare @amt float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
@@ -1687,7 +1707,7 @@ namespace NetErpDll
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + " begin \n";
                 clStr = clStr + "   set @amt=@qty*@rate \n";
-                clStr = clStr + "   update POS_inv_item_qoh set qoh=qoh-@qty,qohamt=qohamt-@amt where ID=@itemcode and S_Code=@Store  \n";
+                clStr = clStr + "   update POS_inv_item_qoh set qoh=qoh+@qty,qohamt=qohamt-@amt where ID=@itemcode and S_Code=@Store  \n";
                 clStr = clStr + "   fetch next from item into @qty,@recrefno,@itemcode,@rate \n";
                 clStr = clStr + " end \n";
                 clStr = clStr + " Close Item \n";
@@ -1722,6 +1742,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @recrefno nvarchar(10) \n";
                 clStr = clStr + " declare @rate float \n";
                 clStr = clStr + " declare @amt float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
@@ -1764,6 +1785,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @recrefno nvarchar(10) \n";
                 clStr = clStr + " declare @rate float \n";
                 clStr = clStr + " declare @amt float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
@@ -1806,6 +1828,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @recrefno nvarchar(10) \n";
                 clStr = clStr + " declare @rate float \n";
                 clStr = clStr + " declare @amt float \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
@@ -1831,7 +1854,7 @@ namespace NetErpDll
                 clStr = clStr + " while @@fetch_status =0 \n";
                 clStr = clStr + " begin \n";
                 clStr = clStr + "   set @amt=@qty*@rate \n";
-                clStr = clStr + "   update POS_inv_item_qoh set qoh=qoh-@qty,qohamt=qohamt+@amt where ID=@itemcode and Property_ID=@topropertyid and S_Code=@tostore   \n";
+                clStr = clStr + "   update POS_inv_item_qoh set qoh=qoh-@qty,qohamt=qohamt-@amt where ID=@itemcode and Property_ID=@topropertyid and S_Code=@tostore   \n";
                 clStr = clStr + "   delete from POS_INV_ITEM_TRN where REF_No=@RefNo and Property_ID=@topropertyid and  S_Code=@tostore and code=@itemcode and trn_Type='TR'  \n";
                 clStr = clStr + "   fetch next from item into @qty,@recrefno,@itemcode,@rate \n";
                 clStr = clStr + " end \n";
@@ -1867,6 +1890,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @rate float \n";
                 clStr = clStr + " declare @amt float \n";
                 clStr = clStr + " declare @BatchNo nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";
@@ -1912,6 +1936,7 @@ namespace NetErpDll
                 clStr = clStr + " declare @rate float \n";
                 clStr = clStr + " declare @amt float \n";
                 clStr = clStr + " declare @BatchNo nvarchar(20) \n";
+                clStr = clStr + " SET XACT_ABORT ON \n";
                 clStr = clStr + " begin tran \n";
                 clStr = clStr + " declare item  cursor \n";
                 clStr = clStr + " for \n";

@@ -136,8 +136,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_STORE_MST_UNQ_INDX";
             // The second index is on the store name, kept apart from the key on code and property.
             Indx_field_Name[1] = "S_NAME";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_STORE_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                 No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -177,8 +177,8 @@ namespace NetErpDll
             Uniq_info[0] = true;
             Index_Name[1] = "POS_INV_DEPT_UNQ_INDX";
             Indx_field_Name[1] = "D_DESC";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_INV_DEPT_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                 No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -220,8 +220,8 @@ namespace NetErpDll
             Uniq_info[0] = true;
             Index_Name[1] = "POS_INV_CAT_MST_UNQ_INDX";
             Indx_field_Name[1] = "CAT_DESC";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_INV_CAT_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                 No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -302,8 +302,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_INV_ITEM_MST_UNQ_INDX";
             // The second index is on NAME, next to the ID key.
             Indx_field_Name[1] = "NAME";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
             data_table = "POS_INV_ITEM_MST";
             updateFile(data_table, num_field, m_Data_Field, m_dat_type, m_dat_size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                 No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);

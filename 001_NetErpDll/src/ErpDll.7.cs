@@ -1574,13 +1574,14 @@ namespace NetErpDll
                 sqlString = sqlString + " as \n";
                 // One transaction covers the header, the detail rows and the counter update, so
                 // the number is only advanced when the enquiry is committed.
+                sqlString = sqlString + " SET XACT_ABORT ON \n";
                 sqlString = sqlString + " Begin tran \n";
 
 
                 sqlString = sqlString + "    declare @REFNO nvarchar(20) \n";
                 // The current FP_NO is used as this enquiry's number. The counter is advanced only
                 // at the end.
-                sqlString = sqlString + "    set @REFNO=(select FP_No from POS_BNQ_Config) \n";
+                sqlString = sqlString + "    set @REFNO=(select FP_No from POS_BNQ_Config with (updlock)) \n";
                 sqlString = sqlString + "    declare @PAX FLOAT \n";
                 sqlString = sqlString + "    declare @CHARGE FLOAT \n";
                 sqlString = sqlString + "    declare @paxtax nvarchar(10)\n";
@@ -1672,6 +1673,7 @@ namespace NetErpDll
                 sqlString = "Create procedure [dbo].[UpdateFP](@PropertyID int, @IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20), @STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@REFNO nvarchar(10),@Inch nvarchar(10),@menu nvarchar(10),@FUN NVARCHAR(10)) \n";
                 sqlString = sqlString + " WITH ENCRYPTION \n";
                 sqlString = sqlString + " as \n";
+                sqlString = sqlString + " SET XACT_ABORT ON \n";
                 sqlString = sqlString + " Begin tran \n";
 
                 // Only the 'E' header for this number is changed. A booking or bill with the same
@@ -1762,9 +1764,10 @@ namespace NetErpDll
                 sqlString = "Create procedure [dbo].[ADDBOK](@PropertyID int,@IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@Total float,@EnqNo nvarchar(20),@FUN NVARCHAR(10),@INCH nvarchar(10),@Menu nvarchar(10)) \n";
                 sqlString = sqlString + " WITH ENCRYPTION \n";
                 sqlString = sqlString + " as \n";
+                sqlString = sqlString + " SET XACT_ABORT ON \n";
                 sqlString = sqlString + " begin tran \n";
                 sqlString = sqlString + "    declare @REFNO nvarchar(20) \n";
-                sqlString = sqlString + "    set @REFNO=(select RES_No from POS_BNQ_Config) \n";
+                sqlString = sqlString + "    set @REFNO=(select RES_No from POS_BNQ_Config with (updlock)) \n";
                 // TRN_NO stores the enquiry number, which links the booking back to its enquiry.
                 sqlString = sqlString + "    insert into POS_BNQ_Tran(Property_ID,REF_NO,TRN_TYP,DT,GuestID,CompID,Fun_Code,STS,TRN_NO,Status,Remark1,Remark2,Total,UID,Inch,Menu) values(@PropertyID,@REFNO,'R',@DT,@GUEST,@COMP,@FUN,@STS,@EnqNo,'',@remark,'',@Total,@UID,@INCH,@Menu)\n";
 
@@ -1865,9 +1868,10 @@ namespace NetErpDll
                 sqlString = "Create procedure [dbo].[UPDATEBOK](@PropertyID int, @IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@REFNO nvarchar(10),@Total float,@FUN NVARCHAR(10),@MENU nvarchar(10),@INCH nvarchar(10)) \n";
                 sqlString = sqlString + " WITH ENCRYPTION \n";
                 sqlString = sqlString + " as \n";
+                sqlString = sqlString + " SET XACT_ABORT ON \n";
                 sqlString = sqlString + " begin tran \n";
 
-                sqlString = sqlString + "    Update POS_BNQ_Tran set GuestID=@GUEST,Fun_Code=@FUN,STS=@STS,Remark1=@remark,UID=@UID,Total=@Total,Inch=@Inch where Property_ID=@PropertyID and REF_NO=@REFNO and TRN_TYP='R'\n";
+                sqlString = sqlString + "    Update POS_BNQ_Tran set GuestID=@GUEST,Fun_Code=@FUN,STS=@STS,Remark1=@remark,UID=@UID,Total=@Total,Inch=@Inch,Menu=@MENU where Property_ID=@PropertyID and REF_NO=@REFNO and TRN_TYP='R'\n";
                 sqlString = sqlString + "    declare @VCODE nvarchar(10) \n";
                 sqlString = sqlString + "    declare @FUN_DAT datetime \n";
                 sqlString = sqlString + "    declare @FROM_TIME datetime \n";
@@ -1958,6 +1962,8 @@ namespace NetErpDll
                 sqlString = "Create procedure [dbo].[INSBILL](@PropertyID int,@IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@RESNO nvarchar(10),@FunC nvarchar(10),@MENU NVARCHAR(10),@INCH nvarchar(10)) \n";
                 sqlString = sqlString + " WITH ENCRYPTION \n";
                 sqlString = sqlString + " as \n";
+                sqlString = sqlString + " SET XACT_ABORT ON \n";
+                sqlString = sqlString + " begin tran \n";
                 sqlString = sqlString + "    declare @REFNO nvarchar(20) \n";
                 sqlString = sqlString + "    declare @FUN NVARCHAR(10) \n";
                 // #temp collects one row per tax code for each priced line. These rows are summed
@@ -1969,7 +1975,7 @@ namespace NetErpDll
                 sqlString = sqlString + "    declare @tax money \n";
                 sqlString = sqlString + "    declare @disc float \n";
                 sqlString = sqlString + "    declare @CalcType nvarchar(1) \n";
-                sqlString = sqlString + "    set @REFNO=(select BILL_NO from POS_BNQ_Config) \n";
+                sqlString = sqlString + "    set @REFNO=(select BILL_NO from POS_BNQ_Config with (updlock)) \n";
                 sqlString = sqlString + "    declare @IRemark nvarchar(50) \n";
                 sqlString = sqlString + "    declare @VCODE nvarchar(10) \n";
                 sqlString = sqlString + "    declare @FUN_DAT datetime \n";
@@ -1987,6 +1993,7 @@ namespace NetErpDll
                 sqlString = sqlString + "    declare @paxdisc float\n";
                 sqlString = sqlString + "    declare @totaldisc float\n";
                 sqlString = sqlString + "    set @Total=0 \n";
+                sqlString = sqlString + "    set @totaldisc=0 \n";
                 // @tmptax holds the tax codes of the current tax structure and is passed to
                 // dblTax_Calculation. It is emptied between lines so codes do not carry over.
                 sqlString = sqlString + "    declare @tmptax POS_TMP_TAX_TYPE \n";
@@ -2000,6 +2007,7 @@ namespace NetErpDll
                 sqlString = sqlString + "    begin \n";
                 // Loads the tax codes that belong to the venue's tax structure before calling the
                 // calculation.
+                sqlString = sqlString + "     delete from @tmptax \n";
                 sqlString = sqlString + "     declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@tax_Stru \n";
                 sqlString = sqlString + "     open taxm \n";
                 sqlString = sqlString + "     fetch next from taxm into @taxcode \n";
@@ -2013,7 +2021,7 @@ namespace NetErpDll
                 sqlString = sqlString + "           set @Total=@Total+@RATE \n";
                 // The venue discount is a percentage of the rate. Example: RATE 1000 with Disc 10
                 // gives 100.
-                sqlString = sqlString + "           set @totaldisc =  @RATE*@Disc/100 \n";
+                sqlString = sqlString + "           set @totaldisc =  @totaldisc+@RATE*@Disc/100 \n";
                 // The venue tax is calculated on the rate, with the discount amount passed
                 // separately. Each returned row gives a tax id, a type, a taxable amount x and a
                 // tax amount y.
@@ -2173,6 +2181,10 @@ namespace NetErpDll
                 // number used through the select above.
                 sqlString = sqlString + "    set @REFNO = (select dbo.OrderNo(@REFNO)) \n";
                 sqlString = sqlString + "    update POS_BNQ_Config Set BILL_No=@REFNO \n";
+                sqlString = sqlString + " IF (@@ERROR = 0) \n";
+                sqlString = sqlString + "     commit tran \n";
+                sqlString = sqlString + " Else \n";
+                sqlString = sqlString + "     Rollback tran \n";
             }
             CreateProcedure("INSBILL", sqlString);
 
@@ -2181,6 +2193,7 @@ namespace NetErpDll
             sqlString = "Create procedure [dbo].[UPDATEBILL](@PropertyID int,@IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@RESNO nvarchar(10),@REFNO nvarchar(20),@func nvarchar(10),@MENU NVARCHAR(10),@Inch NVARCHAR(10)) \n";
             sqlString = sqlString + " WITH ENCRYPTION \n";
             sqlString = sqlString + " as \n";
+            sqlString = sqlString + " SET XACT_ABORT ON \n";
             sqlString = sqlString + " begin tran \n";
 
             sqlString = sqlString + "    Create table #temp(taxcode nvarchar(10),taxable money,tax money,typ int) \n";
@@ -2210,6 +2223,7 @@ namespace NetErpDll
             sqlString = sqlString + "    declare @totaldisc float\n";
 
             sqlString = sqlString + "    set @Total=0 \n";
+            sqlString = sqlString + "    set @totaldisc=0 \n";
             // The header and all bill lines are deleted first, because the header is inserted
             // again at the end.
             sqlString = sqlString + "    Delete from POS_BNQ_Tran where REF_NO=@RefNo and TRN_TYP='B'\n";
@@ -2243,7 +2257,7 @@ namespace NetErpDll
             sqlString = sqlString + "           Close taxc \n";
             sqlString = sqlString + "           deallocate taxc \n";
             sqlString = sqlString + "           set @Total=@Total+@RATE \n";
-            sqlString = sqlString + "           set @totaldisc =  @RATE*@Disc/100 \n";
+            sqlString = sqlString + "           set @totaldisc =  @totaldisc+@RATE*@Disc/100 \n";
             sqlString = sqlString + "           declare taxc cursor for select a.taxcode,b.taxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where TaxStruCode=@PaxTax and a.taxcode=b.taxcode \n";
             sqlString = sqlString + "           open taxc \n";
             sqlString = sqlString + "           fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
@@ -2363,7 +2377,7 @@ namespace NetErpDll
                 sqlString += " WITH ENCRYPTION \n";
                 sqlString += " as \n";
                 sqlString += " begin \n";
-                sqlString += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='B') \n";
+                sqlString += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='R') \n";
                 sqlString += "          Delete from POS_BNQ_OPEN_TRN  where REFDATE>=@fdt and REFDATE<=@tdt \n";
                 sqlString += "          Delete from POS_BNQ_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
                 sqlString += "          Delete from POS_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
@@ -2379,9 +2393,9 @@ namespace NetErpDll
                 sqlString += " WITH ENCRYPTION \n";
                 sqlString += " as \n";
                 sqlString += " begin \n";
-                // Notes are deleted first. Their subquery reads bill numbers from POS_BNQ_TRAN,
+                // Notes are deleted first. Their subquery reads booking numbers from POS_BNQ_TRAN,
                 // which would already be empty for the range if that table were purged earlier.
-                sqlString += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='B') \n";
+                sqlString += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='R') \n";
                 sqlString += "          Delete from POS_BNQ_OPEN_TRN  where REFDATE>=@fdt and REFDATE<=@tdt \n";
                 sqlString += "          Delete from POS_BNQ_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
                 sqlString += "          Delete from POS_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
@@ -2399,7 +2413,7 @@ namespace NetErpDll
             sqlString += " as \n";
             sqlString += " begin \n";
             sqlString += "    declare @RecNO nvarchar(20)\n";
-            sqlString += "    set @RecNO=(select rec_NO from POS_BNQ_Config) \n";
+            sqlString += "    set @RecNO=(select rec_NO from POS_BNQ_Config with (updlock)) \n";
 
             // GCODE and SETT_CODE are integer columns, so the text parameters passed to them must
             // hold numeric values or the insert fails.

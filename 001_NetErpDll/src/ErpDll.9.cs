@@ -24,6 +24,7 @@ namespace NetErpDll
             text += "create  procedure [dbo].[Checkin](@regno nvarchar(20),@checkintype nvarchar(1),@agent nvarchar(10),@refno nvarchar(20),@remark nvarchar(100),@arrdate datetime,@arrtime datetime,@expdepdate datetime,@expdeptime datetime,@fddisc float,@advamt float,@advsett nvarchar(10),@advremark nvarchar(50),@visitpurpose nvarchar(10),@edit nvarchar(1),@uid nvarchar(10),@dt datetime,@ratetype nvarchar(1),@propertyid int,@tmproom FO_TMP_ROOM_Type readonly,@tmppaxpaxinfo FO_TMP_Extra_Pax_Type readonly,@resno nvarchar(20),@guesttitle nvarchar(20),@guestname nvarchar(50),@addline1 nvarchar(50),@addline2 nvarchar(50),@compid int,@gstno nvarchar(20),@city int,@state int,@country int,@nationality int,@phone nvarchar(12),@email nvarchar(50),@dob nvarchar(20),@dom nvarchar(20),@age nvarchar(20),@sex nvarchar(1),@cnationality nvarchar(50),@arrivedfrom nvarchar(50),@preceedingto nvarchar(50),@stayduration nvarchar(20),@passportno nvarchar(50),@pissueplace nvarchar(50),@pissuedate nvarchar(50),@pexpirydate nvarchar(50),@visatype nvarchar(50),@visaregno nvarchar(50),@visaissueplace nvarchar(50),@visaissdate nvarchar(50),@visaexpdate nvarchar(50)) \n";
             text += " WITH ENCRYPTION \n";
             text += " as  \n";
+            text += " set xact_abort on \n";
             text += " declare @recno nvarchar(20)  \n";
             text += " declare @guestid nvarchar(12)  \n";
             text += " declare @roomno nvarchar(20)  \n";
@@ -63,7 +64,7 @@ namespace NetErpDll
             text += "       if @edit='y' \n";
             text += "           set @regno=@regno \n";
             text += "       else \n";
-            text += "           set @regno=(Select Reg_No from FO_Config) \n";
+            text += "           set @regno=(Select Reg_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             // A non-empty @resno links the reservation to this registration and sets the
             // reservation's status to 'A'.
             text += "       if @resno <>'' \n";
@@ -84,13 +85,13 @@ namespace NetErpDll
             // yet. Checkout attaches the bill number to it later.
             text += "       if @advamt<>0 \n";
             text += "       begin \n";
-            text += "           set @recno=(Select Rec_No from FO_Config) \n";
+            text += "           set @recno=(Select Rec_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             text += "           insert Fo_Rec_Trn(REF_NO,TRN_TYPE,Amount,PAY_MODE,GR_NO,Bill_No,Remark,UID,Status,DT,Property_ID) values(@recno,'R',@advamt,@advsett,@regno,'',@advremark,@uid,'P',@DT,@propertyid) \n";
             // The number read from FO_Config is used for this receipt first. Only then is it
             // replaced with the value OrderNo returns for it and stored back, so the next receipt
             // gets a new number.
             text += "           set @recno = (select dbo.OrderNo(@recno)); \n";
-            text += "           update FO_Config set Rec_No=@recno; \n";
+            text += "           update FO_Config set Rec_No=@recno where Property_ID=@propertyid; \n";
             text += "       end \n";
             // The company's GST number is overwritten only when a GST number and a non-zero
             // company id are both given.
@@ -202,6 +203,7 @@ namespace NetErpDll
             text += "                       end  \n";
             text += "                       Close taxtrn  \n";
             text += "                       deallocate taxtrn  \n";
+            text += "                       Delete from #temp  \n";
             // The lodging head's counter advances once per room charged, so each room's line gets
             // its own reference number.
             text += "                       set @RefNo = (select dbo.OrderNo(@RefNo))  \n";
@@ -233,18 +235,21 @@ namespace NetErpDll
             text += "       if @passportno <>'' \n";
             text += "       Begin \n";
             text += "           Declare @CformRefNo nvarchar(20) \n";
-            text += "           set @CformRefNo=(Select CForm_RefNo from FO_Config) \n";
+            text += "           set @CformRefNo=(Select CForm_RefNo from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             text += "           insert into FO_CFORM_Detail(Property_ID,Ref_No,Nationality,Arrived_From,Proceed_To,Stay_Duration,Passport_No,PIssue_Place,PIssue_Date,PExpiry_Date,Visa_Type,Visa_RegNo,Visa_Issue_Place,Visa_Issue_Date,Visa_Expiry_Date,GR_No,DT) values(@propertyid,@CformRefNo,@cnationality,@arrivedfrom,@preceedingto,@stayduration,@passportno,@pissueplace,@pissuedate,@pexpirydate,@visatype,@visaregno,@visaissueplace,@visaissdate,@visaexpdate,@regno,@DT) \n";
             text += "           set @CformRefNo = (select dbo.OrderNo(@CformRefNo)); \n";
-            text += "           update FO_Config set CForm_RefNo=@CformRefNo; \n";
+            text += "           update FO_Config set CForm_RefNo=@CformRefNo where Property_ID=@propertyid; \n";
             text += "       End \n";
             // Returns the registration number actually used. It must be selected before @regno is
             // replaced by the next number below.
             text += "       select @regno \n";
             // Reg_No advances through OrderNoNew, while the other counters in this file use
             // OrderNo.
+            text += "       if @edit<>'y' \n";
+            text += "       begin \n";
             text += "       set @regno = (select dbo.OrderNoNew(@regno)); \n";
-            text += "       update FO_Config set Reg_No=@regno; \n";
+            text += "       update FO_Config set Reg_No=@regno where Property_ID=@propertyid; \n";
+            text += "       end \n";
             text += "   end \n";
             // @@ERROR holds the error number of the statement just before it. A non-zero value
             // rolls back the whole transaction.
@@ -263,7 +268,7 @@ namespace NetErpDll
             text += " as  \n";
             text += " declare @recno nvarchar(20)  \n";
             text += " declare @dtt datetime  \n";
-            text += " set @recno=(Select Rec_No from FO_Config where Property_ID=@propertyid) \n";
+            text += " set @recno=(Select Rec_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             text += " declare @billno nvarchar(20)  \n";
             text += " set @dtt=(select getdate()) \n";
             // @billno stays NULL until Checkout has created a bill for the registration. The
@@ -330,6 +335,7 @@ namespace NetErpDll
             text = "Create Procedure [dbo].[TransferRoom](@propertyid int,@grno nvarchar(20),@fromroom nvarchar(20),@toroomno nvarchar(20),@fromtariff float,@totariff float,@toextrabed float,@totax nvarchar(10),@todisc float, @remark nvarchar(50),@uid nvarchar(10),@DT datetime) \n";
             text += " WITH ENCRYPTION \n";
             text += " as  \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             text += "   Update FO_Checkin_Detail set Room_No=@toroomno,Tariff=@totariff,Tax_Stru=@totax,Disc=@todisc where GR_No=@grno and Room_No=@fromroom and Property_ID=@propertyid  \n";
             // The old room becomes vacant and the new one occupied.
@@ -354,9 +360,10 @@ namespace NetErpDll
             text += " declare @newgrno nvarchar(20) \n";
             text += " declare @roomno nvarchar(20) \n";
             text += " declare @sn int \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             // The new registration number is read from FO_Config.Reg_No and advanced at the end.
-            text += " set @newgrno=(Select Reg_No from FO_Config) \n";
+            text += " set @newgrno=(Select Reg_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             // The header copy keeps the original arrival and expected departure; only GR_No and
             // Uid change.
             text += " Insert into FO_Checkin(GR_No,Arrival_Date,Arrival_Time,C_Type,Uid,Booking_No,Rate_Type,FD_Disc,Visit_Purpose,Remark,About,Status,Exp_Dep,Exp_Time,Dep_Date,Dep_Time,DT,Property_ID,AgentID)select @newgrno,Arrival_Date,Arrival_Time,C_Type,@Uid,Booking_No,Rate_Type,FD_Disc,Visit_Purpose,Remark,About,Status,Exp_Dep,Exp_Time,Dep_Date,Dep_Time,DT,Property_ID,AgentID from FO_Checkin where GR_No=@grno \n";
@@ -407,7 +414,7 @@ namespace NetErpDll
             text += " declare @recno nvarchar(20)  \n";
             text += " declare @dtt datetime  \n";
             text += " set @dtt=(select getdate()) \n";
-            text += " set @recno=(Select Pay_No from FO_Config where Property_ID=@propertyid) \n";
+            text += " set @recno=(Select Pay_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             text += " declare @billno nvarchar(20)  \n";
             text += " set @billno=(Select Bill_No from FO_BILL_MST where Property_ID=@propertyid and Reg_No=@regno) \n";
             // The amount is stored negated, so a payment of 500 becomes -500. Sums over FO_REC_TRN
@@ -448,8 +455,9 @@ namespace NetErpDll
             text += " declare @tottax money \n";
             text += " declare @lodgingcount int \n";
             text += " declare @housekeeping bit \n";
-            text += " set @housekeeping =(select House_Keeping from FO_Config ) \n";
+            text += " set @housekeeping =(select House_Keeping from FO_Config where Property_ID=@propertyid) \n";
             text += " set @head='' \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             // Created once per run; its rows are cleared after each room below.
             text += " Create table #temp(taxcode nvarchar(10),taxable money,tax money,typ int,taxper float) \n";
@@ -482,6 +490,7 @@ namespace NetErpDll
             text += "       if @head<>'' \n";
             text += "       Begin \n";
             text += "                   declare @tmptax POS_TMP_TAX_TYPE \n";
+            text += "                   delete from @tmptax \n";
             text += "                   declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             text += "                   open taxm \n";
             text += "                   fetch next from taxm into @taxcode \n";
@@ -513,7 +522,7 @@ namespace NetErpDll
             text += "                       Deallocate taxd \n";
             text += "           set @dtt=(select getdate()) \n";
             // Lines posted here carry the remark 'Day End'.
-            text += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,0,'Day End',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S') \n";
+            text += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,@tax4,'Day End',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S') \n";
             text += "           Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Date Change',@roomno + ' ' + str(@tariff),@RefNo,'Add')\n";
             text += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax),taxper from #temp group by taxcode,taxper \n";
             text += "           open taxtrn \n";
@@ -577,6 +586,7 @@ namespace NetErpDll
             text += " declare @serieson nvarchar(1) \n";
             text += " declare @ITEMTYP nvarchar(1) \n";
             text += " declare @DiscCode nvarchar(10) \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             // Starts empty rather than NULL, because adding a string to NULL gives NULL and every
             // number would be lost.
@@ -696,6 +706,7 @@ namespace NetErpDll
             text += " declare @serieson nvarchar(1) \n";
             text += " declare @ITEMTYP nvarchar(1) \n";
             text += " declare @DiscCode nvarchar(10) \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             text += "   set @subTotal=0 \n";
             text += "   declare item  cursor \n";
@@ -843,7 +854,8 @@ namespace NetErpDll
             text += " declare @Discount money \n";
             text += " declare @BillAmt float \n";
             text += " declare @housekeeping bit \n";
-            text += " set @housekeeping =(select House_Keeping from FO_Config ) \n";
+            text += " set @housekeeping =(select House_Keeping from FO_Config where Property_ID=@propertyid) \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             text += " set @ORDNN ='' \n";
             text += "   set @subTotal=0 \n";
@@ -907,6 +919,10 @@ namespace NetErpDll
             // Each line adds its net rate plus its four tax buckets. Rate 1000 with disc 10 and
             // taxes of 45 and 45 adds 1000 - 100 + 45 + 45 = 990.
             text += "           set @BillAmt=@BillAmt+@rate-@rate*@disc/100+@tax1+@tax2+@tax3+@TAX4 \n";
+            text += "           set @tax1tot=@tax1tot+@tax1 \n";
+            text += "           set @tax2tot=@tax2tot+@tax2 \n";
+            text += "           set @tax3tot=@tax3tot+@tax3 \n";
+            text += "           set @tax4tot=@tax4tot+@tax4 \n";
             // The line is matched by TRN_REFNo alone. Its Amount is kept; only the discount and
             // tax columns change.
             text += "           Update FO_BILL_TRN set DISC=@disc,CGST=@tax1,SGST=@tax2,IGST=@tax3,CESS=@TAX4 where TRN_REFNo=@ORDNO \n";
@@ -936,11 +952,11 @@ namespace NetErpDll
             text += "       Delete from FO_BILL_Tax where Bill_No=@BillNo  and Property_ID=@propertyid  \n";
             text += "   end \n";
             text += "   else \n";
-            text += "       set @BillNo =(select Bill_No from FO_Config where Property_id =@propertyid) \n";
+            text += "       set @BillNo =(select Bill_No from FO_Config with (updlock) where Property_id =@propertyid) \n";
             text += "   set @dtt=(select getdate()) \n";
             // Amount holds @BillAmt rounded to a whole number, while Total keeps it unrounded. A
             // @BillAmt of 1234.56 stores 1235 and 1234.56.
-            text += "   insert into FO_BILL_MST(Bill_No,Reg_No,DT,Amount,Discount,Status,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,UID,TRN_TIME,Total)VALUES(@BillNo,@regno,@DT,round(@BillAmt,0),@Discount,@Status,@tax1tot,@tax2tot,@tax3tot,0,@remark,@propertyid,@uid,@dtt,@BillAmt) \n";
+            text += "   insert into FO_BILL_MST(Bill_No,Reg_No,DT,Amount,Discount,Status,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,UID,TRN_TIME,Total)VALUES(@BillNo,@regno,@DT,round(@BillAmt,0),@Discount,@Status,@tax1tot,@tax2tot,@tax3tot,@tax4tot,@remark,@propertyid,@uid,@dtt,@BillAmt) \n";
             text += "   Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Checkout',@regno+ ' '+ str(@BillAmt),@BillNo,'Update')\n";
             // Bill tax rows are built from the FO_TRN_TAX rows of every line posted to the
             // registration, grouped by code and rate. They are not limited to the lines in
@@ -1023,7 +1039,8 @@ namespace NetErpDll
             text += " declare @Discount money \n";
             text += " declare @BillAmt float \n";
             text += " declare @housekeeping bit \n";
-            text += " set @housekeeping =(select House_Keeping from FO_Config ) \n";
+            text += " set @housekeeping =(select House_Keeping from FO_Config where Property_ID=@propertyid) \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             text += "   set @subTotal=0 \n";
             text += "   set @BillAmt=0 \n";
@@ -1081,6 +1098,10 @@ namespace NetErpDll
             text += "           Close taxd \n";
             text += "           Deallocate taxd \n";
             text += "           set @BillAmt=@BillAmt+@rate-@rate*@disc/100+@tax1+@tax2+@tax3+@TAX4 \n";
+            text += "           set @tax1tot=@tax1tot+@tax1 \n";
+            text += "           set @tax2tot=@tax2tot+@tax2 \n";
+            text += "           set @tax3tot=@tax3tot+@tax3 \n";
+            text += "           set @tax4tot=@tax4tot+@tax4 \n";
             text += "           Update FO_BILL_TRN set DISC=@disc,CGST=@tax1,SGST=@tax2,IGST=@tax3,CESS=@TAX4 where TRN_REFNo=@ORDNO \n";
             text += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax) from #temp group by taxcode \n";
             text += "       open taxtrn \n";
@@ -1102,7 +1123,7 @@ namespace NetErpDll
             text += "   Delete from FO_BILL_MST where Bill_No=@BillNo and Property_ID=@propertyid \n";
             text += "   Delete from FO_BILL_Tax where Bill_No=@BillNo  and Property_ID=@propertyid  \n";
             text += "   set @dtt=(select getdate()) \n";
-            text += "   insert into FO_BILL_MST(Bill_No,Reg_No,DT,Amount,Discount,Status,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,UID,TRN_TIME,Total)VALUES(@BillNo,@regno,@DT,round(@BillAmt,0),@Discount,@Status,@tax1tot,@tax2tot,@tax3tot,0,@remark,@propertyid,@uid,@dtt,@BillAmt) \n";
+            text += "   insert into FO_BILL_MST(Bill_No,Reg_No,DT,Amount,Discount,Status,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,UID,TRN_TIME,Total)VALUES(@BillNo,@regno,@DT,round(@BillAmt,0),@Discount,@Status,@tax1tot,@tax2tot,@tax3tot,@tax4tot,@remark,@propertyid,@uid,@dtt,@BillAmt) \n";
             text += "   Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Checkout Modify',@regno+ ' '+ str(@BillAmt),@BillNo,'Update')\n";
             text += "   declare taxtrn cursor for select taxcode,sum(TaxOnAmt),sum(TaxAmt),taxper from FO_TRN_TAX where TRN_RefNo in(Select Trn_refNo from FO_Bill_Trn where reg_No=@regno) group by taxcode,taxper \n";
             text += "       open taxtrn \n";
@@ -1261,12 +1282,16 @@ namespace NetErpDll
             text += " declare @totrooms int \n";
             text += " declare @adult int \n";
             text += " declare @minor int \n";
-            // With 'y', the reservation header is deleted and inserted again under @ResNo.
+            // With 'y', the reservation header and its detail rows are deleted and inserted again
+            // under @ResNo.
             // Otherwise the number comes from FO_Config.Res_No.
             text += " if @editmode='y'  \n";
+            text += " begin \n";
             text += "   Delete from FO_Reservation where Res_No=@ResNo and Property_ID=@propertyid \n";
+            text += "   Delete from FO_Reservation_Detail where Res_No=@ResNo and Property_ID=@propertyid \n";
+            text += " end \n";
             text += " else \n";
-            text += "   set @ResNo=(Select Res_No from FO_Config where Property_ID=@propertyid) \n";
+            text += "   set @ResNo=(Select Res_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             // 'n' creates a new guest and uses its identity. Any other value updates guest
             // @guestid, but only when that row has Flag 'F'.
             text += " if @existing='n' \n";
@@ -1296,7 +1321,7 @@ namespace NetErpDll
             text += " if @advance <>0 \n";
             text += " begin \n";
             text += "   declare @recno nvarchar(20) \n";
-            text += "   set @recno=(Select Rec_No from FO_Config where Property_ID=@propertyid) \n";
+            text += "   set @recno=(Select Rec_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             // The advance is tied to the reservation through RES_NO, with GR_NO and BILL_NO left
             // empty.
             text += "   insert into FO_REC_TRN(REF_No,TRN_TYPE,AMOUNT,PAY_MODE,GR_NO,BILL_NO,REMARK,UID,STATUS,DT,PROPERTY_ID,RES_NO) VALUES(@recno,'R',@advance,@settmode,'','',@settremark,@uid,'P',@dt,@propertyid,@resno)\n";
@@ -1305,8 +1330,11 @@ namespace NetErpDll
             text += " end \n";
             // Returned before the Res_No counter advances.
             text += " select @resno \n";
+            text += " if @editmode<>'y' \n";
+            text += " begin \n";
             text += " set @ResNo = (select dbo.OrderNo(@ResNo)); \n";
             text += " update FO_Config set Res_No=@ResNo where Property_ID=@propertyid; \n";
+            text += " end \n";
             CreateProcedure("ReservationSave", text);
 
             // CheckinModify changes the expected departure of a registration, along with one
@@ -1317,6 +1345,7 @@ namespace NetErpDll
             text += " declare @guestid int  \n";
             text += " declare @dtt datetime \n";
             text += " declare @head nvarchar(12) \n";
+            text += " set xact_abort on \n";
             text += " begin tran \n";
             text += "   begin \n";
             text += "       Update Fo_Checkin set Exp_Dep =@expdepdate where GR_No=@regno and Property_ID=@propertyid \n";

@@ -224,11 +224,16 @@ namespace NetErpDll
 
 
 
-            // Each primary key is dropped through its constraint name. Everything else, including
-            // unique constraints, goes through DROP INDEX.
+            // Each primary key is dropped through its constraint name, as is any other index that
+            // exists as a key constraint on the table. Everything else goes through DROP INDEX.
             for (int i = 0; i <= noofindex - 1; i++)
             {
                 if (Prim_info[i])
+                {
+                    single = "Alter table " + tablename + " drop constraint " + indexname[i];
+                    ExecuteNon(single);
+                }
+                else if (ExecuteRead("select * from sys.key_constraints where name='" + indexname[i].Replace("'", "''") + "' and parent_object_id=object_id('" + tablename.Replace("'", "''") + "')"))
                 {
                     single = "Alter table " + tablename + " drop constraint " + indexname[i];
                     ExecuteNon(single);

@@ -351,6 +351,8 @@ namespace SqlServerStandIn
             else if (schema == "sys" && bas == "types") special = Catalog.SysTypesSql;
             else if (schema == "sys" && bas == "tables") special = "(SELECT * FROM " + Catalog.SysObjectsSql + " so WHERE so.type='U ')";
             else if (schema == "sys" && bas == "procedures") special = "(SELECT * FROM " + Catalog.SysObjectsSql + " so WHERE so.type='P ')";
+            else if (schema == "sys" && bas == "key_constraints")
+                special = "(SELECT k.name AS name, RPAD(k.kind,2,' ') AS type, CRC32(LOWER(k.tbl)) AS parent_object_id FROM " + Catalog.Db + ".constraints k WHERE k.db = DATABASE())";
             if (special == null) return false;
             sb.Append(special).Append(" AS ").Append(Quote(t.Alias?.Value ?? n.BaseIdentifier.Value));
             return true;

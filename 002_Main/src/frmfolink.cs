@@ -173,24 +173,43 @@ namespace Main
                 cmd.ExecuteNonQuery();
 
                 cmd.Parameters.Clear();
-                // All category links ('G') are replaced, not merged. The grid must hold every
-                // category, because rows that are not reinserted are lost.
-                cmd.CommandText = "Delete from POS_FO_Link where Flag='G'";
-                cmd.Connection = globalclass.conn;
-                cmd.ExecuteNonQuery();
-
+                string[] groupcodes = new string[grd.Rows.Count];
+                string[] headcodes = new string[grd.Rows.Count];
                 for (int z = 0; z <= grd.Rows.Count - 1; z++)
                 {
-                    cmd.Parameters.Clear();
-                    cmd.CommandText = "insert into POS_FO_Link(Group_Code,Head,Flag) values(@groupcode,@headcode,'G')";
-                    cmd.Parameters.AddWithValue("@groupcode", groupcode(grd.Rows[z].Cells[0].FormattedValue.ToString()));
+                    groupcodes[z] = groupcode(grd.Rows[z].Cells[0].FormattedValue.ToString());
                     // A row with no head chosen is stored with an empty head code.
-                    cmd.Parameters.AddWithValue("@headcode", headcode(grd.Rows[z].Cells[1].FormattedValue.ToString()));
+                    headcodes[z] = headcode(grd.Rows[z].Cells[1].FormattedValue.ToString());
+                }
+
+                SqlTransaction tran = globalclass.conn.BeginTransaction();
+                try
+                {
+                    cmd.Transaction = tran;
+                    // All category links ('G') are replaced, not merged. The grid must hold every
+                    // category, because rows that are not reinserted are lost.
+                    cmd.CommandText = "Delete from POS_FO_Link where Flag='G'";
                     cmd.Connection = globalclass.conn;
                     cmd.ExecuteNonQuery();
+
+                    for (int z = 0; z <= grd.Rows.Count - 1; z++)
+                    {
+                        cmd.Parameters.Clear();
+                        cmd.CommandText = "insert into POS_FO_Link(Group_Code,Head,Flag) values(@groupcode,@headcode,'G')";
+                        cmd.Parameters.AddWithValue("@groupcode", groupcodes[z]);
+                        cmd.Parameters.AddWithValue("@headcode", headcodes[z]);
+                        cmd.Connection = globalclass.conn;
+                        cmd.ExecuteNonQuery();
+                    }
+                    tran.Commit();
                 }
-                // The form closes only after every write succeeds. On an error the statements
-                // already run stay applied, and the form remains open.
+                catch
+                {
+                    tran.Rollback();
+                    throw;
+                }
+                // The form closes only after every write succeeds. On an error the config update
+                // stays applied, the link changes are rolled back, and the form remains open.
                 this.Close();
             }
             catch(Exception ex) { 

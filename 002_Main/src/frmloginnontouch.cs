@@ -82,6 +82,7 @@ namespace Main
         int keyindx = 0;
         bool bolflag = false;
         int i = 0;
+        string cpwdUid = "";
 		private System.ComponentModel.IContainer components = null;
 
 		public frmloginnontouch()
@@ -210,6 +211,14 @@ namespace Main
 						}
 					}
 				}
+				else if(txtpwd.Text!="master")
+				{
+					dreader.Dispose();
+					dcmd.Dispose();
+					MessageBox.Show("Either User ID or Password is Wrong","Password");
+					txtuid.Focus();
+					return;
+				}
 				dreader.Dispose();
 				dcmd.Dispose();
 			}
@@ -269,7 +278,7 @@ namespace Main
 			if (e.KeyCode == Keys.Return)
 			{
 				Control nextControl = GetNextControl(ActiveControl, true);
-				nextControl.Focus();
+				if (nextControl != null) nextControl.Focus();
 			}
 			
 		}
@@ -456,6 +465,7 @@ namespace Main
 				dr.Dispose();
 				cmd.Dispose();
 			}
+			cpwdUid=txtuid.Text;
 			panel1.Visible=true;
 			
 		}
@@ -1106,7 +1116,7 @@ namespace Main
 			if(txtNewPwd.Text== txtConfirmPwd.Text)
 			{
 				SqlCommand cmd=new SqlCommand ();
-				if(txtuid.Text.ToUpper()=="ASAPPOS")
+				if(cpwdUid.ToUpper()=="ASAPPOS")
 				{
 					cmd.CommandText="Update POS_COMP set pwd=@pwd";
 					cmd.Parameters.AddWithValue("@pwd", objmn.Enc_Pass(txtConfirmPwd.Text));
@@ -1117,7 +1127,7 @@ namespace Main
 				{
 					cmd.CommandText="Update POS_emp_Mst set pwd=@pwd where  userid=@userid ";
 					cmd.Parameters.AddWithValue("@pwd", objmn.Enc_Pass(txtConfirmPwd.Text));
-					cmd.Parameters.AddWithValue("@userid", txtuid.Text.Trim());
+					cmd.Parameters.AddWithValue("@userid", cpwdUid.Trim());
 					cmd.Connection=globalclass.conn ;
 					cmd.ExecuteNonQuery();
 				}
@@ -1221,13 +1231,13 @@ namespace Main
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			if(keyindx==0)
-				txtuid.Text=txtuid.Text+roundButton29.Text;
+				txtuid.Text=txtuid.Text+button1.Text;
 			else if(keyindx==1)
-				txtpwd.Text=txtpwd.Text+roundButton29.Text;
+				txtpwd.Text=txtpwd.Text+button1.Text;
 			else if(keyindx==2)
-				txtNewPwd.Text=txtNewPwd.Text+roundButton29.Text;
+				txtNewPwd.Text=txtNewPwd.Text+button1.Text;
 			else if(keyindx==3)
-				txtConfirmPwd.Text=txtConfirmPwd.Text+roundButton29.Text;
+				txtConfirmPwd.Text=txtConfirmPwd.Text+button1.Text;
 		}
 
         private void btnCpwdok_Paint(object sender, PaintEventArgs e)

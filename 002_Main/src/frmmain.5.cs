@@ -1253,9 +1253,8 @@ namespace Main
 
 
             //Odisha
-            cs99 = globalclass.GetDataset("select ID from POS_GEOGRAPHY WHERE Flag='S' and State='Odisha'", "tbl");
-            // Odisha links 15 cities. If its lookup returns no row, they are linked to the
-            // Nagaland ID from the block above.
+            cs99 = globalclass.GetDataset("select ID from POS_GEOGRAPHY WHERE Flag='S' and State='ORISSA'", "tbl");
+            // Odisha links 15 cities to the state seeded as ORISSA (fillstates).
             foreach (DataRow dataRow in cs99.Tables[0].Rows)
             {
                 stname = dataRow[0].ToString();

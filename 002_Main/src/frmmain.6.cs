@@ -1133,7 +1133,7 @@ namespace Main
 
                 }
                 catch
-                { }
+                { this.Show(); }
             }
             else
             objmain.MdiInv.ShowDialog();
@@ -1154,7 +1154,7 @@ namespace Main
                     Process.Start(myTimer);
                 }
                 catch
-                { }
+                { this.Show(); }
             }
             else
             {
@@ -1209,10 +1209,10 @@ namespace Main
         {
             objmain.SubModule = "H";
             this.Hide();
-            // When the hospital form is missing, the start screen is hidden and nothing is shown
-            // in its place.
+            // When the hospital form is missing, the start screen is shown again.
             if (objmain.MdiHospital == null)
             {
+                this.Show();
             }
             else
             {
@@ -1245,7 +1245,7 @@ namespace Main
                     Process.Start(myTimer);
                 }
                 catch
-                { }
+                { this.Show(); }
             }
             else
             {

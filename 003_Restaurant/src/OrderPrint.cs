@@ -390,8 +390,8 @@ namespace Restaurant
                         {
                             Boolean itemfround = false;
                             // When a code is found, ind is set from IndexOf, which is the first
-                            // position holding that code. With repeated codes, only that first
-                            // entry is adjusted.
+                            // position holding that code. Later entries with the same code are
+                            // folded into that first entry before comparing.
                             foreach (string it in arritemcode)
                             {
                                 if (it == dritem["ITEMID"].ToString())
@@ -402,6 +402,19 @@ namespace Restaurant
                             }
                             if (itemfround)
                             {
+                                for (int k = arritemcode.Count - 1; k > ind; k--)
+                                {
+                                    if (arritemcode[k].ToString() == dritem["ITEMID"].ToString())
+                                    {
+                                        arritemqty[ind] = (Convert.ToDouble(arritemqty[ind]) + Convert.ToDouble(arritemqty[k])).ToString();
+                                        arritemcode.RemoveAt(k);
+                                        arritemdesc.RemoveAt(k);
+                                        arritemrate.RemoveAt(k);
+                                        arritemqty.RemoveAt(k);
+                                        arritemkitchen.RemoveAt(k);
+                                        arritemremark.RemoveAt(k);
+                                    }
+                                }
                                 // The list quantity is a string here; both sides are converted to
                                 // double before comparing.
                                 if (Convert.ToDouble(dritem["Item_Qty"]) == Convert.ToDouble(arritemqty[ind]))
@@ -611,9 +624,9 @@ namespace Restaurant
                                 // the first one.
                                 if (itname == finditemdesc(Convert.ToInt32(drItem["ItemID"]), drcomstmp["Order_No"].ToString(), drItem["S_No"].ToString(), poscode))
                                 {
-                                    // Quantities are summed as Int32 here, unlike the double
-                                    // arithmetic used elsewhere.
-                                    arritemqty[index] = Convert.ToInt32(arritemqty[index]) + Convert.ToInt32(drItem["Item_Qty"].ToString());
+                                    // Quantities are summed as double, like the arithmetic
+                                    // used elsewhere.
+                                    arritemqty[index] = Convert.ToDouble(arritemqty[index]) + Convert.ToDouble(drItem["Item_Qty"].ToString());
                                 }
                                 index++;
                             }
@@ -1686,9 +1699,9 @@ namespace Restaurant
                     }
                     if (!ShowFlag)
                     {
-                        // Here the kitchen code is compared with the printer row's ID, and the POS
+                        // Here the kitchen code is compared with the printer row's KIT_CODE, and the POS
                         // with POSID through the POS description.
-                        SqlDataAdapter dap = new SqlDataAdapter("select * from POS_Printer where Flag='T' and Tbl=@tbl and POSID=(Select POSID from POS_Pos_mst where pos_desc=@posname) and ID=@kitcode and MachineName=@machine", global.conn);
+                        SqlDataAdapter dap = new SqlDataAdapter("select * from POS_Printer where Flag='T' and Tbl=@tbl and POSID=(Select POSID from POS_Pos_mst where pos_desc=@posname) and KIT_CODE=@kitcode and MachineName=@machine", global.conn);
                         dap.SelectCommand.Parameters.AddWithValue("@tbl", tbl ?? "");
                         dap.SelectCommand.Parameters.AddWithValue("@posname", posName ?? "");
                         dap.SelectCommand.Parameters.AddWithValue("@kitcode", findkitcode(KitPrint));

@@ -98,10 +98,9 @@ namespace Restaurant.Reports
                 cbopaymentmode.Items.Add(r["Sett_Desc"].ToString());
             }
             if (global.objmain.Get_g_strBOS()) optShift.Visible = true;
-            // The start date defaults to the first of the current system month, built as a
-            // "01/M/yyyy" string. Convert.ToDateTime reads it under the current culture's date
-            // order.
-            dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
+            // The start date defaults to the first of the current system month, built from its
+            // year and month so it does not depend on the current culture's date order.
+            dateTimePicker1.Value = new DateTime(Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year, Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month, 1);
             dateTimePicker2.Value = global.objmain.Get_SYSDATE();
             // Users who are not admins and lack this right are held to a single day, the system
             // date.
@@ -467,7 +466,7 @@ namespace Restaurant.Reports
             if (e.KeyCode == Keys.Return)
             {
                 Control ctr = this.GetNextControl(this.ActiveControl, true);
-                ctr.Focus();
+                if (ctr != null) ctr.Focus();
             }
         }
 

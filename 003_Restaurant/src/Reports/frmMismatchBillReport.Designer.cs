@@ -113,7 +113,9 @@ namespace Restaurant.Reports
                 if(cbopos.Text=="")
                     da= new SqlDataAdapter("select * from POS_BILL_TRN_DATA where DT>=@fromdt and DT<=@todt and STS not in('Q','C') order by DT,Bill_No", global.conn);
                 else
-                    da = new SqlDataAdapter("select * from POS_BILL_TRN_DATA where DT>=@fromdt and DT<=@todt and STS not in('Q','C') order by DT,Bill_No", global.conn);
+                    da = new SqlDataAdapter("select * from POS_BILL_TRN_DATA where DT>=@fromdt and DT<=@todt and POSID=@posid and STS not in('Q','C') order by DT,Bill_No", global.conn);
+                if (cbopos.Text != "")
+                    da.SelectCommand.Parameters.AddWithValue("@posid", cbopos.SelectedValue.ToString());
                 da.SelectCommand.Parameters.AddWithValue("@fromdt", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
                 da.SelectCommand.Parameters.AddWithValue("@todt", dateTimePicker2.Value.ToString("yyyy/MM/dd"));
 
@@ -148,7 +150,7 @@ namespace Restaurant.Reports
                     }
 
 
-                    da = new SqlDataAdapter("select sum(Item_Qty*Item_Rate) from POS_ITEM_TRN_DATA where  Order_no in(select Order_No from POS_ORDER_TRN_DATA where DT=@billdt and Bill_No=@billno and POSID=@posid)  and DT=@billdt ", global.conn);
+                    da = new SqlDataAdapter("select sum(Item_Qty*Item_Rate) from POS_ITEM_TRN_DATA where  Order_no in(select Order_No from POS_ORDER_TRN_DATA where DT=@billdt and Bill_No=@billno and POSID=@posid)  and DT=@billdt and POSID=@posid ", global.conn);
                     da.SelectCommand.Parameters.AddWithValue("@billdt", Convert.ToDateTime(dtrow["dt"]).ToString("yyyy/MM/dd"));
                     da.SelectCommand.Parameters.AddWithValue("@billno", dtrow["Bill_No"].ToString());
                     da.SelectCommand.Parameters.AddWithValue("@posid", dtrow["POSID"].ToString());

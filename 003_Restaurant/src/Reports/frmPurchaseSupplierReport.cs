@@ -162,12 +162,11 @@ namespace Restaurant.Reports
                     }
                     else
                     {
-                        // In this branch the item range compares c.Cat_ID and b.Cat_ID, not b.code
-                        // as in the branches without a vendor filter. The same From/To ID boxes
-                        // therefore bound different columns depending on whether a vendor range is
-                        // given.
+                        // In this branch the item range compares b.code, as in the branches without
+                        // a vendor filter. The same From/To ID boxes therefore bound the same column
+                        // whether or not a vendor range is given.
                         if (txtFrom.Text != "" && TxtTo.Text != "")
-                            da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.ID and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP') and a.S_code=@store  and c.Cat_ID>=@fromItem and b.Cat_ID<=@toItem and d.ID>=@fromSupplier and d.ID<=@toSupplier  ", global.conn);
+                            da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.ID and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP') and a.S_code=@store  and b.code>=@fromItem and b.code<=@toItem and d.ID>=@fromSupplier and d.ID<=@toSupplier  ", global.conn);
                         else
                             da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.ID and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP') and a.S_code=@store  and d.ID>=@fromSupplier and d.ID<=@toSupplier  ", global.conn);
                     }
@@ -184,12 +183,11 @@ namespace Restaurant.Reports
                     else
                     {
                         // When no store is chosen and a vendor range is given, the item master is
-                        // joined on c.code instead of c.ID. This join differs from the other six
-                        // query texts.
+                        // joined on c.ID, as in the other six query texts.
                         if (txtFrom.Text != "" && TxtTo.Text != "")
-                            da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.code and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP')  and c.Cat_ID>=@fromItem and b.Cat_ID<=@toItem  and d.ID>=@fromSupplier and d.ID<=@toSupplier    ", global.conn);
+                            da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.ID and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP')  and b.code>=@fromItem and b.code<=@toItem  and d.ID>=@fromSupplier and d.ID<=@toSupplier    ", global.conn);
                         else
-                            da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.code and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP')  and d.ID>=@fromSupplier and d.ID<=@toSupplier ", global.conn);
+                            da = new SqlDataAdapter("SELECT a.DT as dat,a.REF_NO as refno,d.name as supplier,b.code,c.Name as item,b.Qty,b.Rate,a.Supp_RefNo,b.Batch_No,a.Amount,b.DISC,b.Taxes,a.Discount,a.Tax,a.Pay_Mode,b.UOM  FROM POS_INV_Bill_trn a,POS_inv_item_trn b,POS_inv_Item_mst c,POS_vendor_mst d where a.dt=b.dt and a.ref_NO=b.ref_NO and a.Property_ID=b.Property_ID and b.code=c.ID and a.VENDORID=d.ID and a.dt >='" + dtpfrom.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dtpto.Value.ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and a.trn_type in('GR','SP')  and d.ID>=@fromSupplier and d.ID<=@toSupplier ", global.conn);
                     }
                 }
                 // AddWithValue with a string types every range bound as nvarchar. IDs are

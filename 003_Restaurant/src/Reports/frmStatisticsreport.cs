@@ -82,7 +82,7 @@ namespace Restaurant.Reports
         {
             global.setFormLabel(this);
             //Set Dafault From and To Dates
-            dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
+            dateTimePicker1.Value = new DateTime(Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year, Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month, 1);
 
             // The end date defaults to the system date itself.
             dateTimePicker2.Value = global.objmain.Get_SYSDATE();
@@ -184,11 +184,16 @@ namespace Restaurant.Reports
         }
 
         /// <summary>
-        /// "All" hides the range panel, but any text already in the range boxes is kept.
+        /// "All" hides the range panel and empties the range boxes.
         /// </summary>
         private void optall_CheckedChanged(object sender, EventArgs e)
         {
             panel2.Visible = false;
+            if (optall.Checked == true)
+            {
+                txtfrom.Text = "";
+                txtto.Text = "";
+            }
         }
 
         /// <summary>

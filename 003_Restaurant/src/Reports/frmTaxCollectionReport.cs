@@ -82,10 +82,9 @@ namespace Restaurant.Reports
             cbopos.ValueMember = "ID";
             cbopos.Text = "";
 
-            // The first day of the system date's month is built as a "01/M/yyyy" string and parsed
-            // with the current culture. The day-first order in the string is what makes 01 the
-            // day.
-            dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
+            // The first day of the system date's month is built from its year and month, so the
+            // result does not depend on the current culture's date order.
+            dateTimePicker1.Value = new DateTime(Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year, Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month, 1);
             dateTimePicker2.Value = global.objmain.Get_SYSDATE();
             // Non-admins without this right, and non-admins under the report date lock, get both
             // pickers disabled. Both dates are then pinned to the system date, so only today's
@@ -279,7 +278,7 @@ namespace Restaurant.Reports
                             ir1["dt"] = Convert.ToDateTime(ir["dt"].ToString()).ToString("yyyy/MM/dd");
                             dt1.Rows.Add(ir1);
                             //Taxes (Tax on Amt , Tax AMt)
-                            DataSet ds3 = getdataset("select taxamt,taxname from POS_TAX_TRN_DATA a,POS_TAXCODE b where a.taxID=b.ID and a.TAXID in(select TaxCodeID from POS_TAXSTRUTRN where TAXSTRUID=@taxid) and POSID=@posid and DT=@dt and Bill_No=@billno", new SqlParameter("@taxid", ir2["TAXID"].ToString()), new SqlParameter("@posid", ir["POSID"].ToString()), new SqlParameter("@dt", Convert.ToDateTime(ir["DT"]).ToString("yyyy/MM/dd")), new SqlParameter("@billno", ir["Bill_No"].ToString()));
+                            DataSet ds3 = getdataset("select taxamt,taxname,(select sum(c.ITEM_QTY*c.ITEM_RATE) from POS_ITEM_TRN_DATA c,POS_Group_MST d WHERE c.GRPID=d.id and c.DT=@dt AND c.posid=@posid and c.Order_No in (Select Order_No from POS_Order_trn_data where dt=@dt and Bill_No=@billno and POSID=@posid) and c.TAXID in(select TaxStruID from POS_TAXSTRUTRN where TaxCodeID=a.TAXID)) as strutamt from POS_TAX_TRN_DATA a,POS_TAXCODE b where a.taxID=b.ID and a.TAXID in(select TaxCodeID from POS_TAXSTRUTRN where TAXSTRUID=@taxid) and POSID=@posid and DT=@dt and Bill_No=@billno", new SqlParameter("@taxid", ir2["TAXID"].ToString()), new SqlParameter("@posid", ir["POSID"].ToString()), new SqlParameter("@dt", Convert.ToDateTime(ir["DT"]).ToString("yyyy/MM/dd")), new SqlParameter("@billno", ir["Bill_No"].ToString()));
                             foreach (DataRow ir3 in ds3.Tables[0].Rows)
                             {
                                 ir1 = dt1.NewRow();
@@ -289,10 +288,10 @@ namespace Restaurant.Reports
                                 ir1["Group"] = ir2["GRP_DESC"].ToString();
                                 ir1["Caption"] = ir3["taxname"].ToString();
                                 // Each tax line is recorded once per bill, so it is split across
-                                // the item groups by each group's share of the bill's gross item
-                                // amount. For example, a tax of 18 on a bill whose groups total
-                                // 100 gives a group worth 60 a share of 18 × 60 / 100 = 10.8.
-                                ir1["Amt"] = (Convert.ToDouble(ir3["taxamt"].ToString()) * Convert.ToDouble(ir2["amt"].ToString())) / Convert.ToDouble(totamt);
+                                // the item groups whose structure holds its code by each group's share of
+                                // those groups' gross item amount. For example, a tax of 18 whose
+                                // groups total 100 gives a group worth 60 a share of 18 × 60 / 100 = 10.8.
+                                ir1["Amt"] = (Convert.ToDouble(ir3["taxamt"].ToString()) * Convert.ToDouble(ir2["amt"].ToString())) / Convert.ToDouble(ir3["strutamt"].ToString());
                                 ir1["intN"] = Convert.ToDouble(ir2["ID"].ToString());
                                 ir1["intR"] = 3;
                                 ir1["dt"] = Convert.ToDateTime(ir["dt"].ToString()).ToString("yyyy/MM/dd");
@@ -308,8 +307,8 @@ namespace Restaurant.Reports
                                 ir1["BillNo"] = ir["BILL_NO"].ToString();
                                 ir1["Group"] = ir2["GRP_DESC"].ToString();
                                 ir1["Caption"] = ir3["sett_desc"].ToString();
-                                // Payments are split across groups in the same proportion as the
-                                // taxes above. A payment of 500 with a group at 60 of 100 gives
+                                // Payments are split across groups by each group's share of the
+                                // bill's gross item amount. A payment of 500 with a group at 60 of 100 gives
                                 // 300, so the group rows of one bill add back up to the payment.
                                 ir1["Amt"] = (Convert.ToDouble(ir3["Amount"].ToString()) * Convert.ToDouble(ir2["amt"].ToString())) / Convert.ToDouble(totamt);
                                 ir1["intN"] = Convert.ToDouble(ir2["ID"].ToString());
@@ -598,9 +597,9 @@ namespace Restaurant.Reports
                     // TAXID, TAXONAMT and TAXAMT are null, and the tax rows below come out with a
                     // blank name and an amount of 0.
                     if (cbopos.Text == "")
-                        da = new SqlDataAdapter("SELECT b.POSID,b.BILL_NO,a.TAXID,a.TAXONAMT,a.TAXAMT,b.Total,b.Property_ID,b.dt,b.Taxable,b.NonTaxable FROM POS_TAX_TRN_DATA a right outer join POS_BILL_TRN_DATA b on a.POSID=b.POSID and a.BILL_NO=b.BILL_NO and a.Property_ID=b.Property_ID and a.dt=b.dt where   b.dt>=@fromdt and b.dt<=@todt  and b.sts not in('C','Q') and b.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " ", global.conn);
+                        da = new SqlDataAdapter("SELECT b.POSID,b.BILL_NO,a.TAXID,a.TAXONAMT,a.TAXAMT,b.Total,b.Property_ID,b.dt,b.Taxable,b.NonTaxable FROM POS_TAX_TRN_DATA a right outer join POS_BILL_TRN_DATA b on a.POSID=b.POSID and a.BILL_NO=b.BILL_NO and a.Property_ID=b.Property_ID and a.dt=b.dt where   b.dt>=@fromdt and b.dt<=@todt  and b.sts not in('C','Q') and b.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " order by b.dt,b.POSID,b.BILL_NO ", global.conn);
                     else
-                        da = new SqlDataAdapter("SELECT b.POSID,b.BILL_NO,a.TAXID,a.TAXONAMT,a.TAXAMT,b.Total,b.Property_ID,b.dt,b.Taxable,b.NonTaxable FROM POS_TAX_TRN_DATA a right outer join POS_BILL_TRN_DATA b  on a.POSID=b.POSID and a.BILL_NO=b.BILL_NO and a.Property_ID=b.Property_ID and a.dt=b.dt  where b.dt>=@fromdt and b.dt<=@todt  and b.sts not in('C','Q') and b.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and b.POSID=@posid ", global.conn);
+                        da = new SqlDataAdapter("SELECT b.POSID,b.BILL_NO,a.TAXID,a.TAXONAMT,a.TAXAMT,b.Total,b.Property_ID,b.dt,b.Taxable,b.NonTaxable FROM POS_TAX_TRN_DATA a right outer join POS_BILL_TRN_DATA b  on a.POSID=b.POSID and a.BILL_NO=b.BILL_NO and a.Property_ID=b.Property_ID and a.dt=b.dt  where b.dt>=@fromdt and b.dt<=@todt  and b.sts not in('C','Q') and b.Property_ID=" + global.objmain.Get_PropertyId().ToString() + " and b.POSID=@posid order by b.dt,b.POSID,b.BILL_NO ", global.conn);
                     da.SelectCommand.Parameters.AddWithValue("@fromdt", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
                     da.SelectCommand.Parameters.AddWithValue("@todt", dateTimePicker2.Value.ToString("yyyy/MM/dd"));
                     if (cbopos.Text != "")

@@ -75,7 +75,7 @@ namespace Restaurant.Reports
 
             // Issue-type movements before the from-date, subtracted from the received totals
             // above.
-            msqlcom.CommandText = "select sum(Qty),sum(Qty*Rate) from POS_INV_ITEM_TRN where Code=@Code and S_CODE=@S_CODE and DT<'" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and Property_ID=" + global.objmain.Get_PropertyId() + " and trn_type in('IE','MD','CO','SW','ST','SA','SR','HI','HT')";
+            msqlcom.CommandText = "select sum(Qty),sum(Qty*Rate) from POS_INV_ITEM_TRN where Code=@Code and S_CODE=@S_CODE and DT<'" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and Property_ID=" + global.objmain.Get_PropertyId() + " and trn_type in('IE','MD','CO','SW','ST','SA','HI','HT')";
             msqlcom.Connection = global.conn;
             objSqlDataReader = msqlcom.ExecuteReader();
             if (objSqlDataReader.Read())
@@ -132,7 +132,7 @@ namespace Restaurant.Reports
             dblval = 0;
             msqlcom.Parameters.AddWithValue("@Code", strItemCode);
             msqlcom.Parameters.AddWithValue("@S_CODE", strLocCode);
-            msqlcom.CommandText = "select sum(Qty),sum(Qty*Rate) from POS_INV_ITEM_TRN where Code=@Code and S_CODE=@S_CODE and DT>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "'  and DT <='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and Property_ID=" + global.objmain.Get_PropertyId() + " and trn_type in('IE','MD','CO','SW','ST','SA','SR','HI','HT')";
+            msqlcom.CommandText = "select sum(Qty),sum(Qty*Rate) from POS_INV_ITEM_TRN where Code=@Code and S_CODE=@S_CODE and DT>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "'  and DT <='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and Property_ID=" + global.objmain.Get_PropertyId() + " and trn_type in('IE','MD','CO','SW','ST','SA','HI','HT')";
             msqlcom.Connection = global.conn;
             SqlDataReader objSqlDataReader = msqlcom.ExecuteReader();
             if (objSqlDataReader.Read())

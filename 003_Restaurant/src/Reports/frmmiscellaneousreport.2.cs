@@ -311,7 +311,7 @@ namespace Restaurant.Reports
                         if (cbopos.Text == "")
                             da = new SqlDataAdapter("select a.order_no,a.ITEMID,isnull((b.ITEM_QTY),0)-isnull((a.Item_Qty),0) as qty,c.Remark,c.Auid,c.dv_time,c.time,c.dt,c.posid,a.s_no from POS_ORDER_TRN_MOD c,POS_ITEM_TRN_MOD a left outer join POS_ITEM_TRN_DATA b on a.ORDER_NO =b.ORDER_NO and a.POSID =b.POSID and a.DT =b.dt and a.ITEMID =b.ITEMID where c.order_No=a.Order_No and c.POSID=a.POSID and c.dt=a.dt and c.bill_no is null and c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.SNO=(select MIN(sno) from POS_ORDER_TRN_MOD g where g.POSID =a.POSID and a.ORDER_NO =g.ORDER_NO and a.DT=g.dt) and a.SN=(select MIN(sn) from POS_ITEM_TRN_MOD f where a.DT=f.DT and a.POSID =f.POSID and a.ORDER_NO =f.ORDER_NO)", global::Restaurant.@global.conn);
                         else
-                            da = new SqlDataAdapter("select a.order_no,a.ITEMID,isnull((b.ITEM_QTY),0)-isnull((a.Item_Qty),0) as qty,c.Remark,c.AUId,c.dv_time,c.time,c.dt,c.posid,a.s_no from POS_ORDER_TRN_MOD c,POS_ITEM_TRN_MOD a left outer join POS_ITEM_TRN_DATA b on a.ORDER_NO =b.ORDER_NO and a.POSID =b.POSID and a.DT =b.dt and a.ITEMID =b.ITEMID where c.order_No=a.Order_No and c.POSID=a.POSID and c.dt=a.dt and c.bill_no is null and c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and POSID=@posid and c.SNO=(select MIN(sno) from POS_ORDER_TRN_MOD g where g.POSID =a.POSID and a.ORDER_NO =g.ORDER_NO and a.DT=g.dt) and a.SN=(select MIN(sn) from POS_ITEM_TRN_MOD f where a.DT=f.DT and a.POS_CODE =f.POS_CODE and a.ORDER_NO =f.ORDER_NO) and  SUM(a.Item_Qty)<>isnull(sum(b.ITEM_QTY),0)", global::Restaurant.@global.conn);
+                            da = new SqlDataAdapter("select a.order_no,a.ITEMID,isnull((b.ITEM_QTY),0)-isnull((a.Item_Qty),0) as qty,c.Remark,c.AUId,c.dv_time,c.time,c.dt,c.posid,a.s_no from POS_ORDER_TRN_MOD c,POS_ITEM_TRN_MOD a left outer join POS_ITEM_TRN_DATA b on a.ORDER_NO =b.ORDER_NO and a.POSID =b.POSID and a.DT =b.dt and a.ITEMID =b.ITEMID where c.order_No=a.Order_No and c.POSID=a.POSID and c.dt=a.dt and c.bill_no is null and c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.POSID=@posid and c.SNO=(select MIN(sno) from POS_ORDER_TRN_MOD g where g.POSID =a.POSID and a.ORDER_NO =g.ORDER_NO and a.DT=g.dt) and a.SN=(select MIN(sn) from POS_ITEM_TRN_MOD f where a.DT=f.DT and a.POSID =f.POSID and a.ORDER_NO =f.ORDER_NO)", global::Restaurant.@global.conn);
                         AddFilterParameters(da);
 
                         // This query uses correlated MIN subqueries on each row, so it is given
@@ -339,7 +339,8 @@ namespace Restaurant.Reports
                                 // quantity.
                                 dr["itemqty"] = dr1["qty"].ToString();
                                 dr["time"] = Convert.ToDateTime(dr1["time"]).ToString("HH:mm");
-                                dr["Cantime"] = Convert.ToDateTime(dr1["DV_Time"]).ToString("HH:mm");
+                                if (dr1["DV_Time"].ToString() != "")
+                                    dr["Cantime"] = Convert.ToDateTime(dr1["DV_Time"]).ToString("HH:mm");
                                 dr["Auid"] = findusername(dr1["Auid"].ToString());
 
                                 dt.Rows.Add(dr);
@@ -387,7 +388,8 @@ namespace Restaurant.Reports
                             dr["uid"] = findusername(dr1["uid"].ToString());
                             dr["time"] = Convert.ToDateTime(dr1["time"]).ToString("HH:mm");
                             dr["stw"] = dr1["stw"].ToString();
-                            dr["Cantime"] = Convert.ToDateTime(dr1["DV_Time"]).ToString("HH:mm");
+                            if (dr1["DV_Time"].ToString() != "")
+                                dr["Cantime"] = Convert.ToDateTime(dr1["DV_Time"]).ToString("HH:mm");
                             dr["Auid"] = findusername(dr1["Auid"].ToString());
                             dr["modno"] = dr1["SNO"].ToString();
                             dr["disc"] = dr1["ITEM_DISC"].ToString();
@@ -409,8 +411,8 @@ namespace Restaurant.Reports
 
                         da.SelectCommand.CommandTimeout = 120;
                         da.Fill(ds, "New");
-                        if (ds.Tables[0].Rows.Count > 0)
-                            this.progressBar1.Maximum = ds.Tables[0].Rows.Count + 1;
+                        if (ds.Tables["New"].Rows.Count > 0)
+                            this.progressBar1.Maximum = ds.Tables["New"].Rows.Count + 1;
                         foreach (DataRow dr1 in ds.Tables["New"].Rows)
                         {
                             progressBar1.Value = progressBar1.Value + 1;
@@ -478,9 +480,9 @@ namespace Restaurant.Reports
                         // row, with nulls in those columns. Rows are sorted by order number for
                         // the register.
                         if (cbopos.Text == "")
-                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =c.POSID and c.DT =b.dt left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' order by Order_No", global::Restaurant.@global.conn);
+                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =b.POSID and c.DT =b.dt left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' order by Order_No", global::Restaurant.@global.conn);
                         else
-                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =c.POSID and c.DT =b.dt  left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.POSID=@posid order by Order_No", global::Restaurant.@global.conn);
+                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =b.POSID and c.DT =b.dt  left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.POSID=@posid order by Order_No", global::Restaurant.@global.conn);
                         AddFilterParameters(da);
 
                         da.SelectCommand.CommandTimeout = 120;
@@ -531,9 +533,9 @@ namespace Restaurant.Reports
                         // The summary register runs the same query as the detail register. The two
                         // differ only in the layout loaded and in the title formula.
                         if (cbopos.Text == "")
-                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =c.POSID and c.DT =b.dt left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' order by Order_No", global::Restaurant.@global.conn);
+                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =b.POSID and c.DT =b.dt left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' order by Order_No", global::Restaurant.@global.conn);
                         else
-                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =c.POSID and c.DT =b.dt  left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.POSID=@posid order by Order_No", global::Restaurant.@global.conn);
+                            da = new SqlDataAdapter("select d.POS_DESC,c.POSID,c.order_no,b.ITEMID,b.ITEM_QTY as qty,b.Item_Rate,c.time,c.dt,c.stw,c.tbl,c.Bill_No,c.UID,c.Remark,C.STS,b.S_No from POS_ORDER_TRN_DATA c  left outer join POS_ITEM_TRN_DATA b on c.ORDER_NO =b.ORDER_NO and c.POSID =b.POSID and c.DT =b.dt  left outer join POS_POS_MST d on c.POSID=d.ID where  c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.POSID=@posid order by Order_No", global::Restaurant.@global.conn);
                         AddFilterParameters(da);
                         da.SelectCommand.CommandTimeout = 120;
                         da.Fill(ds, "ORDREG");
@@ -548,11 +550,14 @@ namespace Restaurant.Reports
                             dr["orderno"] = dr1["order_No"].ToString();
                             dr["tbl"] = dr1["tbl"].ToString();
                             dr["remark"] = dr1["remark"].ToString();
-                            dr["itemid"] = dr1["Itemid"].ToString();
-                            dr["itemname"] = finditemdesc(Convert.ToInt32(dr1["Itemid"]), dr1["Order_No"].ToString(), dr1["s_no"].ToString(), dr1["posid"].ToString());
-                            dr["itemqty"] = dr1["Qty"].ToString();
-                            dr["itemrate"] = dr1["Item_Rate"].ToString();
-                            dr["sn"] = dr1["s_no"].ToString();
+                            if (dr1["Itemid"].ToString() != "")
+                            {
+                                dr["itemid"] = dr1["Itemid"].ToString();
+                                dr["itemname"] = finditemdesc(Convert.ToInt32(dr1["Itemid"]), dr1["Order_No"].ToString(), dr1["s_no"].ToString(), dr1["posid"].ToString());
+                                dr["itemqty"] = dr1["Qty"].ToString();
+                                dr["itemrate"] = dr1["Item_Rate"].ToString();
+                                dr["sn"] = dr1["s_no"].ToString();
+                            }
                             dr["uid"] = findusername(dr1["uid"].ToString());
                             dr["time"] = Convert.ToDateTime(dr1["time"]).ToString("HH:mm");
                             dr["stw"] = dr1["stw"].ToString();
@@ -793,7 +798,7 @@ namespace Restaurant.Reports
                                         // The group filter runs from item to category to group
                                         // through POS_ITEM_MST.CATID and POS_CAT_MST. Only items
                                         // whose category belongs to the chosen group are listed.
-                                        da = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f where e.CATID=f.ID and f.GRP=@grpid and d.ITEMID=e.ID and  a.POSID=b.ID and a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' order by a.dt,a.Order_no,d.s_no", global::Restaurant.@global.conn);
+                                        da = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f where e.CATID=f.ID and f.GRPID=@grpid and d.ITEMID=e.ID and  a.POSID=b.ID and a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' order by a.dt,a.Order_no,d.s_no", global::Restaurant.@global.conn);
                                     }
                                 }
                                 else
@@ -819,9 +824,9 @@ namespace Restaurant.Reports
                                     }
                                     else
                                     {
-                                        // This variant filters the outlet on a.POS_CODE, while its
-                                        // siblings use a.POSID.
-                                        da = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f  where  e.CATID=f.ID and f.GRPID=@grpid and d.ITEMID=e.ID and a.POSID=b.ID and  a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.POS_CODE=@posid  order by a.dt,a.Order_no,d.s_no", global::Restaurant.@global.conn);
+                                        // This variant filters the outlet on a.POSID, like its
+                                        // siblings.
+                                        da = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f  where  e.CATID=f.ID and f.GRPID=@grpid and d.ITEMID=e.ID and a.POSID=b.ID and  a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.POSID=@posid  order by a.dt,a.Order_no,d.s_no", global::Restaurant.@global.conn);
                                     }
                                 }
                                 else
@@ -965,11 +970,11 @@ namespace Restaurant.Reports
                                     {
                                         if (cbogroup.Text == "")
                                         {
-                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e  where  d.ITEMID=e.ID   and d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  and d.Comp_Guest=@comptype and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "') ", global::Restaurant.@global.conn);
+                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e  where  d.ITEMID=e.ID   and d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  and d.COMP_TYPE=@comptype and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "') ", global::Restaurant.@global.conn);
                                         }
                                         else
                                         {
-                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e  where  d.ITEMID=e.ID and e.CATID in(select ID from POS_CAT_MST where GRPID=@grpid)   and d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  and d.Comp_Guest=@comptype and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "') ", global::Restaurant.@global.conn);
+                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e  where  d.ITEMID=e.ID and e.CATID in(select ID from POS_CAT_MST where GRPID=@grpid)   and d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  and d.COMP_TYPE=@comptype and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "') ", global::Restaurant.@global.conn);
                                         }
                                     }
 
@@ -991,11 +996,11 @@ namespace Restaurant.Reports
                                     {
                                         if (cbogroup.Text == "")
                                         {
-                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e where d.ITEMID=e.ID and  d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and d.POSID=@posid  and d.Comp_Guest=@comptype  and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')", global::Restaurant.@global.conn);
+                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e where d.ITEMID=e.ID and  d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and d.POSID=@posid  and d.COMP_TYPE=@comptype  and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')", global::Restaurant.@global.conn);
                                         }
                                         else
                                         {
-                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e where d.ITEMID=e.ID and e.CATID in(select ID from POS_CAT_MST where GRPID=@grpid)   and  d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and d.POSID=@posid  and d.Comp_Guest=@comptype  and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')", global::Restaurant.@global.conn);
+                                            da = new SqlDataAdapter("SELECT d.ITEMID,iif(f.item_desc is null,e.Item_Desc,f.item_desc) as item_desc,d.Item_Qty,d.Order_Rate*d.Item_Qty as Item_Rate,d.COMP_TYPE FROM POS_ITEM_TRN_DATA d  left outer join POS_ITEM_Deviation f on d.ITEMID =f.ITEMID and d.ORDER_NO =f.ORDER_NO and d.S_NO =f.S_NO and d.dt=f.dt and d.posid=f.POSID,POS_ITEM_MST e where d.ITEMID=e.ID and e.CATID in(select ID from POS_CAT_MST where GRPID=@grpid)   and  d.sts='Q' and d.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and d.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and d.POSID=@posid  and d.COMP_TYPE=@comptype  and d.Order_No in(select Order_No from POS_ORDER_TRN_DATA where STS<>'C' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')", global::Restaurant.@global.conn);
                                         }
                                     }
                                 }
@@ -1226,9 +1231,10 @@ namespace Restaurant.Reports
                                 dr["sn"] = dr1["s_no"].ToString();
                                 dr["uid"] = findusername(dr1["uid"].ToString());
                                 dr["time"] = Convert.ToDateTime(dr1["time"]).ToString("HH:mm");
-                                // The detail path reads DV_Time without the emptiness check used
+                                // The detail path reads DV_Time with the same emptiness check used
                                 // in the summary.
-                                dr["Cantime"] = Convert.ToDateTime(dr1["DV_Time"]).ToString("HH:mm");
+                                if (dr1["DV_Time"].ToString() != "")
+                                    dr["Cantime"] = Convert.ToDateTime(dr1["DV_Time"]).ToString("HH:mm");
                                 dt.Rows.Add(dr);
                             }
                         }

@@ -117,9 +117,9 @@ namespace Restaurant.Reports
         {
             global.setFormLabel(this);
             ColorButton();
-            // Yields the first day of the system date's month: month 3 gives "01/3/" plus the
-            // year. Convert.ToDateTime reads that string in the current culture's date order.
-            dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year);
+            // Yields the first day of the system date's month, built from its year and month
+            // so the result does not depend on the current culture's date order.
+            dateTimePicker1.Value = new DateTime(Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year, Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month, 1);
             dateTimePicker2.Value = global.objmain.Get_SYSDATE();
             // Users with neither admin rights nor the RD/S/AD right get a single-day report. This
             // must follow the line above so the collapsed range lands on the system date.

@@ -369,8 +369,8 @@ namespace Restaurant
                                 row["Bill_No"] = cboSettBillNo.Text;
                                 row["Tender"] = Convert.ToDouble(txtTipAmt.Text);
                                 row["SETT_Code"] = cboSettModeTip.SelectedValue;
-                                row["Card_No"] = txtccNo.Text;
-                                row["Remark"] = txtSettRemark.Text;
+                                row["Card_No"] = txtCCNoTip.Text;
+                                row["Remark"] = txtRemarkTip.Text;
                                 row["Type"] = "T";
                                 // BillAmt holds the bill settlement amount on the tip row too, not
                                 // the tip.
@@ -528,8 +528,9 @@ namespace Restaurant
                     btnclearcancel_Click(this, new EventArgs());
                     fillCancelPos();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    int num = (int)MessageBox.Show(ex.Message.ToString(), "Bill Cancellation");
                 }
             }
         }

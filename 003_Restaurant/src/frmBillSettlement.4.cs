@@ -222,7 +222,7 @@ namespace Restaurant
 			else
 			{
 				// Undo-cancel help lists bills with sts 'C'.
-				cbobillnoundo.Text = global.objmain.Help_OneColum("POS_Bill_Trn_DATA", "Bill_No", "Bill Number", "Bill Help", 100, 100, "DT='" + dtpCancelDate.Value.ToString("yyyy/MM/dd") + "' and POSID='" + cboposundo.SelectedValue.ToString() + "' and sts='C'");
+				cbobillnoundo.Text = global.objmain.Help_OneColum("POS_Bill_Trn_DATA", "Bill_No", "Bill Number", "Bill Help", 100, 100, "DT='" + dtpundo.Value.ToString("yyyy/MM/dd") + "' and POSID='" + cboposundo.SelectedValue.ToString() + "' and sts='C'");
 				cbobillnoundo_SelectedIndexChanged(this, new EventArgs());
 			}
 		}
@@ -248,7 +248,7 @@ namespace Restaurant
 			else
 			{
 				// Undo-settlement help lists bills with sts 'P'.
-				cboundosettleBill.Text = global.objmain.Help_OneColum("POS_Bill_Trn_DATA", "Bill_No", "Bill Number", "Bill Help", 100, 100, "DT='" + dtpCancelDate.Value.ToString("yyyy/MM/dd") + "' and POSID='" + cboundosettlementpos.SelectedValue.ToString() + "' and sts='P'");
+				cboundosettleBill.Text = global.objmain.Help_OneColum("POS_Bill_Trn_DATA", "Bill_No", "Bill Number", "Bill Help", 100, 100, "DT='" + dtpundosettlement.Value.ToString("yyyy/MM/dd") + "' and POSID='" + cboundosettlementpos.SelectedValue.ToString() + "' and sts='P'");
 				cboundosettleBill_SelectedIndexChanged(this, new EventArgs());
 			}
 		}
@@ -583,7 +583,7 @@ namespace Restaurant
 					SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
 					if (sqlDataReader.Read())
 					{
-						txtDescription.Text = row["GuestName"].ToString();
+						txtDescription.Text = sqlDataReader["GuestName"].ToString();
 					}
 					sqlDataReader.Dispose();
 					sqlCommand.Dispose();
@@ -958,7 +958,7 @@ namespace Restaurant
 			ArrayList arrayList3 = new ArrayList();
 			arrayList3.Add(120);
 			arrayList3.Add(350);
-			string str = "select " + Convert.ToChar(1).ToString() + "  from FO_Checkin_Detail b,POS_Guest c  where   b.Status='I' and b.GuestID=c.GuestID and c.Flag='F'";
+			string str = "select " + Convert.ToChar(1).ToString() + "  from FO_Checkin_Detail b,POS_Guest c  where   b.Status='I' and b.GuestID=c.ID and c.Flag='F'";
 			txtroomNo.Text = global.objmain.Help_MultiColumn(str, arrayList, arrayList2, "Bill Number Help", 100, 300, arrayList3);
 		}
 

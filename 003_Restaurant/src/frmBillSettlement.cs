@@ -186,9 +186,10 @@ namespace Restaurant
                 ad.Fill(dt);
                 cboSettMode.DisplayMember = "SETT_DESC";
                 cboSettMode.ValueMember = "ID";
-                // Both mode combos bind the same DataTable.
+                // Each mode combo binds its own copy of the table, so picking one does not move
+                // the other.
                 cboSettMode.DataSource = dt;
-                cboSettModeTip.DataSource = dt;
+                cboSettModeTip.DataSource = dt.Copy();
                 cboSettModeTip.DisplayMember = "SETT_DESC";
                 cboSettModeTip.ValueMember = "ID";
                 // The text and the selection are cleared after binding so that no settlement mode
@@ -281,9 +282,9 @@ namespace Restaurant
             else
             {
                 if (billupdate)
-                    ad1 = new SqlDataAdapter("Select ID,POS_DESC from POS_POS_MST where ID in (Select ID from POS_BILL_TRN_HIS where STS in('B','P') and dt='" + dtpCancelDate.Value.ToString("yyyy/MM/dd") + "')", global.conn);
+                    ad1 = new SqlDataAdapter("Select ID,POS_DESC from POS_POS_MST where ID in (Select POSID from POS_BILL_TRN_HIS where STS in('B','P') and dt='" + dtpCancelDate.Value.ToString("yyyy/MM/dd") + "')", global.conn);
                 else
-                    ad1 = new SqlDataAdapter("Select ID,POS_DESC from POS_POS_MST where ID in (Select ID from POS_BILL_TRN_HIS where STS='B' and dt='" + dtpCancelDate.Value.ToString("yyyy/MM/dd") + "')", global.conn);
+                    ad1 = new SqlDataAdapter("Select ID,POS_DESC from POS_POS_MST where ID in (Select POSID from POS_BILL_TRN_HIS where STS='B' and dt='" + dtpCancelDate.Value.ToString("yyyy/MM/dd") + "')", global.conn);
                 ad1.Fill(dt1);
                 cboCancelPos.DataSource = dt1;
                 cboCancelPos.DisplayMember = "POS_DESC";
@@ -522,7 +523,8 @@ namespace Restaurant
             {
                 // Enter moves focus to the next control in tab order, just as Tab does.
                 Control nextControl = this.GetNextControl(this.ActiveControl, true);
-                nextControl.Focus();
+                if (nextControl != null)
+                    nextControl.Focus();
             }
         }
     }

@@ -414,7 +414,7 @@ namespace Restaurant
             if (global.deliverytaxid != 0)
             {
                 string taxperitem = "";
-                DataSet dspacking = global.GetDataset("select TaxOn from POS_TAXSTRUTRN where TAXSTRUID='" + global.packingtaxid.ToString() + "' ", "Tbl");
+                DataSet dspacking = global.GetDataset("select TaxOn from POS_TAXSTRUTRN where TAXSTRUID='" + global.deliverytaxid.ToString() + "' ", "Tbl");
                 foreach (DataRow drpacking in dspacking.Tables[0].Rows)
                 {
                     if (drpacking["Taxon"].ToString() == "Amount")
@@ -522,7 +522,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        grd.Rows[i].Cells["DiscCode"].Value = global.objmain.Get_g_discPercent();
+                        grd.Rows[i].Cells["Disc"].Value = global.objmain.Get_g_discPercent();
                     }
                     showData();
                 }
@@ -564,6 +564,8 @@ namespace Restaurant
                     // The grid allows at most one.
                     if (discon == "S")
                     {
+                        if (grd.SelectedRows.Count == 0)
+                            return;
                         objcmd.CommandText = "Select * from POS_DISC_ITEM where ID=@id and Item_Code =@code";
                         objcmd.Parameters.Clear();
                         objcmd.Parameters.AddWithValue("@id", global.objmain.Get_g_DiscountCode());
@@ -573,9 +575,9 @@ namespace Restaurant
                         if (objDR.Read())
                         {
                             if (dis_fo == "O")
-                                grd.Rows[grd.SelectedRows[0].Index].Cells["DiscCode"].Value = global.objmain.Get_NumkeyVal();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells["Disc"].Value = disc_per;
                             else
-                                grd.Rows[grd.SelectedRows[0].Index].Cells["DiscCode"].Value = objDR["Disc_Per"].ToString();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells["Disc"].Value = objDR["Disc_Per"].ToString();
 
                             grd.Rows[grd.SelectedRows[0].Index].Cells["Comp_Type"].Value = global.objmain.Get_g_DiscountCode();
                         }
@@ -602,7 +604,7 @@ namespace Restaurant
                                 objDR = objcmd.ExecuteReader();
                                 if (objDR.Read())
                                 {
-                                    grd.Rows[i].Cells["Disc"].Value = disc_per;
+                                    grd.Rows[i].Cells["Disc"].Value = dis_fo == "O" ? disc_per : Convert.ToDouble(objDR["Disc_Per"].ToString());
                                     grd.Rows[i].Cells["DiscCode"].Value = global.objmain.Get_g_DiscountCode();
                                 }
                                 objDR.Dispose();
@@ -754,6 +756,7 @@ namespace Restaurant
 
         private void cbotable_SelectedIndexChanged(object sender, EventArgs e)
         {
+            cboKotNo.Items.Clear();
             if (cbotable.Text != "")
             {
                 SqlDataAdapter adap = new SqlDataAdapter("select Order_No from POS_Order_Trn where Tbl=@tbl and STS='O' and PosID=@posid", global.conn);
@@ -876,7 +879,7 @@ namespace Restaurant
             {
                 // An open item takes its name from POS_Item_Deviation for the current system date.
                 // With no matching row for that date, the item gets no grid row at all.
-                if (Convert.ToBoolean(dr1["Item_Open"]))
+                if (dr1["Item_Open"] != DBNull.Value && Convert.ToBoolean(dr1["Item_Open"]))
                 {
                     SqlDataAdapter adapopen = new SqlDataAdapter("Select Item_Desc from POS_Item_Deviation where Property_Id=@propertyid and POSID=@posid and Order_No=@orderno and ItemID=@itemid and S_No=@sno and DT=@dt", global.conn);
                     adapopen.SelectCommand.Parameters.AddWithValue("@propertyid", global.objmain.getPropertyID().ToString());

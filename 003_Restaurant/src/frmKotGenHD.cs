@@ -290,6 +290,9 @@ namespace Restaurant
                 // Active".
                 if(catid=="")
                 {
+                    txtcodehd.Text = "";
+                    txtnamehd.Text = "";
+                    txthdrate.Text = "";
                     MessageBox.Show("Item Not Active", "Item");
                     return;
                 }
@@ -441,7 +444,7 @@ namespace Restaurant
                 if(strItemTyp=="" || strItemTyp=="N") strItemTyp="I";
 
                 // A filled txtSN means a row is being modified rather than added. Every row whose
-                // SN equals txtSN is overwritten in place.
+                // SN equals txtSN, other than combo part ("D") rows, is overwritten in place.
                 if (txtSN.Text != "")
                 {
                     for (int irow = 0; irow <= grd.Rows.Count - 1; irow++)
@@ -449,7 +452,7 @@ namespace Restaurant
 
                         // The SN cell and txtSN are both parsed as integers. A non-numeric value
                         // in either throws, and the catch below reports it.
-                        if (Convert.ToInt32(grd.Rows[irow].Cells[0].FormattedValue) == Convert.ToInt32(txtSN.Text))
+                        if (Convert.ToInt32(grd.Rows[irow].Cells[0].FormattedValue) == Convert.ToInt32(txtSN.Text) && grd.Rows[irow].Cells[21].FormattedValue.ToString() != "D")
                         {
 
                             grd.Rows[irow].Cells[0].Value = txtSN.Text;
@@ -1090,6 +1093,7 @@ namespace Restaurant
                         {
                             grd.Rows.RemoveAt(irow);
                             gridrearrage();
+                            showData();
                             bolitemdelete = false;
                             txtSN.Text = "";
                             txtcodehd.Focus();
@@ -1148,7 +1152,7 @@ namespace Restaurant
             global.objmain.Set_DiscFlag("TB");
             frmselectDiscount frmsd = new frmselectDiscount();
             frmsd.ShowDialog();
-            // A coupon writes the global discount percentage into every row's DiscCode cell.
+            // A coupon writes the global discount percentage into every row's Disc% cell.
             // Nothing is applied when the coupon type is empty.
             if (global.objmain.Get_g_DiscountType() == "C")
             {
@@ -1156,7 +1160,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        grd.Rows[i].Cells[12].Value = global.objmain.Get_g_discPercent();
+                        grd.Rows[i].Cells[10].Value = global.objmain.Get_g_discPercent();
                     }
                     showData();
                 }
@@ -1206,6 +1210,8 @@ namespace Restaurant
                     // selected and the item to be listed in POS_DISC_ITEM for this discount.
                     if (strdiscOn == "S")
                     {
+                        if (grd.SelectedRows.Count == 0)
+                            return;
 
                         cmd.CommandText = "Select * from POS_DISC_ITEM where ID=@DiscCode and Item_Code =@ItemCode";
                         cmd.Parameters.AddWithValue("@ItemCode", grd.Rows[grd.SelectedRows[0].Index].Cells[2].FormattedValue.ToString());
@@ -1213,9 +1219,9 @@ namespace Restaurant
                         odr = cmd.ExecuteReader();
                         if (odr.Read())
                         {
-                            if (strfo == "O") grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = global.objmain.Get_NumkeyVal();
-                            else  grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = odr["Disc_Per"].ToString();
-                            grd.Rows[grd.SelectedRows[0].Index].Cells[15].Value = global.objmain.Get_g_DiscountCode();
+                            if (strfo == "O") grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = localdiscper;
+                            else  grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = odr["Disc_Per"].ToString();
+                            grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = global.objmain.Get_g_DiscountCode();
                         }
                         odr.Dispose();
                         cmd.Dispose();
@@ -1247,9 +1253,10 @@ namespace Restaurant
                                 odr = cmd.ExecuteReader();
                                 if (odr.Read())
                                 {
-                                    // A matching row gets the keypad percentage as Disc% and the
-                                    // discount code in DiscCode.
-                                    grd.Rows[i].Cells[10].Value = localdiscper;
+                                    // A matching row gets the keypad percentage (or the item's
+                                    // Disc_Per for other discounts) as Disc% and the discount
+                                    // code in DiscCode.
+                                    grd.Rows[i].Cells[10].Value = strfo == "O" ? localdiscper : Convert.ToDouble(odr["Disc_Per"]);
                                     grd.Rows[i].Cells[12].Value = global.objmain.Get_g_DiscountCode();
                                 }
                                 odr.Dispose();
@@ -1628,7 +1635,7 @@ namespace Restaurant
                             DataSet dsitem = GetDatasetByParam("select Item_Open from POS_ITEM_MST where ID=@ItemCode", "@ItemCode", grd.Rows[irow].Cells[2].FormattedValue.ToString());
                             foreach (DataRow rowitem in dsitem.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(rowitem[0]))
+                                if (rowitem[0] != DBNull.Value && Convert.ToBoolean(rowitem[0]))
                                 {
                                     drnewitem["Extra1"] = grd.Rows[irow].Cells[3].FormattedValue.ToString();
                                 }
@@ -1659,7 +1666,7 @@ namespace Restaurant
                             DataSet dsitem = GetDatasetByParam("select Item_Open from POS_ITEM_MST where ID=@ItemCode", "@ItemCode", grd.Rows[irow].Cells[2].FormattedValue.ToString());
                             foreach (DataRow rowitem in dsitem.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(rowitem[0]))
+                                if (rowitem[0] != DBNull.Value && Convert.ToBoolean(rowitem[0]))
                                 {
                                     drnewitem["Extra1"] = grd.Rows[irow].Cells[3].FormattedValue.ToString();
                                 }
@@ -1907,7 +1914,7 @@ namespace Restaurant
                         DataSet dsitem = GetDatasetByParam("select Item_Open from POS_ITEM_MST where ID=@ItemCode", "@ItemCode", grd.Rows[irow].Cells[2].FormattedValue.ToString());
                         foreach (DataRow rowitem in dsitem.Tables[0].Rows)
                         {
-                            if (Convert.ToBoolean(rowitem[0]))
+                            if (rowitem[0] != DBNull.Value && Convert.ToBoolean(rowitem[0]))
                             {
                                 drnewitem["Extra1"] = grd.Rows[irow].Cells[3].FormattedValue.ToString();
                             }
@@ -1936,7 +1943,7 @@ namespace Restaurant
                         DataSet dsitem = GetDatasetByParam("select Item_Open from POS_ITEM_MST where ID=@ItemCode", "@ItemCode", grd.Rows[irow].Cells[2].FormattedValue.ToString());
                         foreach (DataRow rowitem in dsitem.Tables[0].Rows)
                         {
-                            if (Convert.ToBoolean(rowitem[0]))
+                            if (rowitem[0] != DBNull.Value && Convert.ToBoolean(rowitem[0]))
                             {
                                 drnewitem["Extra1"] = grd.Rows[irow].Cells[3].FormattedValue.ToString();
                             }
@@ -2067,9 +2074,12 @@ namespace Restaurant
                 btnclear_Click(this, new EventArgs());
                 
             }
-            catch
+            catch (Exception ex)
             {
-                
+                frmmsgok fm = new frmmsgok();
+                fm.lblcaption.Text = "Error";
+                fm.lblmsg.Text = ex.Message.ToString();
+                fm.ShowDialog();
             }
         }
 

@@ -246,6 +246,9 @@ namespace Restaurant
                 // No category means no row matched, since every matched row sets it.
                 if (strCatgoryid == "")
                 {
+                    txtcodehd.Text = "";
+                    txtnamehd.Text = "";
+                    txthdrate.Text = "";
                     MessageBox.Show("Item Not Active", "Item");
                 }
                 else
@@ -386,7 +389,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        if (Convert.ToInt32(grd.Rows[i].Cells[0].FormattedValue) == Convert.ToInt32(txtSN.Text))
+                        if (Convert.ToInt32(grd.Rows[i].Cells[0].FormattedValue) == Convert.ToInt32(txtSN.Text) && grd.Rows[i].Cells[21].FormattedValue.ToString() != "D")
                         {
 
                             grd.Rows[i].Cells[0].Value = txtSN.Text;
@@ -926,6 +929,7 @@ namespace Restaurant
                         {
                             grd.Rows.RemoveAt(i);
                             gridrearrage();
+                            showData();
                             bolitemdelete = false;
                             txtSN.Text = "";
                             txtcodehd.Focus();
@@ -973,7 +977,7 @@ namespace Restaurant
             frmselectDiscount frmselectDiscount = new frmselectDiscount();
             frmselectDiscount.ShowDialog();
 
-            // A coupon ("C") writes its percent into cell 12 of every row. A manual discount ("M")
+            // A coupon ("C") writes its percent into cell 10 of every row. A manual discount ("M")
             // looks up the discount master by code.
             if (global.objmain.Get_g_DiscountType() == "C")
             {
@@ -981,7 +985,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        grd.Rows[i].Cells[12].Value = global.objmain.Get_g_discPercent();
+                        grd.Rows[i].Cells[10].Value = global.objmain.Get_g_discPercent();
                     }
                     showData();
                 }
@@ -1024,6 +1028,8 @@ namespace Restaurant
                     // ("C") or by item ("I").
                     if (disctype == "S")
                     {
+                        if (grd.SelectedRows.Count == 0)
+                            return;
                         cmd.CommandText = "Select * from POS_DISC_ITEM where ID=@DiscID and Item_Code =@ItemCode";
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@DiscID", global.objmain.Get_g_DiscountCode() ?? "");
@@ -1033,10 +1039,10 @@ namespace Restaurant
                         if (dr.Read())
                         {
                             if (openprice == "O")
-                                grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = global.objmain.Get_NumkeyVal();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = price;
                             else
-                                grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = dr["Disc_Per"].ToString();
-                            grd.Rows[grd.SelectedRows[0].Index].Cells[15].Value = global.objmain.Get_g_DiscountCode();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = dr["Disc_Per"].ToString();
+                            grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = global.objmain.Get_g_DiscountCode();
                         }
                         dr.Dispose();
                         cmd.Dispose();
@@ -1058,9 +1064,10 @@ namespace Restaurant
                                 dr = cmd.ExecuteReader();
                                 if (dr.Read())
                                 { 
-                                    // The entered value goes into the Disc% cell, so showData
+                                    // The entered value, or the master's percent when the discount
+                                    // is not open-price, goes into the Disc% cell, so showData
                                     // treats it as a percent of the line amount.
-                                    grd.Rows[i].Cells[10].Value = price;
+                                    grd.Rows[i].Cells[10].Value = (openprice == "O") ? price : Convert.ToDouble(dr["Disc_Per"]);
                                     grd.Rows[i].Cells[12].Value = global.objmain.Get_g_DiscountCode();
                                 }
                                 dr.Dispose();
@@ -1306,7 +1313,7 @@ namespace Restaurant
                             DataSet dsopen = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                             foreach (DataRow dropen in dsopen.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(dropen[0]))
+                                if (dropen[0] != DBNull.Value && Convert.ToBoolean(dropen[0]))
                                 {
                                     row["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1335,7 +1342,7 @@ namespace Restaurant
                             DataSet dsopen = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                             foreach (DataRow dropen in dsopen.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(dropen[0]))
+                                if (dropen[0] != DBNull.Value && Convert.ToBoolean(dropen[0]))
                                 {
                                     row["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1547,7 +1554,7 @@ namespace Restaurant
                         DataSet dsopen = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                         foreach (DataRow dropen in dsopen.Tables[0].Rows)
                         {
-                            if (Convert.ToBoolean(dropen[0]))
+                            if (dropen[0] != DBNull.Value && Convert.ToBoolean(dropen[0]))
                             {
                                 row["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                             }
@@ -1574,7 +1581,7 @@ namespace Restaurant
                         DataSet dsopen = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                         foreach (DataRow dropen in dsopen.Tables[0].Rows)
                         {
-                            if (Convert.ToBoolean(dropen[0]))
+                            if (dropen[0] != DBNull.Value && Convert.ToBoolean(dropen[0]))
                             {
                                 row["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                             }
@@ -1701,8 +1708,12 @@ namespace Restaurant
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                frmmsgok frmmsgok = new frmmsgok();
+                frmmsgok.lblcaption.Text = "Error";
+                frmmsgok.lblmsg.Text = ex.Message.ToString();
+                frmmsgok.ShowDialog();
             }
         }
 

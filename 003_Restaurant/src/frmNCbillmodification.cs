@@ -495,7 +495,7 @@ namespace Restaurant
             if (e.KeyCode == Keys.Return)
             {
                 System.Windows.Forms.Control c = GetNextControl(this.ActiveControl, true);
-                c.Focus();
+                if (c != null) c.Focus();
             }
         }
         private void btnDiscountTakeAway_Click(object sender, System.EventArgs e)
@@ -634,9 +634,9 @@ namespace Restaurant
                     txtNCGuest.Text = row["Reason"].ToString();
                     if (row["item_typ"].ToString() == "C")
                     {
-                        da = new SqlDataAdapter("select * from POS_combo_Detail where Order_No=@OrderNo and item_code=@ItemCode and pos_code=@PosCode and DT=@DT and SN=@SN", global.conn);
+                        da = new SqlDataAdapter("select * from POS_combo_Detail where Order_No=@OrderNo and ITEMID=@ItemCode and POSID=@PosCode and DT=@DT and SN=@SN", global.conn);
                         da.SelectCommand.Parameters.AddWithValue("@OrderNo", row["Order_No"].ToString());
-                        da.SelectCommand.Parameters.AddWithValue("@ItemCode", row["Item_code"].ToString());
+                        da.SelectCommand.Parameters.AddWithValue("@ItemCode", row["ITEMID"].ToString());
                         da.SelectCommand.Parameters.AddWithValue("@PosCode", strposcode);
                         da.SelectCommand.Parameters.AddWithValue("@DT", Convert.ToDateTime(global.objmain.Get_SYSDATE()).ToString("yyyy/MM/dd"));
                         da.SelectCommand.Parameters.AddWithValue("@SN", row["S_No"].ToString());
@@ -644,7 +644,7 @@ namespace Restaurant
                         da.Fill(ds1);
                         foreach (DataRow row1 in ds1.Tables[0].Rows)
                         {
-                            grd.Rows.Add(Srno.ToString(), row1["combo_code"].ToString(), "#" + finditemName(row1["combo_code"].ToString()), "", "", Convert.ToDouble(row1["combo_rate"]).ToString("0.00"), row1["combo_qty"].ToString(), (Convert.ToDouble(row1["combo_rate"].ToString()) * Convert.ToDouble(row1["combo_qty"].ToString())).ToString("0.00"), row["Item_taxstru"].ToString(), "", row1["combo_rate"].ToString(), "0", Convert.ToString(0), "E", "Delete", row["Order_No"].ToString(), row["SUB_ITEM"].ToString(), row["item_typ"].ToString());
+                            grd.Rows.Add(Srno.ToString(), row1["combo_code"].ToString(), "#" + finditemName(row1["combo_code"].ToString()), "", "", Convert.ToDouble(row1["combo_rate"]).ToString("0.00"), row1["combo_qty"].ToString(), (Convert.ToDouble(row1["combo_rate"].ToString()) * Convert.ToDouble(row1["combo_qty"].ToString())).ToString("0.00"), row["TAXID"].ToString(), "", row1["combo_rate"].ToString(), "0", Convert.ToString(0), "E", "Delete", row["Order_No"].ToString(), "", row["item_typ"].ToString());
                         }
                     }
                     OrderNo = row["Order_No"].ToString();
@@ -682,7 +682,7 @@ namespace Restaurant
             foreach (DataRow drmain in dssetup.Tables[0].Rows)
             {
                 dep = drmain["Item_Desc"].ToString();
-                if (Convert.ToBoolean(drmain["Item_Open"]))
+                if (drmain["Item_Open"] != DBNull.Value && Convert.ToBoolean(drmain["Item_Open"]))
                 {
                     DataSet dssetup1 = global.GetDataset("select Item_Desc from POS_Item_Deviation where Posid='" + posid + "' and order_no='" + orderno + "' and itemid='" + itemid.ToString() + "' and S_No='" + sno + "'", "tblo");
                     foreach (DataRow drm in dssetup1.Tables[0].Rows)
@@ -696,7 +696,7 @@ namespace Restaurant
         }
         private void grd_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 14)
+            if (e.ColumnIndex == 14 && e.RowIndex >= 0)
             {
                 if (e.RowIndex > 0)
                     grd.Rows.RemoveAt(e.RowIndex);
@@ -707,7 +707,7 @@ namespace Restaurant
                 fillfreeItem();
                 showData();
             }
-            if (e.ColumnIndex == 11)
+            if (e.ColumnIndex == 11 && e.RowIndex >= 0)
             {
                 if (ItemWiseDiscount)
                 {
@@ -1336,10 +1336,13 @@ namespace Restaurant
                             dr1["Grp"] = row.Cells[20].FormattedValue.ToString();
                             dr1["SN"] = row.Cells[0].FormattedValue.ToString();
                             dr1["ITEM_TYP"] = row.Cells[17].FormattedValue.ToString();
-                            DataSet dssetup = global.GetDataset("select Item_Open from POS_ITEM_MST where ID='" + row.Cells[1].FormattedValue.ToString() + "'", "tbl");
+                            SqlDataAdapter daOpen = new SqlDataAdapter("select Item_Open from POS_ITEM_MST where ID=@ID", global.conn);
+                            daOpen.SelectCommand.Parameters.AddWithValue("@ID", row.Cells[1].FormattedValue.ToString());
+                            DataSet dssetup = new DataSet();
+                            daOpen.Fill(dssetup, "tbl");
                             foreach (DataRow drmain in dssetup.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(drmain[0]))
+                                if (drmain[0] != DBNull.Value && Convert.ToBoolean(drmain[0]))
                                 {
                                     dr1["Extra1"] = row.Cells[2].FormattedValue.ToString();
                                 }
@@ -2574,6 +2577,7 @@ namespace Restaurant
                         {
                             grd.Rows.RemoveAt(i);
                             gridrearrage();
+                            showData();
                             bolitemdelete = false;
                             txtSN.Text = "";
                             txtcodehd.Focus();

@@ -372,7 +372,7 @@ namespace Restaurant
                         }
                         frmBillSplit frm = new frmBillSplit();
                         frm.ControlBox = false;
-                        DataSet ds = GetParamDataset("select Bill_No from POS_Bill_TRN where tbl=@p0 and STS='B'", btntbl.Tag.ToString());
+                        DataSet ds = GetParamDataset("select Bill_No from POS_Bill_TRN where tbl=@p0 and POSID=@p1 and STS='B'", btntbl.Tag.ToString(), @global.objmain.Get_strPosCode());
                         // When several bills match, the last row wins.
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
@@ -551,6 +551,7 @@ namespace Restaurant
                     btn.Text = btn.Tag.ToString();
                     btn.BackColor = findcolor(btn.Tag.ToString(),out stw,out amount,out svctime);
                     if (btn.BackColor == Color.Yellow || btn.BackColor == Color.Blue) btn.ForeColor = Color.White;
+                    else btn.ForeColor = Color.DarkGreen;
                     // Yellow buttons use black text for contrast. Steward, amount and time lines
                     // each follow their config switch.
                     if (btn.BackColor == Color.Yellow)
@@ -588,6 +589,7 @@ namespace Restaurant
                     btn.Text = btn.Tag.ToString();
                     btn.BackColor = findcolor(btn.Tag.ToString(), out stw, out amount,out time);
                     if (btn.BackColor == Color.Yellow || btn.BackColor == Color.Blue) btn.ForeColor = Color.White;
+                    else btn.ForeColor = Color.DarkGreen;
                     if (btn.BackColor == Color.Yellow)
                     {
                         if (bolstw == true)

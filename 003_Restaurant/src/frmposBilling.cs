@@ -188,7 +188,7 @@ namespace Restaurant
             if (col_cnt > tot_col) tot_col = col_cnt;
             if (col_cnt == 5)
             {
-                col_cnt = 0;
+                col_cnt = 1;
                 row_cnt = row_cnt + 1;
             }
             System.Windows.Forms.Button btnlogoff = new System.Windows.Forms.Button();

@@ -283,8 +283,8 @@ namespace Restaurant
 
         private void btnBillGen_Click(object sender, EventArgs e)
         {
-            // The admin bypass here compares with a different value than the other handlers do.
-            if (global.objmain.GetUserAdmin() == "ADMIN")
+            // The admin bypass here compares with the same value as the other handlers do.
+            if (global.objmain.GetUserAdmin() == "VELRITOR")
             {
 
             }
@@ -652,7 +652,7 @@ namespace Restaurant
         private void BtnItem_MouseDown(object sender, MouseEventArgs e)
         {
             Button btntable = (Button)sender;
-            if (btntable.BackColor == Color.Blue)
+            if (btntable.BackColor == Color.Blue && e.Button == MouseButtons.Right)
             {
                 if (global.objmain.GetUserAdmin() == "VELRITOR")
                 {
@@ -787,6 +787,8 @@ namespace Restaurant
                 }
                 // Clearing first stops a refresh from stacking a second set of buttons on top of
                 // the old ones.
+                foreach (Control oldTable in pnltable.Controls.OfType<Control>().ToList())
+                    oldTable.Dispose();
                 pnltable.Controls.Clear();
                 // Only tables with status 'A' are shown, ordered by Ttop and then Table_No, which
                 // gives the left-to-right, top-to-bottom layout.

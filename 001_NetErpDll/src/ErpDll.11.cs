@@ -23,6 +23,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleDeclare();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += SaleNextBill();
             strcmd += " delete from POS_ITEM_TRN where " + SaleOrdersOf("Tbl=@tbl and STS='O'") + " \n";
@@ -61,6 +62,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleDeclare();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @nctype=@COMPGUEST \n";
             strcmd += SaleNextKot();
@@ -90,6 +92,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleDeclare();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @nctype=@COMPGUEST \n";
             strcmd += " set @kotno=(select max(ORD) from POS_ORDERBILL where POSID=@pos) \n";
@@ -114,6 +117,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleDeclare();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @nctype=@COMPGUEST \n";
             strcmd += " set @sno=(select max(SNO) from POS_ORDER_TRN_MOD where PROPERTY_ID=@propertyid and POSID=@pos and DT=@dt and ORDER_NO=@ORDNOM) \n";
@@ -144,6 +148,7 @@ namespace NetErpDll
             strcmd += " as  \n";
             strcmd += SaleDeclare();
             strcmd += SaleHisFlag();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @nctype=@CompGuest \n";
             strcmd += " set @curbill=@BillNo \n";
@@ -177,6 +182,7 @@ namespace NetErpDll
             strcmd += " as  \n";
             strcmd += SaleDeclare();
             strcmd += SaleHisFlag();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @curbill=(select max(Bill_No) from @tmpsett) \n";
             strcmd += SaleHisOrLive(SaleReceipts("@GFlag", "@room"));
@@ -193,6 +199,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleHisFlag();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             body = " update POS_BILL_TRN{H} set STS='Q',Remark=@Remark,Reason=@compguest,AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and BILL_NO=@BillNo \n";
             body += " update POS_ITEM_TRN{H} set STS='Q',COMP_TYPE=@compguest where " + SaleOrdersOf("Bill_No=@BillNo") + " \n";
@@ -212,6 +219,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleHisFlag();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             body = " update POS_BILL_TRN{H} set STS='C',Remark=@Remark,Reason=@Remark,AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and BILL_NO=@BillNo \n";
             body += " update POS_ORDER_TRN{H} set STS='C' where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and Bill_No=@BillNo \n";
@@ -229,6 +237,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleHisFlag();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             body = " update POS_BILL_TRN{H} set STS='B',AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and BILL_NO=@BillNo and STS='C' \n";
             body += " update POS_ORDER_TRN{H} set STS='B' where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and Bill_No=@BillNo and STS='C' \n";
@@ -245,6 +254,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += SaleHisFlag();
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             body = " delete from POS_REC_TRN{H} where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and BILL_NO=@BillNo \n";
             body += " update POS_BILL_TRN{H} set STS='B',AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@propertyid and POSID=@POS and DT=@dt and BILL_NO=@BillNo and STS='P' \n";
@@ -260,6 +270,7 @@ namespace NetErpDll
             strcmd = "create  procedure [dbo].[OrderTrnCancel](@Remark nvarchar(50),@tbl nvarchar(20),@ORDNO nvarchar(20),@dt datetime,@POS int,@uid nvarchar(10),@Propertyid int,@printflag nvarchar(1)) \n";
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " update POS_ORDER_TRN set STS='C',Remark=@Remark,AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@Propertyid and POSID=@POS and DT=@dt and ORDER_NO=@ORDNO and Tbl=@tbl and STS='O' \n";
             strcmd += SaleLog("''", "DEL", "Order Cancellation", "@Remark", "@ORDNO");
@@ -274,6 +285,7 @@ namespace NetErpDll
             strcmd = "create  procedure [dbo].[COMPOC](@Remark nvarchar(50),@tbl nvarchar(20),@ORDNO nvarchar(20),@dt datetime,@POS int,@uid nvarchar(10),@Propertyid int,@CompGuest nvarchar(50)) \n";
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " update POS_ITEM_TRN set STS='Q',COMP_TYPE=@CompGuest where PROPERTY_ID=@Propertyid and POSID=@POS and DT=@dt and ORDER_NO in (select ORDER_NO from POS_ORDER_TRN where PROPERTY_ID=@Propertyid and POSID=@POS and DT=@dt and ORDER_NO=@ORDNO and Tbl=@tbl and STS='O') \n";
             strcmd += " update POS_ORDER_TRN set STS='Q',Comp_Guest=@CompGuest,Remark=@Remark,AUID=@uid,DV_Time=getdate() where PROPERTY_ID=@Propertyid and POSID=@POS and DT=@dt and ORDER_NO=@ORDNO and Tbl=@tbl and STS='O' \n";
@@ -292,6 +304,7 @@ namespace NetErpDll
             strcmd += " as  \n";
             strcmd += SaleDeclare();
             strcmd += " set @dt=convert(char(10),@dt,121) \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @curbill=@BillNo \n";
             strcmd += " declare item  cursor for (select ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_DISC,TAXID from POS_ITEM_TRN where " + SaleOrdersOf("Bill_No=@BillNo") + ") \n";
@@ -327,6 +340,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += " set @dt=convert(char(10),@dt,121) \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " delete from POS_STOCK_Operation where Ref_No=@BillNo and DT=@dt and Property_ID=@propertyid \n";
             strcmd += " insert into POS_STOCK_Operation(Ref_No,DT,Property_ID,Trn_Type,Rec,Iss,ItemID,Rate,Remark) select @BillNo,@dt,@propertyid,'S',0,sum(a.ITEM_QTY),a.ITEMID,c.ITEM_COST,'Sales' from POS_ITEM_TRN_DATA a,POS_ORDER_TRN_DATA b,POS_ITEM_MST c where a.PROPERTY_ID=b.PROPERTY_ID and a.POSID=b.POSID and a.DT=b.DT and a.ORDER_NO=b.ORDER_NO and a.ITEMID=c.ID and b.PROPERTY_ID=@propertyid and b.DT=@dt and b.Bill_No=@BillNo group by a.ITEMID,c.ITEM_COST \n";
@@ -342,6 +356,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += " set @dt=convert(char(10),@dt,121) \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " update POS_STOCK_Operation set Rec=Iss,Trn_Type='C',Remark='Cancelled' where Ref_No=@BillNo and DT=@dt and Property_ID=@propertyid and Trn_Type='S' \n";
             strcmd += " IF (@@ERROR = 0) \n";
@@ -357,6 +372,7 @@ namespace NetErpDll
             strcmd += " WITH ENCRYPTION \n";
             strcmd += " as  \n";
             strcmd += " declare @id int \n";
+            strcmd += " SET XACT_ABORT ON \n";
             strcmd += " begin tran \n";
             strcmd += " set @id=(select max(ID) from POS_Guest where Phone=@Phone and Flag=@Flag) \n";
             strcmd += " if @id is null \n";
@@ -688,7 +704,7 @@ namespace NetErpDll
             s += "   set @amt=@stender \n";
             s += "   if @styp='B' and @amt>@sbamt \n";
             s += "     set @amt=@sbamt \n";
-            s += "   set @recno=(select REC_RefNo from POS_Config) \n";
+            s += "   set @recno=(select REC_RefNo from POS_Config with (updlock)) \n";
             s += "   insert into POS_REC_TRN{H}(PROPERTY_ID,POSID,DT,BILL_NO,SETTID,Amount,SETT_TYP,GCODE,GFLAG,CC_No,SETT_DATE,UID,IPADD,Remark,REF_NO,ROOM) values(@propertyid,@pos,@dt,@curbill,@ssett,@amt,@styp,@sgcode," + gflag + ",@sccno,getdate(),@uid,@IPADD,@srem,@recno," + roomField + ") \n";
             s += "   set @recno=(select dbo.OrderNo(@recno)) \n";
             s += "   update POS_Config set REC_RefNo=@recno \n";
@@ -698,7 +714,7 @@ namespace NetErpDll
             s += "     set @csession=(select max(Session) from POS_CARD_MASTER where Card_No=@sccno) \n";
             s += "     set @cguest=(select Guest from POS_CARD_MASTER where Card_No=@sccno and Session=@csession) \n";
             s += "     update POS_CARD_MASTER set Balance=Balance-@amt,Last_Use=@dt where Card_No=@sccno and Session=@csession \n";
-            s += "     set @cardref=(select Card_Pay_RefNo from POS_Config) \n";
+            s += "     set @cardref=(select Card_Pay_RefNo from POS_Config with (updlock)) \n";
             s += "     insert into POS_CARD_TRN{H}(PropertyID,Ref_No,DT,Head,Rec,Pay,Flag,Guest,C_No,Session,SETTID,Remark,IPADD,TRN_REFNO,Time,UID) values(@propertyid,@cardref,@dt,'Bill',0,@amt,'N',@cguest,@sccno,@csession,@ssett,@srem,@IPADD,@curbill,getdate(),@uid) \n";
             s += "     set @cardref=(select dbo.OrderNo(@cardref)) \n";
             s += "     update POS_Config set Card_Pay_RefNo=@cardref \n";

@@ -623,7 +623,7 @@ namespace Restaurant.Reports
                 // Enter moves focus to the next control in tab order. KeyPreview on the form lets
                 // this run whatever control has focus.
                 Control cntrl = this.GetNextControl(this.ActiveControl, true);
-                cntrl.Focus();                
+                if (cntrl != null) cntrl.Focus();                
             }
         }
 

@@ -101,10 +101,9 @@ namespace Restaurant.Reports
             // The text is cleared after binding so that no outlet starts selected. An empty outlet
             // text is what every query branch reads as "all outlets".
             cbopos.Text = "";
-            // The from date starts as day 1 of the system date's month and year. The text
-            // "01/<month>/<year>" is parsed with the current culture, so it assumes a day-first
-            // date format.
-            dateTimePicker1.Value =Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
+            // The from date starts as day 1 of the system date's month and year, built from
+            // those numbers so it does not depend on the current culture's date format.
+            dateTimePicker1.Value =new DateTime(Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year, Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month, 1);
             dateTimePicker2.Value = global.objmain.Get_SYSDATE();
             // Users without admin rights and without this report-date right cannot pick a range.
             // Both pickers are disabled and the from date is set equal to the to date, which
@@ -947,7 +946,7 @@ namespace Restaurant.Reports
             if (e.KeyCode == Keys.Return)
             {
                 Control c = this.GetNextControl(this.ActiveControl, true);
-                c.Focus();
+                if (c != null) c.Focus();
             }
         }
 

@@ -675,7 +675,7 @@ namespace Restaurant
             frmselectDiscount frmdis = new frmselectDiscount();
             frmdis.ShowDialog();
 
-            // Coupon: when a coupon type is set, the percent is written to column 12 of every line
+            // Coupon: when a coupon type is set, the percent is written to column 10 of every line
             // before totals are recomputed.
             if (@global.objmain.Get_g_DiscountType() == "C")
             {
@@ -683,7 +683,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        grd.Rows[i].Cells[12].Value = @global.objmain.Get_g_discPercent();
+                        grd.Rows[i].Cells[10].Value = @global.objmain.Get_g_discPercent();
                     }
                     showData();
                 }
@@ -725,10 +725,12 @@ namespace Restaurant
 
                     }
                     // 'S' applies only to the selected line, so one must be selected;
-                    // SelectedRows[0] throws when none is. The line's item must also be listed for
+                    // the handler returns when none is. The line's item must also be listed for
                     // this discount in POS_DISC_ITEM.
                     if (strdiscOn == "S")
                     {
+                        if (grd.SelectedRows.Count == 0)
+                            return;
                         cmd.CommandText = "Select * from POS_DISC_ITEM where ID=@discid and Item_Code =@itemcode";
                         cmd.Connection = @global.conn;
                         cmd.Parameters.Clear();
@@ -738,10 +740,10 @@ namespace Restaurant
                         if (dr.Read())
                         {
                             if (strFO == "O")
-                                grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = @global.objmain.Get_NumkeyVal();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = manualdisc;
                             else
-                                grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = dr["Disc_Per"].ToString();
-                            grd.Rows[grd.SelectedRows[0].Index].Cells[15].Value = @global.objmain.Get_g_DiscountCode();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = dr["Disc_Per"].ToString();
+                            grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = @global.objmain.Get_g_DiscountCode();
                         }
                         dr.Dispose();
                         cmd.Dispose();
@@ -766,9 +768,10 @@ namespace Restaurant
                                 dr = cmd.ExecuteReader();
                                 if (dr.Read())
                                 {
-                                    // A matched line gets manualdisc as its percent and the
-                                    // discount code in column 12.
-                                    grd.Rows[i].Cells[10].Value = manualdisc;
+                                    // A matched line gets manualdisc (or the item's Disc_Per for
+                                    // other discounts) as its percent and the discount code in
+                                    // column 12.
+                                    grd.Rows[i].Cells[10].Value = strFO == "O" ? manualdisc : Convert.ToDouble(dr["Disc_Per"]);
                                     grd.Rows[i].Cells[12].Value = @global.objmain.Get_g_DiscountCode();
                                 }
                                 dr.Dispose();
@@ -860,7 +863,7 @@ namespace Restaurant
                             DataSet ds = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(dr[0]))
+                                if (dr[0] != DBNull.Value && Convert.ToBoolean(dr[0]))
                                 {
                                     item["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -891,7 +894,7 @@ namespace Restaurant
                             DataSet ds = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(dr[0]))
+                                if (dr[0] != DBNull.Value && Convert.ToBoolean(dr[0]))
                                 {
                                     item["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1130,7 +1133,7 @@ namespace Restaurant
                     // An open item is shown with its description from POS_Item_Deviation. With no
                     // deviation row for that order, item and serial it adds no grid line, and with
                     // several it adds one per row.
-                    if (Convert.ToBoolean(row["Item_Open"]))
+                    if (row["Item_Open"] != DBNull.Value && Convert.ToBoolean(row["Item_Open"]))
                     {
                         SqlDataAdapter dai = new SqlDataAdapter("Select Item_Desc from POS_Item_Deviation where Property_Id='" + @global.objmain.getPropertyID().ToString() +
                             "' and POSID='" + @global.objmain.Get_strPosCode() + "' and Order_No=@orderno and ItemID=@itemid" +
@@ -1272,7 +1275,7 @@ namespace Restaurant
                             DataSet ds = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(dr[0]))
+                                if (dr[0] != DBNull.Value && Convert.ToBoolean(dr[0]))
                                 {
                                     item["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1306,7 +1309,7 @@ namespace Restaurant
                             DataSet ds = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                if (Convert.ToBoolean(dr[0]))
+                                if (dr[0] != DBNull.Value && Convert.ToBoolean(dr[0]))
                                 {
                                     item["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1517,7 +1520,7 @@ namespace Restaurant
                         DataSet ds = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
-                            if (Convert.ToBoolean(dr[0]))
+                            if (dr[0] != DBNull.Value && Convert.ToBoolean(dr[0]))
                             {
                                 item["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                             }
@@ -1548,7 +1551,7 @@ namespace Restaurant
                         DataSet ds = GetItemOpenDataset(grd.Rows[i].Cells[2].FormattedValue.ToString());
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
-                            if (Convert.ToBoolean(dr[0]))
+                            if (dr[0] != DBNull.Value && Convert.ToBoolean(dr[0]))
                             {
                                 item["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                             }

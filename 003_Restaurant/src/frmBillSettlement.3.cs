@@ -278,7 +278,7 @@ namespace Restaurant
                 // Buyer, guest and member help all read POS_Guest rows flagged 'D'. Company help
                 // reads rows flagged 'C'.
                 this.txtcode.Text = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Buyer ID", "Buyer Name", "Buyer Help", 100, 100, "flag='D'");
-                objcmd.CommandText = "Select * from POS_Guest where GuestID=@code and flag='D'";
+                objcmd.CommandText = "Select * from POS_Guest where ID=@code and flag='D'";
                 objcmd.Parameters.AddWithValue("@code", this.txtcode.Text);
                 objcmd.Connection = global.conn; 
                 objdr = objcmd.ExecuteReader();
@@ -290,7 +290,7 @@ namespace Restaurant
             else if (lblcode.Text == "Company Code")
             {
                 this.txtcode.Text = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Company ID", "Company Name", "Company Help", 100, 100, "flag='C'");
-                objcmd.CommandText = "Select * from POS_Guest where GuestID=@code and flag='C'";
+                objcmd.CommandText = "Select * from POS_Guest where ID=@code and flag='C'";
                 objcmd.Parameters.AddWithValue("@code", this.txtcode.Text);
                 objcmd.Connection = global.conn; objdr = objcmd.ExecuteReader();
                 if (objdr.Read()) { this.txtDescription.Text = objdr["GuestName"].ToString(); }
@@ -300,7 +300,7 @@ namespace Restaurant
             else if (lblcode.Text == "Member Code")
             {
                 this.txtcode.Text = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Member ID", "Member Name", "Member Help", 100, 100, "flag='D'");
-                objcmd.CommandText = "Select * from POS_Guest where GuestID=@code and flag='D'";
+                objcmd.CommandText = "Select * from POS_Guest where ID=@code and flag='D'";
                 objcmd.Parameters.AddWithValue("@code", this.txtcode.Text);
                 objcmd.Connection = global.conn;
                 objdr = objcmd.ExecuteReader();
@@ -312,7 +312,7 @@ namespace Restaurant
             else if (lblcode.Text == "Guest Code")
             {
                 this.txtcode.Text = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Guest ID", "Guest Name", "Guest Help", 100, 100, "flag='D'");
-                objcmd.CommandText = "Select * from POS_Guest where GuestID=@code and flag='D'";
+                objcmd.CommandText = "Select * from POS_Guest where ID=@code and flag='D'";
                 objcmd.Parameters.AddWithValue("@code", this.txtcode.Text);
                 objcmd.Connection = global.conn; 
                 objdr = objcmd.ExecuteReader();

@@ -343,7 +343,7 @@ namespace Restaurant
                 // KeyPreview is on, so Enter anywhere on the form also moves focus to the next
                 // control in tab order. This is in addition to the per-field handlers.
                 Control nxtControl = this.GetNextControl(this.ActiveControl, true);
-                nxtControl.Focus();
+                if (nxtControl != null) nxtControl.Focus();
             }
 
         }

@@ -333,6 +333,9 @@ namespace Restaurant
                 }
                 if (strcatid == "")
                 {
+                    txtcodehd.Text = "";
+                    txtnamehd.Text = "";
+                    txthdrate.Text = "";
                     MessageBox.Show("Item Not Active", "Item");
                 }
                 else
@@ -441,7 +444,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        if (Convert.ToInt32(grd.Rows[i].Cells[0].FormattedValue) == Convert.ToInt32(txtSN.Text))
+                        if (Convert.ToInt32(grd.Rows[i].Cells[0].FormattedValue) == Convert.ToInt32(txtSN.Text) && grd.Rows[i].Cells[21].FormattedValue.ToString() != "D")
                         {
                             grd.Rows[i].Cells[0].Value = txtSN.Text;
                             grd.Rows[i].Cells[1].Value = cboKotNo.Text;
@@ -830,7 +833,7 @@ namespace Restaurant
                 {
                     for (int i = 0; i <= grd.Rows.Count - 1; i++)
                     {
-                        grd.Rows[i].Cells[12].Value = @global.objmain.Get_g_discPercent();
+                        grd.Rows[i].Cells[10].Value = @global.objmain.Get_g_discPercent();
                     }
                     showData();
                 }
@@ -867,16 +870,18 @@ namespace Restaurant
                     }
                     if (discon == "S")
                     {
+                        if (grd.SelectedRows.Count == 0)
+                            return;
                         objSqlCommand.CommandText = "Select * from POS_DISC_ITEM where ID='" + @global.objmain.Get_g_DiscountCode() + "' and Item_Code ='" + grd.Rows[grd.SelectedRows[0].Index].Cells[2].FormattedValue.ToString() + "'";
                         objSqlCommand.Connection = @global.conn;
                         objSqlDataReader = objSqlCommand.ExecuteReader();
                         if (objSqlDataReader.Read())
                         {
                             if (FO == "O")
-                                grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = @global.objmain.Get_NumkeyVal();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = discper;
                             else
-                                grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = objSqlDataReader["Disc_Per"].ToString();
-                            grd.Rows[grd.SelectedRows[0].Index].Cells[15].Value = @global.objmain.Get_g_DiscountCode();
+                                grd.Rows[grd.SelectedRows[0].Index].Cells[10].Value = objSqlDataReader["Disc_Per"].ToString();
+                            grd.Rows[grd.SelectedRows[0].Index].Cells[12].Value = @global.objmain.Get_g_DiscountCode();
                         }
                         objSqlDataReader.Dispose();
                         objSqlCommand.Dispose();
@@ -894,7 +899,7 @@ namespace Restaurant
                                 objSqlDataReader = objSqlCommand.ExecuteReader();
                                 if (objSqlDataReader.Read())
                                 {
-                                    grd.Rows[i].Cells[10].Value = discper;
+                                    grd.Rows[i].Cells[10].Value = FO == "O" ? discper : Convert.ToDouble(objSqlDataReader["Disc_Per"]);
                                     grd.Rows[i].Cells[12].Value = @global.objmain.Get_g_DiscountCode();
                                 }
                                 objSqlDataReader.Dispose();
@@ -989,7 +994,7 @@ namespace Restaurant
                                 foreach (DataRow objDr in objDsItem.Tables[0].Rows)
                                 {
 
-                                    if (Convert.ToBoolean(objDr[0]))
+                                    if (objDr[0] != DBNull.Value && Convert.ToBoolean(objDr[0]))
                                     {
                                         itemdr["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                     }
@@ -1020,7 +1025,7 @@ namespace Restaurant
                                 DataSet objDsItem = GetItemOpen(grd.Rows[i].Cells[2].FormattedValue.ToString());
                                 foreach (DataRow objDr in objDsItem.Tables[0].Rows)
                                 {
-                                    if (Convert.ToBoolean(objDr[0]))
+                                    if (objDr[0] != DBNull.Value && Convert.ToBoolean(objDr[0]))
                                     {
                                         itemdr["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                     }
@@ -1113,7 +1118,7 @@ namespace Restaurant
             objSqlDataAdapter.Fill(objDataSet);
             foreach (DataRow objDataRow in objDataSet.Tables[0].Rows)
             {
-                if (Convert.ToBoolean(objDataRow["Item_Open"]))
+                if (objDataRow["Item_Open"] != DBNull.Value && Convert.ToBoolean(objDataRow["Item_Open"]))
                 {
                     DataSet objData2 = @global.GetDataset("Select Item_Desc from POS_Item_Deviation where Property_Id='" + @global.objmain.getPropertyID().ToString() + "' and POSID='" + cbooutlet.SelectedValue.ToString() + "' and Order_No='" + objDataRow["Order_No"].ToString() + "' and ItemID='" + objDataRow["ItemID"].ToString() + "' and S_No='" + objDataRow["S_No"].ToString() + "' and DT='" + @global.objmain.Get_SYSDATE().ToString("yyyy/MM/dd") + "'", "tbl");
                     foreach (DataRow objDr in objData2.Tables[0].Rows)
@@ -1240,7 +1245,7 @@ namespace Restaurant
                             foreach (DataRow objDr in objDsItem.Tables[0].Rows)
                             {
 
-                                if (Convert.ToBoolean(objDr[0]))
+                                if (objDr[0] != DBNull.Value && Convert.ToBoolean(objDr[0]))
                                 {
                                     itemdr["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1275,7 +1280,7 @@ namespace Restaurant
                             foreach (DataRow objDr in objDsItem.Tables[0].Rows)
                             {
 
-                                if (Convert.ToBoolean(objDr[0]))
+                                if (objDr[0] != DBNull.Value && Convert.ToBoolean(objDr[0]))
                                 {
                                     itemdr["Extra1"] = grd.Rows[i].Cells[3].FormattedValue.ToString();
                                 }
@@ -1496,6 +1501,7 @@ namespace Restaurant
                         {
                             grd.Rows.RemoveAt(i);
                             gridrearrage();
+                            showData();
                             bolitemdelete = false;
                             txtSN.Text = "";
                             txtcodehd.Focus();

@@ -251,7 +251,7 @@ namespace Restaurant
                 DataSet ds = new DataSet();
                 // Cancelled ('C') and complimentary ('Q') bills are left out. Tax and bill rows
                 // must agree on POS, bill number, property and date.
-                SqlDataAdapter da = new SqlDataAdapter("SELECT a.POSID,a.BILL_NO,c.TAXNAME,a.TAXONAMT,a.TAXAMT,b.Total,a.Property_ID,a.dt FROM POS_TAX_TRN_DATA a,POS_BILL_TRN_DATA b,POS_TAXCODE c where a.TAXID=c.ID and  a.POSID=b.POSID and a.BILL_NO=b.BILL_NO and a.Property_ID=b.Property_ID and a.dt=b.dt and a.dt=@dt  and b.dt=@dt  and b.sts not in('C','Q') and a.Property_ID=@propertyid ", global.conn);
+                SqlDataAdapter da = new SqlDataAdapter("SELECT a.POSID,a.BILL_NO,c.TAXNAME,a.TAXONAMT,a.TAXAMT,b.Total,a.Property_ID,a.dt FROM POS_TAX_TRN_DATA a,POS_BILL_TRN_DATA b,POS_TAXCODE c where a.TAXID=c.ID and  a.POSID=b.POSID and a.BILL_NO=b.BILL_NO and a.Property_ID=b.Property_ID and a.dt=b.dt and a.dt=@dt  and b.dt=@dt  and b.sts not in('C','Q') and a.Property_ID=@propertyid order by b.dt,b.POSID,b.BILL_NO ", global.conn);
                 da.SelectCommand.Parameters.AddWithValue("@dt", dtt.ToString("yyyy/MM/dd"));
                 da.SelectCommand.Parameters.AddWithValue("@propertyid", global.objmain.Get_PropertyId().ToString());
                 da.Fill(ds);

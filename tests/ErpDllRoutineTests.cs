@@ -75,7 +75,9 @@ namespace Tests
                 Assert.Equal("CO", trn.Rows[0]["TRN_TYPE"]);
                 Assert.Equal(2.5, Convert.ToDouble(trn.Rows[0]["QTY"]));
                 Assert.Equal(7.5, Convert.ToDouble(new SqlCommand("select QOH from POS_INV_ITEM_QOH where S_CODE='S1' and ID=" + item, c).ExecuteScalar()));
+                Assert.Equal(500.0, Convert.ToDouble(new SqlCommand("select QOHAMT from POS_INV_ITEM_QOH where S_CODE='S1' and ID=" + item, c).ExecuteScalar()));
                 Assert.Equal("B", new SqlCommand("select Status from POS_INV_BILL_TRN where REF_NO='CO0009' and TRN_TYPE='CO'", c).ExecuteScalar());
+                Assert.Equal(0.0, Convert.ToDouble(new SqlCommand("select Amount from POS_INV_BILL_TRN where REF_NO='CO0009' and TRN_TYPE='CO'", c).ExecuteScalar()));
                 Assert.Equal("CO0010", new SqlCommand("select REF_NO from POS_INV_REF where S_CODE='S1' and TRN_TYPE='CO'", c).ExecuteScalar());
             }
         }

@@ -23,16 +23,12 @@ namespace Tests
         static readonly string[] Modules = { "COMMON", "SALES", "INVENTORY", "BANQUET", "FO", "PAYROLL" };
 
         // What SQL Server itself refuses in these declarations: POS_ITEM_TRN_BOOK declares ITEM_TAX1
-        // twice; the POS_ORDER_TRN_MOD index names POS_CODE, which the table lacks; UPDATEBILL calls
-        // dblTax_Calculation with five arguments. On the ALTER path (a module run again) DROP INDEX
-        // refuses the UNIQUE constraints and re-adding them finds them there; table types in use by
-        // routines can be neither dropped nor re-created.
+        // twice; UPDATEBILL calls dblTax_Calculation with five arguments. On the ALTER path (a
+        // module run again) table types in use by routines can be neither dropped nor re-created.
         static readonly Regex Expected = new Regex(
-            "ITEM_TAX1' is specified more than once|\"POS_ITEM_TRN_BOOK\"|Column name 'POS_CODE' does not exist"
+            "ITEM_TAX1' is specified more than once|\"POS_ITEM_TRN_BOOK\""
             + "|dblTax_Calculation has too many arguments"
-            + "|explicit DROP INDEX is not allowed on index .* UNIQUE KEY|There is already an object named '\\w+_(INDX|Indx)\\w*'"
-            + "|The type '(POS|FO)_TMP_\\w+' already exists|Cannot drop type '(POS|FO)_TMP_\\w+' because it is being referenced"
-            + "|Cannot drop the index 'POS_ORDER_TRN_MOD.POS_ORDER_TRN_MOD_INDX'");
+            + "|The type '(POS|FO)_TMP_\\w+' already exists|Cannot drop type '(POS|FO)_TMP_\\w+' because it is being referenced");
 
         static string Root()
         {
@@ -141,8 +137,9 @@ namespace Tests
                     var bad = log.Split('\n').Where(l => l.Trim() != "" && !Expected.IsMatch(l)).ToList();
                     Assert.True(bad.Count == 0, string.Join("\n", bad));
 
-                    // The FO masters keyed on their number take each name once (their second index).
-                    foreach (var t in new[] { "FO_ROOM_TYPE_MST(Room_Type)", "FO_TRANSACTION_HEAD_MST(Name)", "FO_Agent_MST(Name)" })
+                    // The masters keyed on their number take each name once (their second index).
+                    foreach (var t in new[] { "FO_ROOM_TYPE_MST(Room_Type)", "FO_TRANSACTION_HEAD_MST(Name)", "FO_Agent_MST(Name)",
+                        "POS_VENDOR_MST(NAME)", "POS_UOM_MST(UOM_DESC)", "POS_TAXCODE(TaxName)", "POS_INV_ITEM_MST(NAME)" })
                     {
                         var insert = new SqlCommand("insert into " + t + " values('SUITE')", c);
                         insert.ExecuteNonQuery();

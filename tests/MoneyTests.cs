@@ -50,7 +50,10 @@ namespace Tests
             int service = Session.Insert("POS_TAXCODE", "TaxName", "SERVICE", "TaxType", 2, "Status", "A", "PrnOrd", 4, "IS_MANUAL", false);
             Session.Insert("POS_TAXSTRUTRN", "TaxStruID", Session.TaxStruId, "TaxSrNo", 3, "TaxCodeID", cess, "CalcType", "E", "Factor", 10, "TaxOn", "Tax", "TaxNo", 1, "CalculatedOn", "T", "TaxOnDisc", "N", "BASE", 100);
             Session.Insert("POS_TAXSTRUTRN", "TaxStruID", Session.TaxStruId, "TaxSrNo", 4, "TaxCodeID", service, "CalcType", "E", "Factor", 12.5, "TaxOn", "Tax", "TaxNo", 3, "CalculatedOn", "B", "TaxOnDisc", "Y", "BASE", 50);
-            string[] codes = { Session.CgstId.ToString(), Session.SgstId.ToString(), cess.ToString(), service.ToString() };
+            // A surcharge on half of the amount plus the CGST, whose taxable amount is that sum.
+            int surcharge = Session.Insert("POS_TAXCODE", "TaxName", "SURCHARGE", "TaxType", 2, "Status", "A", "PrnOrd", 5, "IS_MANUAL", false);
+            Session.Insert("POS_TAXSTRUTRN", "TaxStruID", Session.TaxStruId, "TaxSrNo", 5, "TaxCodeID", surcharge, "CalcType", "E", "Factor", 20, "TaxOn", "Tax", "TaxNo", 1, "CalculatedOn", "S", "TaxOnDisc", "N", "BASE", 50);
+            string[] codes = { Session.CgstId.ToString(), Session.SgstId.ToString(), cess.ToString(), service.ToString(), surcharge.ToString() };
             objmain obj = new objmain();
             foreach (double[] c in new[] { new[] { 1000.0, 100 }, new[] { 333.33, 0 }, new[] { 57.5, 5.75 } })
             {
@@ -62,7 +65,7 @@ namespace Tests
                 Assert.Equal("SGST", only.Split((char)1)[0]);
                 Assert.DoesNotContain((char)2, only);
             }
-            Assert.Equal("CGST\u000122.50\u0001900.00\u0002SGST\u000122.50\u0001900.00\u0002CESS\u00012.25\u000122.50\u0002SERVICE\u000159.06\u0001472.50",
+            Assert.Equal("CGST\u000122.50\u0001900.00\u0002SGST\u000122.50\u0001900.00\u0002CESS\u00012.25\u000122.50\u0002SERVICE\u000159.06\u0001472.50\u0002SURCHARGE\u0001102.25\u0001511.25",
                 obj.CalculateTax(Session.TaxStruId.ToString(), "1000", "100", null));
         }
 

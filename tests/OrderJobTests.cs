@@ -161,6 +161,11 @@ namespace Tests
                 frmKotGenTA ta = Open<frmKotGenTA>("btnKOT", "TAKE AWAY");
                 AddItem(ta, typeof(frmKotGenTA), Session.ItemIds[0], "2");
                 AddItem(ta, typeof(frmKotGenTA), Session.ItemIds[2], "3");
+                // A third line deleted by its SN leaves the totals of the first two.
+                AddItem(ta, typeof(frmKotGenTA), Session.ItemIds[1], "1");
+                C<Button>(ta, "btndeleteitem").PerformClick();
+                C<TextBox>(ta, "txtSN").Text = "3";
+                Raise(C<TextBox>(ta, "txtSN"), "OnLeave", EventArgs.Empty);
                 // 500 + 120 with CGST and SGST at 2.5% each: 651.
                 Assert.Equal("651.00", C<Label>(ta, "lblamt").Text);
                 ComboBox mode = C<ComboBox>(ta, "cbopaymentmode");

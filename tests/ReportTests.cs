@@ -182,6 +182,23 @@ namespace Tests
                 Assert.Equal(18.0, Sum(t, "Amt", "Caption='SGST Tax'"));
                 Assert.Equal(325.0, Sum(t, "Amt", "Caption='CASH'"));
                 Assert.Equal(431.0, Sum(t, "Amt", "Caption='CARD'"));
+
+                // By category, each bill's tax is shared among its item groups and adds up to it,
+                // also when a line of B2 has a structure of CGST alone: B2's SGST goes to the
+                // other line's group, its CGST to both.
+                int cgstOnly = Session.Insert("POS_TAXSTRU", "TaxStruName", "CGST ONLY", "TaxType", "E", "Status", "A", "Modules", "S");
+                Session.Insert("POS_TAXSTRUTRN", "TaxStruID", cgstOnly, "TaxSrNo", 1, "TaxCodeID", Session.CgstId, "CalcType", "E", "Factor", 2.5, "TaxOn", "Disc", "TaxNo", 0, "TaxOnDisc", "N", "BASE", 100);
+                Session.Exec("update POS_ITEM_TRN set TAXID=@p0 where ORDER_NO='K2' and S_NO=2", cgstOnly);
+                form = new frmTaxCollectionReport();
+                form.Show();
+                Pump();
+                C<RadioButton>(form, "optcategory").Checked = true;
+                C<Button>(form, "btnOK").PerformClick();
+                Assert.Empty(dialogs.Seen);
+                t = Shown()["TaxCollectionReportcategory"];
+                form.Close();
+                Assert.Equal(18.0, Math.Round(Sum(t, "Amt", "Caption='CGST'"), 2));
+                Assert.Equal(18.0, Math.Round(Sum(t, "Amt", "Caption='SGST'"), 2));
             }
         }
 

@@ -80,6 +80,7 @@ namespace Tests
         {
             Session.Start();
             SeedBill("B1");
+            int tips = Session.Insert("POS_SETTLEMENT_MST", "SETT_DESC", "TIPS BOX", "SETT_TYP", "C", "Status", "A");
             using (ModalDialogs dialogs = new ModalDialogs())
             try
             {
@@ -101,14 +102,18 @@ namespace Tests
                 // The receipts grid shows the part payment.
                 Assert.Equal("400.00", Field<DataGridView>(frm, "grdsettlement").Rows[0].Cells[2].Value);
 
-                // The balance is offered for the rest.
+                // The balance is offered for the rest, with a tip in a mode and with a remark of its own.
                 Choose(bill, "B1");
                 Assert.Equal("280.00", amount.Text);
                 Choose(mode, "CASH", false);
+                Field<TextBox>(frm, "txtTipAmt").Text = "50";
+                Choose(Field<ComboBox>(frm, "cboSettModeTip"), "TIPS BOX", false);
+                Field<TextBox>(frm, "txtRemarkTip").Text = "TIP";
                 ok.PerformClick();
                 Pump();
                 Assert.Equal("P", Sts("B1"));
-                Assert.Equal(2, Convert.ToInt32(Session.Scalar("select count(*) from POS_REC_TRN where BILL_NO='B1'")));
+                Assert.Equal(2, Convert.ToInt32(Session.Scalar("select count(*) from POS_REC_TRN where BILL_NO='B1' and SETTID=@p0 and SETT_TYP='B'", Session.CashId)));
+                Assert.Equal(tips + "|TIP", string.Join("|", Session.Rows("select SETTID,Remark from POS_REC_TRN where BILL_NO='B1' and SETT_TYP='T'").Rows[0].ItemArray));
                 Assert.Empty(dialogs.Seen);
             }
             finally

@@ -126,6 +126,33 @@ namespace Tests
             Assert.Equal(Session.User, globalclass.UID);
             Assert.Equal(Session.UserType, globalclass.UserTyp);
             Assert.Equal(Session.PropertyId, objmain.propertyID);
+
+            // The password change keeps to the user whose old password was checked, though the
+            // user id is changed afterwards; ASAPPOS with an empty company table still needs its
+            // built-in password.
+            Session.Exec("delete from POS_COMP");
+            objmain.connectflag = false;
+            using (ModalDialogs dialogs = new ModalDialogs(f =>
+            {
+                if (!(f is frmloginnontouch)) return false;
+                Field<ComboBox>(f, "txtuid").Text = Session.User;
+                Field<TextBox>(f, "txtpwd").Text = Session.UserPassword;
+                LinkLabel link = Field<LinkLabel>(f, "linkLabel1");
+                Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                Field<ComboBox>(f, "txtuid").Text = "ASAPPOS";
+                Field<TextBox>(f, "txtNewPwd").Text = Field<TextBox>(f, "txtConfirmPwd").Text = "4321";
+                Field<Button>(f, "btnCpwdok").PerformClick();
+                Login(f, "ASAPPOS", "wrong");
+                Login(f, "ASAPPOS", "master");
+                return true;
+            }))
+            {
+                new objmain().connect(Session.OutDir, 0, "RERP", "");
+                Assert.Contains("Password: Either User ID or Password is Wrong", dialogs.Seen);
+            }
+            Assert.True(objmain.connectflag);
+            Assert.Equal("ASAPPOS", globalclass.UID);
+            Assert.Equal("4321", new objmain().Dcr_Pass(Session.Scalar("select pwd from POS_emp_Mst where userid=@p0", Session.User).ToString()));
         }
 
         static int Count(string sql, params object[] values)
@@ -162,6 +189,7 @@ namespace Tests
             Assert.Equal(194, Count("POS_Geography where Flag='C'"));
             Assert.Equal(Count("POS_Geography where Flag='S'"), Count("POS_Geography s,POS_Geography c where s.Flag='S' and c.Flag='C' and c.Country='INDIA' and s.Country=c.ID"));
             Assert.Equal(506, Count("POS_Geography where Flag='T'"));
+            Assert.Equal("ORISSA", Session.Scalar("select s.State from POS_Geography s,POS_Geography t where t.Flag='T' and t.City='Balangir' and s.Flag='S' and t.State=s.ID"));
             DataRow config = Session.Rows("select * from POS_Config").Rows.Cast<DataRow>().Single();
             Assert.Equal("D000001 R000001 CGST SC B " + Session.PropertyId, string.Join(" ", new[] { "DAY_REFNO", "REC_REFNO", "TAX1", "Tax4", "Round_BY", "Property_ID" }.Select(c => config[c])));
             Assert.Equal(new[] { "GM", "KG", "LTR", "ML", "PCS", "PKT" }, Session.Rows("select UOM_DESC from POS_UOM_MST order by UOM_DESC").Rows.Cast<DataRow>().Select(r => r[0].ToString()));

@@ -101,8 +101,8 @@ namespace Tests
                 foreach (var m in Modules) new NetErpDll.ErpDll().UpdateDatabase(cs, m, "SQL SERVER");
                 var log = File.Exists("UpdateErrorLog.txt") ? File.ReadAllText("UpdateErrorLog.txt") : "";
 
-                var tables = DeclaredTables("ErpDll.2.cs", "ErpDll.3.cs", "ErpDll.6.cs", "ErpDll.7.cs", "ErpDll.8.cs", "ErpDll.Payroll.cs");
-                var routines = DeclaredRoutines("ErpDll.4.cs", "ErpDll.5.cs", "ErpDll.7.cs", "ErpDll.9.cs", "ErpDll.11.cs");
+                var tables = DeclaredTables("ErpDll.CommonTables.cs", "ErpDll.SalesTables.cs", "ErpDll.InventoryTables.cs", "ErpDll.Banquet.cs", "ErpDll.FrontOfficeTables.cs", "ErpDll.Payroll.cs");
+                var routines = DeclaredRoutines("ErpDll.CommonProcedures.cs", "ErpDll.InventoryProcedures.cs", "ErpDll.Banquet.cs", "ErpDll.FrontOfficeProcedures.cs", "ErpDll.SalesProcedures.cs");
                 using (var c = new SqlConnection(cs))
                 {
                     c.Open();
@@ -166,7 +166,7 @@ namespace Tests
                 using (var c = new SqlConnection(cs))
                 {
                     c.Open();
-                    foreach (Match m in Regex.Matches(Source("ErpDll.10.cs"), "CreateTrigger\\(\"(\\w+)\""))
+                    foreach (Match m in Regex.Matches(Source("ErpDll.UpdateDatabase.cs"), "CreateTrigger\\(\"(\\w+)\""))
                         Assert.False(Exists(c, m.Groups[1].Value), m.Groups[1].Value);
                 }
             }

@@ -33,13 +33,13 @@ namespace Tests
         static string Root()
         {
             var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (d != null && !Directory.Exists(Path.Combine(d.FullName, "001_NetErpDll"))) d = d.Parent;
+            while (d != null && !Directory.Exists(Path.Combine(d.FullName, "NetErpDll"))) d = d.Parent;
             return d.FullName;
         }
 
         static string Source(string file)
         {
-            return File.ReadAllText(Path.Combine(Root(), "001_NetErpDll", "src", file));
+            return File.ReadAllText(Path.Combine(Root(), "NetErpDll", "src", file));
         }
 
         /// <summary>Tables and their columns as each updateFile call of the files receives them.</summary>

@@ -1035,10 +1035,10 @@ namespace Main
                 try
                 {
                     this.Close();
-                    ProcessStartInfo time = new ProcessStartInfo();
-                    time.FileName = Application.StartupPath + "/Y S T.EXE";
-                    time.Arguments = "REST#" + globalclass.UID;
-                    Process.Start(time);
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.FileName = Application.StartupPath + "/Y S T.EXE";
+                    startInfo.Arguments = "REST#" + globalclass.UID;
+                    Process.Start(startInfo);
                     
                 }
                 catch
@@ -1072,10 +1072,10 @@ namespace Main
                         // The form closes before the new instance starts, so the new process does
                         // not overlap this window.
                         this.Close();
-                        ProcessStartInfo time = new ProcessStartInfo();
-                        time.FileName = Application.StartupPath + "/Y S T.EXE";
-                        time.Arguments = "TOUCH#" + globalclass.UID;
-                        Process.Start(time);
+                        ProcessStartInfo startInfo = new ProcessStartInfo();
+                        startInfo.FileName = Application.StartupPath + "/Y S T.EXE";
+                        startInfo.Arguments = "TOUCH#" + globalclass.UID;
+                        Process.Start(startInfo);
 
                     }
                     catch
@@ -1125,10 +1125,10 @@ namespace Main
 
                     // Inventory starts the new process first and closes this form afterwards,
                     // which is the opposite order from the sales buttons.
-                    ProcessStartInfo time = new ProcessStartInfo();
-                    time.FileName = Application.StartupPath + "/Y S T.EXE";
-                    time.Arguments = "INV#" + globalclass.UID;
-                    Process.Start(time);
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.FileName = Application.StartupPath + "/Y S T.EXE";
+                    startInfo.Arguments = "INV#" + globalclass.UID;
+                    Process.Start(startInfo);
                     this.Close();
 
                 }
@@ -1148,10 +1148,10 @@ namespace Main
                 try
                 {
 
-                    ProcessStartInfo myTimer = new ProcessStartInfo();
-                    myTimer.FileName = Application.StartupPath + "/Event";
-                    myTimer.Arguments = "BNQ#" + globalclass.UID;
-                    Process.Start(myTimer);
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.FileName = Application.StartupPath + "/Event";
+                    startInfo.Arguments = "BNQ#" + globalclass.UID;
+                    Process.Start(startInfo);
                 }
                 catch
                 { this.Show(); }
@@ -1174,10 +1174,10 @@ namespace Main
                 try
                 {
 
-                    ProcessStartInfo myTimer = new ProcessStartInfo();
-                    myTimer.FileName = Application.StartupPath + "/Payroll.EXE";
-                    myTimer.Arguments = "A";
-                    Process.Start(myTimer);
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.FileName = Application.StartupPath + "/Payroll.EXE";
+                    startInfo.Arguments = "A";
+                    Process.Start(startInfo);
                 }
                 catch
                 { }
@@ -1239,10 +1239,10 @@ namespace Main
                 try
                 {
 
-                    ProcessStartInfo myTimer = new ProcessStartInfo();
-                    myTimer.FileName = Application.StartupPath + "/Y S T FO";
-                    myTimer.Arguments = "FO#" + globalclass.UID;
-                    Process.Start(myTimer);
+                    ProcessStartInfo startInfo = new ProcessStartInfo();
+                    startInfo.FileName = Application.StartupPath + "/Y S T FO";
+                    startInfo.Arguments = "FO#" + globalclass.UID;
+                    Process.Start(startInfo);
                 }
                 catch
                 { this.Show(); }

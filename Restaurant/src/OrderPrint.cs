@@ -842,15 +842,15 @@ namespace Restaurant
         /// </summary>
         internal static void Print(string printerName, byte[] document)
         {
-            NativeMethodss.DOC_INFO_1 pInfo = new NativeMethodss.DOC_INFO_1();
+            NativeMethods.DOC_INFO_1 pInfo = new NativeMethods.DOC_INFO_1();
             // "RAW" makes the spooler pass the bytes straight through; any other data type would
             // have the driver interpret them.
             pInfo.pDataType = "RAW";
             pInfo.pDocName = "POS PRINT";
             IntPtr hPrinter = new IntPtr(0);
-            if (NativeMethodss.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
+            if (NativeMethods.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
             {
-                if (NativeMethodss.StartDocPrinter(hPrinter, 1, pInfo))
+                if (NativeMethods.StartDocPrinter(hPrinter, 1, pInfo))
                 {
                     Int32 dwBytesWritten = 0;
                     byte[] data = document;
@@ -859,11 +859,11 @@ namespace Restaurant
                     IntPtr unmanagedBytes = Marshal.AllocCoTaskMem(data.Length);
                     Marshal.Copy(data, 0, unmanagedBytes, data.Length);
 
-                    if (NativeMethodss.StartPagePrinter(hPrinter))
+                    if (NativeMethods.StartPagePrinter(hPrinter))
                     {
                         // Write your bytes.
-                        NativeMethodss.WritePrinter(hPrinter, unmanagedBytes, data.Length, out dwBytesWritten);
-                        NativeMethodss.EndPagePrinter(hPrinter);
+                        NativeMethods.WritePrinter(hPrinter, unmanagedBytes, data.Length, out dwBytesWritten);
+                        NativeMethods.EndPagePrinter(hPrinter);
                     }
                     else
                     {	// Win32Exception will contain info re the error
@@ -873,13 +873,13 @@ namespace Restaurant
                     Marshal.FreeCoTaskMem(unmanagedBytes);
 
                     // End the print job.
-                    NativeMethodss.EndDocPrinter(hPrinter);
+                    NativeMethods.EndDocPrinter(hPrinter);
                 }
                 else
                 {	// Win32Exception will contain info re the error
                     throw new Win32Exception();
                 }
-                NativeMethodss.ClosePrinter(hPrinter);
+                NativeMethods.ClosePrinter(hPrinter);
             }
             else
             {	// Win32Exception will contain info re the error

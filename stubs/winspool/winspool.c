@@ -1,5 +1,5 @@
 /* Stand-in for the Windows print spooler (winspool.drv): the seven entry points OrderPrint's raw
- * printing calls (Restaurant/src/NativeMethodss.cs). There are no Windows printers here, so
+ * printing calls (Restaurant/src/NativeMethods.cs). There are no Windows printers here, so
  * each print job's bytes are appended to a file named after the printer, in the spool folder
  * named by the environment variable YST_SPOOL, or else a "spool" folder beside this library
  * (which the build puts beside the executable). Mono finds this library through the dllmap in

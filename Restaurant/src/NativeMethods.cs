@@ -8,7 +8,7 @@ namespace Restaurant
     /// Mono the dllmap in the program's settings file points winspool.Drv at the stand-in in
     /// stubs/winspool.
     /// </summary>
-    internal static class NativeMethodss
+    internal static class NativeMethods
     {
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public class DOC_INFO_1

@@ -259,7 +259,7 @@ namespace Restaurant
                 // Example: amount 600 against balance 500 is refused.
                 if (Convert.ToDouble(txtSettAmt.Text) > Convert.ToDouble(txtSettBalAmt.Text))
                 {
-                    int num1 = (int)MessageBox.Show("Settlement Amount Can't be Greater Than Balance Amount", "Amount");
+                    MessageBox.Show("Settlement Amount Can't be Greater Than Balance Amount", "Amount");
                 }
                 else
                 {
@@ -268,7 +268,7 @@ namespace Restaurant
                     {
                         if (txtccNo.Text == "")
                         {
-                            int num = (int)MessageBox.Show("Enter Card Number", "Card Number");
+                            MessageBox.Show("Enter Card Number", "Card Number");
                             txtccNo.Focus();
                             return;
                         }
@@ -278,20 +278,20 @@ namespace Restaurant
                             lblBalance.Text = "0";
                         if (Convert.ToDouble(lblBalance.Text) < Convert.ToDouble(txtSettAmt.Text))
                         {
-                            int num = (int)MessageBox.Show("Insufficient Card Balance", "Insufficient Card Balance");
+                            MessageBox.Show("Insufficient Card Balance", "Insufficient Card Balance");
                             return;
                         }
                     }
                     // Modes "A" and "B" each need a code chosen in txtcode.
                     if (settmode == "A" && txtcode.Text == "")
                     {
-                        int num = (int)MessageBox.Show("Select Guest/Buyer Code", "Guest/Buyer Code");
+                        MessageBox.Show("Select Guest/Buyer Code", "Guest/Buyer Code");
                         txtcode.Focus();
                         return;
                     }
                     if (settmode == "B" && txtcode.Text == "")
                     {
-                        int num = (int)MessageBox.Show("Select Company Code", "Company Code");
+                        MessageBox.Show("Select Company Code", "Company Code");
                         txtcode.Focus();
                         return;
                     }
@@ -300,13 +300,13 @@ namespace Restaurant
                     {
                         if (txtroomNo.Text == "")
                         {
-                            int num = (int)MessageBox.Show("Room No. Can't be Blank", "Room No.");
+                            MessageBox.Show("Room No. Can't be Blank", "Room No.");
                             txtroomNo.Focus();
                             return;
                         }
                         if (lblRoomGuest.Text == "")
                         {
-                            int num = (int)MessageBox.Show("Guest Name Can't be Blank", "Guest Name");
+                            MessageBox.Show("Guest Name Can't be Blank", "Guest Name");
                             return;
                         }
                     }
@@ -316,12 +316,12 @@ namespace Restaurant
                     // nonzero, then the tip mode only if the tip is nonzero.
                     if (cboSettPOS.Text == "")
                     {
-                        int num = (int)MessageBox.Show("Settlement Outlet Can't be Blank", "POS");
+                        MessageBox.Show("Settlement Outlet Can't be Blank", "POS");
                         cboSettPOS.Focus();
                     }
                     else if (cboSettBillNo.Text == "")
                     {
-                        int num = (int)MessageBox.Show("Bill No Can't be Blank", "Bill No");
+                        MessageBox.Show("Bill No Can't be Blank", "Bill No");
                         cboSettBillNo.Focus();
                     }
                     else
@@ -330,7 +330,7 @@ namespace Restaurant
                         {
                             if (cboSettMode.Text == "")
                             {
-                                int num = (int)MessageBox.Show("Settlement Mode Can't be Blank", "Settlement Mode");
+                                MessageBox.Show("Settlement Mode Can't be Blank", "Settlement Mode");
                                 cboSettMode.Focus();
                                 return;
                             }
@@ -338,7 +338,7 @@ namespace Restaurant
                         // A tip with no mode stops here, and nothing is saved.
                         if (Convert.ToDouble(txtTipAmt.Text) != 0.0 && cboSettModeTip.Text == "")
                         {
-                            int num = (int)MessageBox.Show("Tip Settlement Mode Can't be Blank", "Settlement Mode");
+                            MessageBox.Show("Tip Settlement Mode Can't be Blank", "Settlement Mode");
                             cboSettModeTip.Focus();
                         }
                         else
@@ -390,7 +390,7 @@ namespace Restaurant
                             // Passing the DataTable through AddWithValue sends it as a
                             // table-valued parameter, so the rows built above must match the table
                             // type the procedure expects.
-                            sqlCommand1.Parameters.AddWithValue("@tmpsett", (object)dt);
+                            sqlCommand1.Parameters.AddWithValue("@tmpsett", dt);
                             sqlCommand1.ExecuteNonQuery();
                             // The grid is refreshed before the clear because bindgridsettlement
                             // reads the outlet and bill number from these controls, and the clear
@@ -403,7 +403,7 @@ namespace Restaurant
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message.ToString(), "Settlement");
+                MessageBox.Show(ex.Message.ToString(), "Settlement");
             }
         }
 
@@ -453,17 +453,17 @@ namespace Restaurant
         {
             if (cboCancelPos.Text == "")
             {
-                int num1 = (int)MessageBox.Show("POS Can't be Blank", "POS");
+                MessageBox.Show("POS Can't be Blank", "POS");
                 cboCancelPos.Focus();
             }
             else if (cboCancelBillNo.Text == "")
             {
-                int num2 = (int)MessageBox.Show("Bill No Can't be Blank", "Bill No");
+                MessageBox.Show("Bill No Can't be Blank", "Bill No");
                 cboCancelBillNo.Focus();
             }
             else if (txtReason.Text == "")
             {
-                int num3 = (int)MessageBox.Show("Reason Can't be Blank", "Reason");
+                MessageBox.Show("Reason Can't be Blank", "Reason");
                 txtReason.Focus();
             }
             else
@@ -480,7 +480,7 @@ namespace Restaurant
                         compguest = global.objmain.Get_ReturnValue();
                         if (compguest == "")
                         {
-                            int num = (int)MessageBox.Show("Select NC Type", "NC Type");
+                            MessageBox.Show("Select NC Type", "NC Type");
                             return;
                         }
                         // The type is cut to 50 characters, so a 60-character value keeps its
@@ -516,7 +516,7 @@ namespace Restaurant
                         {
                             SqlCommand sqlCommand2 = new SqlCommand("StockOperationCancel", global.conn);
                             sqlCommand2.CommandType = CommandType.StoredProcedure;
-                            sqlCommand2.Parameters.Add("@propertyid", SqlDbType.Int).Value = (object)global.objmain.getPropertyID();
+                            sqlCommand2.Parameters.Add("@propertyid", SqlDbType.Int).Value = global.objmain.getPropertyID();
                             sqlCommand2.Parameters.Add("@dt", SqlDbType.DateTime).Value = dtpCancelDate.Value.ToString("yyyy/MM/dd");
                             sqlCommand2.Parameters.Add("@BillNo", SqlDbType.NVarChar).Value = cboCancelBillNo.Text;
                             sqlCommand2.Parameters.Add("@UID", SqlDbType.NVarChar).Value = global.objmain.GetUID();
@@ -530,7 +530,7 @@ namespace Restaurant
                 }
                 catch (Exception ex)
                 {
-                    int num = (int)MessageBox.Show(ex.Message.ToString(), "Bill Cancellation");
+                    MessageBox.Show(ex.Message.ToString(), "Bill Cancellation");
                 }
             }
         }
@@ -594,9 +594,9 @@ namespace Restaurant
         private void cboSettPOS_Leave(object sender, EventArgs e)
         {
             cboSettPOS.BackColor = Color.White;
-            if (!(cboSettPOS.Text != "") || Convert.ToInt32((object)cboSettPOS.SelectedIndex) != -1)
+            if (cboSettPOS.Text == "" || cboSettPOS.SelectedIndex != -1)
                 return;
-            int num = (int)MessageBox.Show("Incorrect Outlet", "Wrong Input");
+            MessageBox.Show("Incorrect Outlet", "Wrong Input");
             cboSettPOS.Text = "";
         }
 
@@ -605,9 +605,9 @@ namespace Restaurant
         /// </summary>
         private void cboSettBillNo_Leave(object sender, EventArgs e)
         {
-            if (!(cboSettBillNo.Text != "") || Convert.ToInt32((object)cboSettBillNo.SelectedIndex) != -1)
+            if (cboSettBillNo.Text == "" || cboSettBillNo.SelectedIndex != -1)
                 return;
-            int num = (int)MessageBox.Show("Incorrect Bill Number", "Wrong Input");
+            MessageBox.Show("Incorrect Bill Number", "Wrong Input");
             cboSettBillNo.Text = "";
         }
 
@@ -617,36 +617,36 @@ namespace Restaurant
         private void cboSettMode_Leave(object sender, EventArgs e)
         {
             cboSettMode.BackColor = Color.White;
-            if (!(cboSettMode.Text != "") || Convert.ToInt32((object)cboSettMode.SelectedIndex) != -1)
+            if (cboSettMode.Text == "" || cboSettMode.SelectedIndex != -1)
                 return;
-            int num = (int)MessageBox.Show("Incorrect Settlement Mode", "Wrong Input");
+            MessageBox.Show("Incorrect Settlement Mode", "Wrong Input");
             cboSettMode.Text = "";
         }
 
         private void cboSettModeTip_Leave(object sender, EventArgs e)
         {
             cboSettModeTip.BackColor = Color.White;
-            if (!(cboSettModeTip.Text != "") || Convert.ToInt32((object)cboSettModeTip.SelectedIndex) != -1)
+            if (cboSettModeTip.Text == "" || cboSettModeTip.SelectedIndex != -1)
                 return;
-            int num = (int)MessageBox.Show("Incorrect Settlement Mode", "Wrong Input");
+            MessageBox.Show("Incorrect Settlement Mode", "Wrong Input");
             cboSettModeTip.Text = "";
         }
 
         private void cboCancelPos_Leave(object sender, EventArgs e)
         {
             cboCancelPos.BackColor = Color.White;
-            if (!(cboCancelPos.Text != "") || Convert.ToInt32((object)cboCancelPos.SelectedIndex) != -1)
+            if (cboCancelPos.Text == "" || cboCancelPos.SelectedIndex != -1)
                 return;
-            int num = (int)MessageBox.Show("Incorrect Outlet", "Wrong Input");
+            MessageBox.Show("Incorrect Outlet", "Wrong Input");
             cboCancelPos.Text = "";
         }
 
         private void cboCancelBillNo_Leave(object sender, EventArgs e)
         {
             cboCancelBillNo.BackColor = Color.White;
-            if (!(cboCancelBillNo.Text != "") || Convert.ToInt32((object)cboCancelBillNo.SelectedIndex) != -1)
+            if (cboCancelBillNo.Text == "" || cboCancelBillNo.SelectedIndex != -1)
                 return;
-            int num = (int)MessageBox.Show("Incorrect Bill Number", "Wrong Input");
+            MessageBox.Show("Incorrect Bill Number", "Wrong Input");
             cboCancelBillNo.Text = "";
         }
 

@@ -532,7 +532,7 @@ namespace Restaurant
 			bool result = false;
 			SqlCommand sqlCommand = new SqlCommand();
 			sqlCommand.CommandText = "select * from POS_CARD_Block where card_No=@cardNo";
-			sqlCommand.Parameters.Add("@cardNo", SqlDbType.NVarChar).Value = (object)CardNo ?? "";
+			sqlCommand.Parameters.Add("@cardNo", SqlDbType.NVarChar).Value = CardNo ?? "";
 			sqlCommand.Connection = global.conn;
 			SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
 			if (sqlDataReader.Read())

@@ -8,8 +8,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The settings forms of the admin window: the front-office link (frmfolink, jobs.md J51) and
-    /// the table display (frmtabledisplaydetail, J52), and the rows they write.
+    /// The settings forms of the admin window: the front-office link (frmfolink) and
+    /// the table display (frmtabledisplaydetail), and the rows they write.
     /// </summary>
     public class AdminSettingsTests
     {

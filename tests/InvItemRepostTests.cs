@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The item quantity recalculation of frmInvItemRepost (jobs.md J62), opened from the admin window.</summary>
+    /// <summary>The item quantity recalculation of frmInvItemRepost, opened from the admin window.</summary>
     public class InvItemRepostTests
     {
         [Fact]

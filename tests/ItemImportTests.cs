@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The item import and export of frmExcelItemImport (jobs.md J90, J92), through the Excel
+    /// The item import and export of frmExcelItemImport, through the Excel
     /// stand-in, opened from the admin window.
     /// </summary>
     public class ItemImportTests : IDisposable

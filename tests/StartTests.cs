@@ -15,7 +15,7 @@ namespace Tests
 {
     /// <summary>
     /// The program's start: the login, the schema build, the licence check, and the jobs of
-    /// frmmain_Load (jobs.md J03-J07, J09).
+    /// frmmain_Load.
     /// </summary>
     public class StartTests
     {

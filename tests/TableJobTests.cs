@@ -13,7 +13,7 @@ using static Tests.FormDriver;
 namespace Tests
 {
     /// <summary>
-    /// The table chart's own jobs (frmtable, jobs.md J22, J32, J35-J37), driven through its buttons
+    /// The table chart's own jobs (frmtable), driven through its buttons
     /// and its right-click menu in the billing window: its modes sending a table to its window,
     /// combine tables, combine bills, remove the service charge of a bill and make a bill NC.
     /// </summary>

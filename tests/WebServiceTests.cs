@@ -10,7 +10,7 @@ namespace Tests
 {
     /// <summary>
     /// The two forms that call the vendor's web services, opened from the admin window, against
-    /// the web stand-in (stubs/web): the master sync (jobs.md J93) and the licence keys (§12).
+    /// the web stand-in (stubs/web): the master sync and the licence keys.
     /// </summary>
     public class WebServiceTests : IDisposable
     {

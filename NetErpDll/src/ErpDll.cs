@@ -41,7 +41,7 @@ namespace NetErpDll
             g_updateFile(Table_Name, No_of_Fields, Fields_Name, Fields_Type, Fields_Size, Field_Not_Null, Allow_AutoIncreament, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
 
         }
-        public void g_updateFile(string Table_Name, int No_of_Fields, string[] Fields_Name, string[] Fields_Type, int[] Fields_Size, bool[] Fields_Allow_Zero_Length, bool[] Fields_Type_As_AutoNumber, bool[] Fields_Default_TF, object[] Fields_Default_Val, int No_of_Indexes, string[] Index_Name, string[] Indx_field_Name, bool[] Prim_info, bool[] Uniq_info)
+        public void g_updateFile(string Table_Name, int No_of_Fields, string[] Fields_Name, string[] Fields_Type, int[] Fields_Size, bool[] Fields_Not_Null, bool[] Fields_Type_As_AutoNumber, bool[] Fields_Default_TF, object[] Fields_Default_Val, int No_of_Indexes, string[] Index_Name, string[] Indx_field_Name, bool[] Prim_info, bool[] Uniq_info)
         {
 
             ArrayList arrField_Name = new ArrayList();
@@ -58,19 +58,19 @@ namespace NetErpDll
             {
 
                 if (BackEnd != "MYSQL") dropindex(Table_Name, No_of_Indexes, Indx_field_Name, Index_Name, Prim_info);
-                Update_Table_Structure(Table_Name, No_of_Fields, Fields_Name, Fields_Type, Fields_Size, Fields_Allow_Zero_Length, Fields_Type_As_AutoNumber, Fields_Default_TF, Fields_Default_Val);
+                Update_Table_Structure(Table_Name, No_of_Fields, Fields_Name, Fields_Type, Fields_Size, Fields_Not_Null, Fields_Type_As_AutoNumber, Fields_Default_TF, Fields_Default_Val);
             }
             else
             {
 
-                Create_Table_Structure(Table_Name, No_of_Fields, Fields_Name, Fields_Type, Fields_Size, Fields_Allow_Zero_Length, Fields_Type_As_AutoNumber, Fields_Default_TF, Fields_Default_Val);
+                Create_Table_Structure(Table_Name, No_of_Fields, Fields_Name, Fields_Type, Fields_Size, Fields_Not_Null, Fields_Type_As_AutoNumber, Fields_Default_TF, Fields_Default_Val);
 
             }
             if (BackEnd != "MYSQL") createindex(Table_Name, No_of_Indexes, Indx_field_Name, Index_Name, Prim_info, Uniq_info);
 
         }
 
-        public void Update_Table_Structure(string Table_Name, int No_of_Fields, string[] Fields_Name, string[] Fields_Type, int[] Fields_Size, bool[] Fields_Allow_Zero_Length, bool[] Fields_Type_As_AutoNumber, bool[] Fields_Default_TF, object[] Fields_Default_Val)
+        public void Update_Table_Structure(string Table_Name, int No_of_Fields, string[] Fields_Name, string[] Fields_Type, int[] Fields_Size, bool[] Fields_Not_Null, bool[] Fields_Type_As_AutoNumber, bool[] Fields_Default_TF, object[] Fields_Default_Val)
         {
             string StrCrTab;
             int I;
@@ -137,8 +137,7 @@ namespace NetErpDll
                             StrCrTab = StrCrTab + "(" + Fields_Size[I].ToString() + ")";
                     }
 
-                    // Despite its name, Fields_Allow_Zero_Length set to true produces NOT NULL.
-                    if (Fields_Allow_Zero_Length[I] == true)
+                    if (Fields_Not_Null[I] == true)
                     {
                         StrCrTab = StrCrTab + " not null";
                     }
@@ -253,7 +252,7 @@ namespace NetErpDll
         /// Builds one comma-separated column list, then creates either a table or, for names
         /// starting with "TT", a temporary structure.
         /// </summary>
-        public void Create_Table_Structure(string Table_Name, int No_of_Fields, string[] Fields_Name, string[] Fields_Type, int[] Fields_Size, bool[] Fields_Allow_Zero_Length, bool[] Fields_Type_As_AutoNumber, bool[] Fields_Default_TF, object[] Fields_Default_Val)
+        public void Create_Table_Structure(string Table_Name, int No_of_Fields, string[] Fields_Name, string[] Fields_Type, int[] Fields_Size, bool[] Fields_Not_Null, bool[] Fields_Type_As_AutoNumber, bool[] Fields_Default_TF, object[] Fields_Default_Val)
         {
             string StrCrTab = "";
             string TP;
@@ -276,7 +275,7 @@ namespace NetErpDll
                 // caught and the column falls back to NULL instead of aborting the build.
                 try
                 {
-                    if (Fields_Allow_Zero_Length[I] == true)
+                    if (Fields_Not_Null[I] == true)
                     {
                         StrCrTab = StrCrTab + " not null";
 

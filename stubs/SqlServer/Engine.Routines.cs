@@ -142,6 +142,8 @@ namespace SqlServerStandIn
                 bool unknown = false, found = false, qualFound = false;
                 foreach (var o in chain)
                 {
+                    // The rows an INSERT takes from its SELECT do not see the target's columns.
+                    if (o is InsertSpecification ins && ins.InsertSource.FirstTokenIndex <= col.FirstTokenIndex && ins.InsertSource.LastTokenIndex >= col.LastTokenIndex) continue;
                     foreach (var (alias, cols) in BindTables(o, triggerTable, tableVars))
                     {
                         if (qual != null && !string.Equals(alias, qual, StringComparison.OrdinalIgnoreCase)) continue;

@@ -74,12 +74,8 @@ namespace NetErpDll
             s += "On POS_POS_MST \n";
             s += " After Insert,Update \n";
             s += " As \n";
-            s += " declare @propertyid int \n";
-            s += " declare @poscode nvarchar(30) \n";
             // The POS master takes its property from each changed row. Its code goes into the Pos
             // column, not Ref_No.
-            s += " Select @propertyid=Property_Id from inserted \n";
-            s += " select @poscode=Pos_Code from inserted \n";
             s += " declare @dt datetime \n";
             // The time is read once, so every log row written by one firing shares the same
             // Ref_Date.
@@ -93,8 +89,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @itemcode nvarchar(30) \n";
-            s += " select @itemcode=Item_Code from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             // The item master is not tied to one property, so one log row is written for each
@@ -118,11 +112,7 @@ namespace NetErpDll
             s += "On POS_ITEM_Rate \n";
             s += " After Insert,Update \n";
             s += " As \n";
-            s += " declare @propertyid int \n";
-            s += " declare @itemcode nvarchar(30) \n";
-            s += " select @itemcode=Item_Code from inserted \n";
             // Rates carry their own property, so no cursor is needed.
-            s += " select @propertyid=Property_ID from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " insert into POS_Data_Log(Module,Operation,Ref_Date,Ref_No,Property_Id) select 'S','ITEM RATE',@dt,Item_Code,Property_ID from inserted \n";            
@@ -132,8 +122,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @kitcode nvarchar(30) \n";
-            s += " select @kitcode=Property_ID from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A' \n";
@@ -153,8 +141,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @groupcode nvarchar(30) \n";
-            s += " select @groupcode=GRP_Code from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A' \n";
@@ -174,8 +160,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @catcode nvarchar(30) \n";
-            s += " select @catcode=CAT_Code from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A' \n";
@@ -195,8 +179,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @taxcode nvarchar(30) \n";
-            s += " select @taxcode=TaxCode from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A' \n";
@@ -216,8 +198,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @taxstrucode nvarchar(30) \n";
-            s += " select @taxstrucode=taxstrucode from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A' \n";
@@ -236,8 +216,6 @@ namespace NetErpDll
             s += " After Insert,Update \n";
             s += " As \n";
             s += " declare @propertyid int \n";
-            s += " declare @taxstrucode nvarchar(30) \n";
-            s += " select @taxstrucode=taxstrucode from inserted \n";
             s += " declare @dt datetime \n";
             s += " set @dt=(select getdate()) \n";
             s += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A'\n";

@@ -22,12 +22,11 @@ namespace Tests
     {
         static readonly string[] Modules = { "COMMON", "SALES", "INVENTORY", "BANQUET", "FO", "PAYROLL" };
 
-        // What SQL Server itself refuses in these declarations: POS_ITEM_TRN_BOOK declares ITEM_TAX1
-        // twice; UPDATEBILL calls dblTax_Calculation with five arguments. On the ALTER path (a
-        // module run again) table types in use by routines can be neither dropped nor re-created.
+        // What SQL Server itself refuses in these declarations: UPDATEBILL calls dblTax_Calculation
+        // with five arguments. On the ALTER path (a module run again) table types in use by
+        // routines can be neither dropped nor re-created.
         static readonly Regex Expected = new Regex(
-            "ITEM_TAX1' is specified more than once|\"POS_ITEM_TRN_BOOK\""
-            + "|dblTax_Calculation has too many arguments"
+            "dblTax_Calculation has too many arguments"
             + "|The type '(POS|FO)_TMP_\\w+' already exists|Cannot drop type '(POS|FO)_TMP_\\w+' because it is being referenced");
 
         static string Root()
@@ -114,11 +113,6 @@ namespace Tests
                             continue;
                         }
                         var dt = new DataTable();
-                        if (t.Key == "POS_ITEM_TRN_BOOK")
-                        {
-                            Assert.False(Exists(c, t.Key));
-                            continue;
-                        }
                         new SqlDataAdapter("select * from " + t.Key + " where 1=2", c).Fill(dt);
                         var have = dt.Columns.Cast<DataColumn>().Select(x => x.ColumnName.ToUpperInvariant()).ToList();
                         Assert.Equal(t.Value.Select(x => x.ToUpperInvariant()).Distinct().OrderBy(x => x), have.OrderBy(x => x));

@@ -13,9 +13,9 @@ namespace NetErpDll
         /// </summary>
         private void RUpdateTable()
         {
-            // Any exception thrown by any step lands in the empty catch below. It ends the whole
-            // run without a message, so the tables after the failing one, and the inventory,
-            // procedure and view steps, are left out.
+            // Any exception thrown by any step lands in the catch below, which logs it. It ends the
+            // whole run, so the tables after the failing one, and the inventory, procedure and
+            // view steps, are left out.
             try
             {
                 #region POS_GROUP_MST
@@ -1702,7 +1702,7 @@ namespace NetErpDll
                 m_Data_Field[7] = "ITEM_QTY"; m_dat_type[7] = "dbDouble"; m_dat_size[7] = 8;
                 m_Data_Field[8] = "ITEM_RATE"; m_dat_type[8] = "dbCurrency"; m_dat_size[8] = 8;
                 m_Data_Field[9] = "ITEM_AMT"; m_dat_type[9] = "dbCurrency"; m_dat_size[9] = 8;
-                m_Data_Field[10] = "ITEM_TAX1"; m_dat_type[10] = "dbCurrency"; m_dat_size[10] = 8;
+                m_Data_Field[10] = "ITEM_TAX"; m_dat_type[10] = "dbCurrency"; m_dat_size[10] = 8;
                 m_Data_Field[11] = "ITEM_DISC"; m_dat_type[11] = "dbDouble"; m_dat_size[11] = 8;
                 m_Data_Field[12] = "ITEM_FLAG"; m_dat_type[12] = "dbText"; m_dat_size[12] = 1;
                 m_Data_Field[13] = "ITEM_DISCTYP"; m_dat_type[13] = "dbText"; m_dat_size[13] = 10;
@@ -2504,8 +2504,10 @@ CreateProcedureFunction();
 CreateView();
 
             }
-            catch (Exception )
-            { }
+            catch (Exception exp)
+            {
+                writelog(DateTime.Now.ToString() + exp.Message);
+            }
 
 
         }

@@ -223,6 +223,13 @@ namespace Tests
                 Raise(desc, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Pump();
                 ComboBox category = C<ComboBox>(form, "cbocategory");
+                // A category typed, not picked from the list, is asked for again and adds no line.
+                category.Text = "MAIN";
+                C<TextBox>(form, "txtItemOpen").Text = "DAL MAKHANI";
+                C<TextBox>(form, "txtQtyOpen").Text = C<TextBox>(form, "txtMinQty").Text = C<TextBox>(form, "txtMaxQty").Text = "1";
+                C<Button>(form, "btnaddOpen").PerformClick();
+                Assert.Equal(new[] { "Category: Select Category" }, dialogs.Seen);
+                dialogs.Seen.Clear();
                 category.SelectedIndex = category.FindStringExact("MAIN COURSE");
                 C<TextBox>(form, "txtMinQty").Text = "1";
                 C<TextBox>(form, "txtMaxQty").Text = "2";

@@ -365,7 +365,7 @@ namespace Restaurant
 
         private void btnaddOpen_Click(object sender, EventArgs e)
         {
-            if (cbocategory.Text == "")
+            if (cbocategory.Text == "" || cbocategory.SelectedValue == null)
             {
                 MessageBox.Show("Select Category", "Category");
                 cbocategory.Focus();  return;

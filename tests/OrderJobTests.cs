@@ -386,6 +386,10 @@ namespace Tests
                 table.SelectedItem = "T1";
                 C<ComboBox>(modify, "cboKotNo").SelectedItem = "K0100";
                 Assert.Equal("STAFF MEAL", C<TextBox>(modify, "txtPhone").Text);
+                // The cover, saved as a whole number, takes digits only.
+                KeyPressEventArgs point = new KeyPressEventArgs('.');
+                Raise(C<TextBox>(modify, "txtcover"), "OnKeyPress", point);
+                Assert.True(point.Handled);
                 AddItem(modify, typeof(frmNCKotModify), Session.ItemIds[1], "1");
                 C<TextBox>(modify, "txtkotremark").Text = "ONE DAL MORE";
                 C<Button>(modify, "btnprintkot").PerformClick();

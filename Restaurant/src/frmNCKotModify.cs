@@ -1345,7 +1345,7 @@ namespace Restaurant
 
         private void txtcover_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
+            if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }

@@ -24,9 +24,9 @@ namespace Restaurant
 
         /// <summary>
         /// Saves the run date. Moving forward, or staying on the same day, archives the current day
-        /// through NextDate. Moving back reopens an archived day through PreviousDate. Either way
-        /// SYS_DATE is then written, the optional backup runs, the change is logged and the
-        /// in-memory date is updated.
+        /// through NextDate. Moving back reopens an archived day through PreviousDate. Unless that
+        /// step fails and is rolled back, SYS_DATE is then written, the optional backup runs, the
+        /// change is logged and the in-memory date is updated.
         /// </summary>
         private void cmdsave_Click(object sender, EventArgs e)
         {
@@ -106,7 +106,8 @@ namespace Restaurant
                     // end of this handler. It closes the day that Get_SYSDATE still returns: card
                     // payouts and emailed reports are dated to that old day, not to the new run
                     // date.
-                    NextDate();
+                    if (!NextDate())
+                        return;
                     cmd.CommandText = "Update POS_Config set SYS_DATE=@sysdate";
                     // The date goes to SQL Server as a yyyy/MM/dd string, the same form every
                     // query in this form uses.
@@ -135,7 +136,8 @@ namespace Restaurant
                         return;
                     }
 
-                    PreviousDate();
+                    if (!PreviousDate())
+                        return;
                     cmd.CommandText = "Update POS_Config set SYS_DATE=@sysdate";
                     cmd.Parameters.AddWithValue("@sysdate", dtpRundate.Value.ToString("yyyy/MM/dd"));
                     cmd.Connection = global.conn;
@@ -926,10 +928,11 @@ namespace Restaurant
             }
         }
 
-        private void NextDate()
+        private bool NextDate()
         {
             SqlCommand cmd = new SqlCommand();
             SqlTransaction trn;
+            bool committed = false;
             DateTime dtt = global.objmain.Get_SYSDATE();
             // Once this local transaction is open on the shared global.conn, SqlClient refuses any
             // command on that connection that lacks Transaction = trn. That is why every command
@@ -1227,8 +1230,9 @@ namespace Restaurant
 
                 // The commit comes before the email work. Report or mail failures cannot undo the
                 // archive; they still reach the catch block below, which rolls back only a
-                // transaction not yet committed.
+                // transaction not yet committed, and the day end still counts as done.
                 trn.Commit();
+                committed = true;
 
 
 
@@ -1372,6 +1376,7 @@ namespace Restaurant
                 if (trn.Connection != null)
                     trn.Rollback();
             }
+            return committed;
         }
 
         /// <summary>
@@ -1379,7 +1384,7 @@ namespace Restaurant
         /// the live tables. Card transactions and card masters archived by NextDate are not
         /// restored.
         /// </summary>
-        private void PreviousDate()
+        private bool PreviousDate()
         {
             SqlCommand cmd = new SqlCommand();
             SqlTransaction trn;
@@ -1449,7 +1454,9 @@ namespace Restaurant
             {
                 MessageBox.Show(ex.Message.ToString());
                 trn.Rollback();
+                return false;
             }
+            return true;
         }
 
         private void frmchangedate_Paint(object sender, PaintEventArgs e)

@@ -146,8 +146,8 @@ namespace Main
         /// <summary>
         /// Returns opening balance plus summed incoming quantity minus summed outgoing quantity.
         /// For example, opening 10, incoming 25 and outgoing 8 give 27. The queries run in the
-        /// caller's transaction, which is open on the shared connection. On any exception it shows
-        /// the message and returns 0, so the caller cannot tell a failure from zero stock.
+        /// caller's transaction, which is open on the shared connection. Any exception goes on to
+        /// the caller, which rolls the transaction back and shows the message.
         /// </summary>
         public static double findQOHTrn(string itemcode, string store, SqlTransaction tran)
         {
@@ -210,10 +210,9 @@ namespace Main
                 qoh = op_bal + tqty1 - tqty2;
                 return qoh;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MessageBox.Show(ex.Message.ToString(), "Error");
-                return 0;
+                throw;
             }
         }
 

@@ -37,6 +37,9 @@ namespace Tests
         [Fact]
         public void SyncPostsTheGroupCategoryAndItemMastersOfTheOutlet()
         {
+            // Names with accents or another script arrive as they are stored.
+            Session.Exec("update POS_GROUP_MST set Grp_Desc=@p0; update POS_CAT_MST set CAT_Desc=@p1; update POS_ITEM_MST set ITEM_DESC=@p2 where ID=@p3",
+                "CAFÉ", "ENTRÉES", "पनीर टिक्का", Session.ItemIds[0]);
             frmsyncitemweb form = AdminWindow.Open<frmsyncitemweb>(admin, "mnusyncitem");
             AdminWindow.Find<ComboBox>(form, "cbopos").Text = "RESTAURANT";
             using (ModalDialogs dialogs = new ModalDialogs())
@@ -49,12 +52,12 @@ namespace Tests
             form.Close();
 
             string outlet = "\"clientid\":\"" + Session.ClientId + "\",\"propertyid\":\"" + Session.PropertyId + "\",\"pos\":\"" + Session.PosId + "\"";
-            Assert.Equal("[{\"groupcode\":" + Session.GroupId + ",\"groupname\":\"FOOD\",\"ord\":1," + outlet + "}]",
+            Assert.Equal("[{\"groupcode\":" + Session.GroupId + ",\"groupname\":\"CAFÉ\",\"ord\":1," + outlet + "}]",
                 Received("SetGroupMaster").ToString(Newtonsoft.Json.Formatting.None));
-            Assert.Equal("[{\"catcode\":" + Session.CategoryId + ",\"catname\":\"MAIN COURSE\",\"ord\":1,\"grp\":" + Session.GroupId + "," + outlet + "}]",
+            Assert.Equal("[{\"catcode\":" + Session.CategoryId + ",\"catname\":\"ENTRÉES\",\"ord\":1,\"grp\":" + Session.GroupId + "," + outlet + "}]",
                 Received("SetCategoryMaster").ToString(Newtonsoft.Json.Formatting.None));
             JArray items = Received("SetItemMaster");
-            Assert.Equal(new[] { "PANEER TIKKA=250", "DAL MAKHANI=180", "BUTTER NAAN=40" },
+            Assert.Equal(new[] { "पनीर टिक्का=250", "DAL MAKHANI=180", "BUTTER NAAN=40" },
                 items.Select(i => (string)i["itemname"] + "=" + (double)i["rate"]));
             Assert.All(items, i => Assert.Equal(Session.CategoryId, (int)i["cat"]));
         }

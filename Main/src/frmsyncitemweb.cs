@@ -56,10 +56,10 @@ namespace Main
                 HttpWebRequest request;
                 request = (HttpWebRequest)HttpWebRequest.Create(objmain.AppSetting("SyncServiceUrl") + "SetGroupMaster");
 
-                ASCIIEncoding encoding = new ASCIIEncoding();
+                UTF8Encoding encoding = new UTF8Encoding();
 
-                // ASCII encoding turns every non-ASCII character into '?', so names with accents
-                // or other scripts reach the service as question marks despite the utf-8 header.
+                // The body is UTF-8, as the header says, so names with accents or other scripts
+                // reach the service intact.
                 byte[] postArray = encoding.GetBytes(s);
                 request.ContentType = "application/json;charset=utf-8";
                 request.MediaType = "application/json";
@@ -106,7 +106,7 @@ namespace Main
 
                 request = (HttpWebRequest)HttpWebRequest.Create(objmain.AppSetting("SyncServiceUrl") + "SetCategoryMaster");
 
-                encoding = new ASCIIEncoding();
+                encoding = new UTF8Encoding();
 
                 postArray = encoding.GetBytes(s);
                 request.ContentType = "application/json;charset=utf-8";
@@ -150,7 +150,7 @@ namespace Main
 
                 request = (HttpWebRequest)HttpWebRequest.Create(objmain.AppSetting("SyncServiceUrl") + "SetItemMaster");
 
-                encoding = new ASCIIEncoding();
+                encoding = new UTF8Encoding();
 
                 postArray = encoding.GetBytes(s);
                 request.ContentType = "application/json;charset=utf-8";

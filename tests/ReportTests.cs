@@ -162,6 +162,53 @@ namespace Tests
         }
 
         [Fact]
+        public void ItemTaxAndMarginReportsGiveTheSameTotalsForEachRangeAndOutlet()
+        {
+            Sales();
+            int[] it = Session.ItemIds;
+            Session.Exec("update POS_ITEM_TRN set ITEM_TAX3=1");
+            // Under operation type O the margin report's cost is the outlet's sale issues of the item.
+            Session.Insert("POS_INV_ITEM_TRN", "DT", DateTime.Today, "REF_NO", "S1", "S_CODE", Session.PosId, "SNO", 1, "CODE", it[0], "QTY", 2, "Rate", 90.0,
+                "TRN_TYPE", "SA", "Property_ID", Session.PropertyId);
+            string items = it.Min() + "-" + it.Max(), cat = Session.CategoryId + "-" + Session.CategoryId, kit = Session.KitchenId + "-" + Session.KitchenId;
+            using (ModalDialogs dialogs = new ModalDialogs())
+            {
+                // flag, range option, from-to, outlet, operation type
+                foreach (string[] run in new[] {
+                    new[] { "T", "optItem", items, "RESTAURANT", "" }, new[] { "T", "optCategory", cat, "", "" }, new[] { "T", "optCategory", cat, "RESTAURANT", "" },
+                    new[] { "T", "optKitchen", "", "", "" }, new[] { "T", "optKitchen", kit, "RESTAURANT", "" },
+                    new[] { "M", "optItem", items, "", "" }, new[] { "M", "optCategory", cat, "RESTAURANT", "" }, new[] { "M", "optItem", "", "", "O" } })
+                {
+                    objmain.OperationType = run[4];
+                    frmItemSalesReport form = new frmItemSalesReport();
+                    form.ReportFlag = run[0];
+                    form.Show();
+                    Pump();
+                    C<RadioButton>(form, run[1]).Checked = true;
+                    C<TextBox>(form, "txtfrom").Text = run[2].Split('-')[0];
+                    C<TextBox>(form, "txtto").Text = run[2].Split('-').Last();
+                    C<ComboBox>(form, "cbopos").Text = run[3];
+                    C<Button>(form, "btnok").PerformClick();
+                    objmain.OperationType = "";
+                    Assert.Empty(dialogs.Seen);
+                    Dictionary<string, DataTable> shown = Shown();
+                    form.Close();
+                    string at = string.Join(" ", run);
+                    if (run[0] == "T")
+                    {
+                        DataTable t = shown["ItemTaxReport"];
+                        Assert.True(Sum(t, "Amount") == 720 && Sum(t, "tax1") == 18 && Sum(t, "tax2") == 18 && Sum(t, "tax3") == 3 && Sum(t, "tax4") == 0, at);
+                    }
+                    else
+                    {
+                        DataTable m = shown["ItemMarginReport"];
+                        Assert.True(Sum(m, "SalVal") == 840 && Sum(m, "CostVal") == (run[4] == "O" ? 180 : 300), at);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void TaxCollectionReportListsEachBillsAmountsTaxesAndPayments()
         {
             Sales();

@@ -110,18 +110,16 @@ namespace Tests
             return v is decimal ? (object)decimal.Round((decimal)v, 2) : v is short || v is long ? Convert.ToInt32(v) : v;
         }
 
-        [Fact]
-        public void ExportWritesTheItemListWithOnePriceColumnPerActiveOutlet()
+        /// <summary>Exports the item list, answering the layout question, and returns the saved workbook.</summary>
+        IWorkbook Export(DialogResult layout)
         {
-            Session.Exec("insert into POS_ITEM_RATE(PROPERTY_ID,POSID,ID,FROM_DATE,ITEM_RATE,Status,TAXID) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6)",
-                Session.PropertyId, barId, Session.ItemIds[0], DateTime.Today, 275.5, true, Session.TaxStruId);
             string file = Path.Combine(Application.StartupPath, "ItemList.xls");
             File.Delete(file);
             frmExcelItemImport form = AdminWindow.Open<frmExcelItemImport>(admin, "mnuexcelimport");
             using (ModalDialogs dialogs = new ModalDialogs(f =>
             {
                 if (ModalDialogs.TextOf(f) != "Export Excel Sheet") return false;
-                f.DialogResult = DialogResult.Yes;
+                f.DialogResult = layout;
                 return true;
             }))
             {
@@ -133,16 +131,47 @@ namespace Tests
 
             IWorkbook book;
             using (FileStream fs = File.OpenRead(file)) book = new HSSFWorkbook(fs);
+            File.Delete(file);
+            return book;
+        }
+
+        /// <summary>The first ten cells of each row, joined by "|".</summary>
+        static string[] Rows(ISheet sheet)
+        {
+            return Enumerable.Range(0, sheet.LastRowNum + 1)
+                .Select(r => string.Join("|", Enumerable.Range(0, 10).Select(c => sheet.GetRow(r).GetCell(c)?.ToString() ?? ""))).ToArray();
+        }
+
+        [Fact]
+        public void ExportWritesTheItemListWithOnePriceColumnPerActiveOutlet()
+        {
+            Session.Exec("insert into POS_ITEM_RATE(PROPERTY_ID,POSID,ID,FROM_DATE,ITEM_RATE,Status,TAXID) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6)",
+                Session.PropertyId, barId, Session.ItemIds[0], DateTime.Today, 275.5, true, Session.TaxStruId);
+            IWorkbook book = Export(DialogResult.Yes);
             ISheet sheet = book.GetSheetAt(0);
-            Func<int, string> row = r => string.Join("|", Enumerable.Range(0, 10).Select(c => sheet.GetRow(r).GetCell(c)?.ToString() ?? ""));
-            Assert.Equal("Bar Code|Item Name|Unit|Cost|Category|Kitchen|Tax Template|Short Code|RESTAURANT|BAR", row(0));
-            Assert.Equal(3, sheet.LastRowNum);
-            Assert.Equal("|PANEER TIKKA|||MAIN COURSE|MAIN KITCHEN|GST 5%|I1|250|275.5", row(1));
-            Assert.Equal("|BUTTER NAAN|||MAIN COURSE|MAIN KITCHEN||I3|40|0", row(3));
+            string[] row = Rows(sheet);
+            Assert.Equal("Bar Code|Item Name|Unit|Cost|Category|Kitchen|Tax Template|Short Code|RESTAURANT|BAR", row[0]);
+            Assert.Equal(4, row.Length);
+            Assert.Equal("|PANEER TIKKA|||MAIN COURSE|MAIN KITCHEN|GST 5%|I1|250|275.5", row[1]);
+            Assert.Equal("|BUTTER NAAN|||MAIN COURSE|MAIN KITCHEN||I3|40|0", row[3]);
             // The prices are numbers, the header row is bold.
             Assert.Equal(CellType.Numeric, sheet.GetRow(1).GetCell(8).CellType);
             Assert.True(sheet.GetRow(0).GetCell(8).CellStyle.GetFont(book).IsBold);
-            File.Delete(file);
+
+            // A retail property (operation type O) gets the same sheet, each value under its
+            // header; the flat layout ("No") carries the first outlet's rate and tax.
+            objmain.OperationType = "O";
+            try
+            {
+                Assert.Equal(row, Rows(Export(DialogResult.Yes).GetSheetAt(0)));
+                string[] flat = Rows(Export(DialogResult.No).GetSheetAt(0));
+                Assert.Equal("Item Code|Bar Code|Item Name|UOM|Cost Price|Sale Price|Category|Genre|Tax Structure|POS", flat[0]);
+                Assert.Equal(Session.ItemIds[0] + "||PANEER TIKKA|||250|MAIN COURSE|MAIN KITCHEN|" + Session.TaxStruId + "|", flat[1]);
+            }
+            finally
+            {
+                objmain.OperationType = "";
+            }
         }
     }
 }

@@ -84,9 +84,8 @@ namespace Main
             return catcode;
         }
         /// <summary>
-        /// Returns the kitchen ID for a description and creates the kitchen when it is missing. The
-        /// new code is the largest numeric kit_code plus one. For example, if the codes are "3" and
-        /// "7", the new code is "8". An empty table gives "1".
+        /// Returns the kitchen ID for a description and creates the kitchen when it is missing. A
+        /// new kitchen gets the next auto-numbered ID, which is returned as for an existing one.
         /// </summary>
         private string findgenrecodesalt(string catdesc)
         {
@@ -102,32 +101,22 @@ namespace Main
             }
             else
             {
-                // The first reader is closed before the MAX query because the shared connection
+                // The first reader is closed before the insert because the shared connection
                 // can hold only one open reader.
                 dr.Dispose();
                 cmd1.Dispose();
                 int rc = 0;
-                // kit_code is converted to int, so this query fails if any stored kit_code is not
-                // numeric.
-                cmd1.CommandText = "select max(convert(int,kit_code)) from POS_kit_mst";
+                // SCOPE_IDENTITY in the same batch returns the ID of the kitchen just inserted,
+                // the column the lookup branch returns and items store as KITID.
+                cmd1.CommandText = "insert into POS_kit_mst(KIT_DESC,status) values(@desc,'A');select SCOPE_IDENTITY()";
                 cmd1.Connection = globalclass.conn;
                 dr = cmd1.ExecuteReader();
                 if (dr.Read())
                 {
-                    // MAX over an empty table returns NULL, which reads as "". That case starts
-                    // the numbering at 1.
-                    if (dr[0].ToString() != "")
-                        rc = Convert.ToInt32(dr[0]) + 1;
-                    else
-                        rc = 1;
+                    rc = Convert.ToInt32(dr[0]);
                 }
                 dr.Dispose();
                 cmd1.Dispose();
-                cmd1.CommandText = "insert into POS_kit_mst(kit_code,KIT_DESC,status) values('" + rc.ToString() + "',@desc,'A')";
-                cmd1.Connection = globalclass.conn;
-                cmd1.ExecuteNonQuery();
-                // Returns the generated kit_code, not the ID column that the lookup branch
-                // returns.
                 catcode = rc.ToString();
             }
             // Disposing twice is harmless here; the lookup branch needs this dispose.
@@ -362,8 +351,8 @@ namespace Main
                             // reused here. Clearing Parameters before this statement would drop
                             // it.
                             cmd2.CommandText = "update POS_item_Mst set Item_Desc=@name," +
-                            "Item_Barcode=@barcode,Item_Cat=@cat" +
-                            ",Item_KIT=@kit,Item_Cost=@cost" +
+                            "Item_Barcode=@barcode,CATID=@cat" +
+                            ",KITID=@kit,Item_Cost=@cost" +
                             ",Item_UOM=@unit where ID=@code";
                             cmd2.Parameters.AddWithValue("@barcode", dtrow["Bar Code"].ToString());
                             cmd2.Parameters.AddWithValue("@cat", catid);
@@ -388,13 +377,13 @@ namespace Main
                                     // The old rate row is deleted before the new one is inserted,
                                     // so each item and outlet pair keeps a single rate row.
                                     cmd2.CommandText = "delete from POS_ITEM_RATE where POSID=@pos and ID=@code ";
-                                    cmd2.Parameters.AddWithValue("@pos", pitem["POS_Code"].ToString());
+                                    cmd2.Parameters.AddWithValue("@pos", pitem["ID"].ToString());
                                     cmd2.Parameters.AddWithValue("@code", dtrow["Item Code"].ToString());
                                     cmd2.Connection = globalclass.conn;
                                     cmd2.ExecuteNonQuery();
                                     cmd2.CommandText = "Insert into POS_ITEM_RATE(Property_ID,POSID,ID,From_Date,Item_Rate,Status,TAXID) values('" + objmain.propertyID.ToString() +
                                         "',@pos,@code" +
-                                        ",'" + Convert.ToDateTime(objmain.SYSDATE).ToString("yyyy/MM/dd") + "',@rate,1,@tax,'')";
+                                        ",'" + Convert.ToDateTime(objmain.SYSDATE).ToString("yyyy/MM/dd") + "',@rate,1,@tax)";
                                     cmd2.Parameters.AddWithValue("@rate", dtrow["Sale Price"].ToString());
                                     cmd2.Parameters.AddWithValue("@tax", taxstructure);
                                     cmd2.Connection = globalclass.conn;
@@ -411,13 +400,13 @@ namespace Main
                                 {
                                     cmd2.Parameters.Clear();
                                     cmd2.CommandText = "delete from POS_ITEM_RATE where POSID=@pos and ID=@code ";
-                                    cmd2.Parameters.AddWithValue("@pos", pitem["POS_Code"].ToString());
+                                    cmd2.Parameters.AddWithValue("@pos", pitem["ID"].ToString());
                                     cmd2.Parameters.AddWithValue("@code", dtrow["Item Code"].ToString());
                                     cmd2.Connection = globalclass.conn;
                                     cmd2.ExecuteNonQuery();
-                                    cmd2.CommandText = "Insert into POS_ITEM_RATE(Property_ID,POS_CODE,ITEM_CODE,From_Date,Item_Rate,Status,Item_TaxStru,SUB_ITEM) values('" + objmain.propertyID.ToString() +
+                                    cmd2.CommandText = "Insert into POS_ITEM_RATE(Property_ID,POSID,ID,From_Date,Item_Rate,Status,TAXID) values('" + objmain.propertyID.ToString() +
                                         "',@posid,@code" +
-                                        ",'" + Convert.ToDateTime(objmain.SYSDATE).ToString("yyyy/MM/dd") + "',@rate,1,@tax,'')";
+                                        ",'" + Convert.ToDateTime(objmain.SYSDATE).ToString("yyyy/MM/dd") + "',@rate,1,@tax)";
                                     cmd2.Parameters.AddWithValue("@posid", pitem["ID"].ToString());
                                     cmd2.Parameters.AddWithValue("@rate", dtrow["Sale Price"].ToString());
                                     cmd2.Parameters.AddWithValue("@tax", taxstructure);
@@ -1139,19 +1128,26 @@ namespace Main
                     i = 2;
                     if (objmain.OperationType == "O")
                     {
-                        DataSet dtitem = globalclass.GetDataset("Select Item_Code,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,SALE_RATE,Tax_Str from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.Item_Cat=b.cat_Code and a.Item_Kit=c.Kit_Code ", "tbl");
+                        // Each value goes under its header above, as ReadExcel imports it: the
+                        // unit and tax template by name, one price per active outlet from column 9.
+                        DataSet dtitem = globalclass.GetDataset("Select a.ID,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,ITEM_SCODE from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.CATID=b.ID and a.KITID=c.ID ", "tbl");
                         foreach (DataRow dritem in dtitem.Tables[0].Rows)
                         {
-                            xlWorkSheet.Cells[i, 1] = dritem["Item_Code"].ToString();
-                            xlWorkSheet.Cells[i, 2] = dritem["Item_Barcode"].ToString();
-                            xlWorkSheet.Cells[i, 3] = dritem["Item_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 4] = dritem["Item_Uom"].ToString();
-                            xlWorkSheet.Cells[i, 5] = dritem["Item_Cost"].ToString();
-                            xlWorkSheet.Cells[i, 6] = dritem["SALE_RATE"].ToString();
-                            xlWorkSheet.Cells[i, 7] = dritem["Cat_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 8] = dritem["Kit_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 9] = dritem["Tax_Str"].ToString();
-                            xlWorkSheet.Cells[i, 10] = "";
+                            string itemtaxstro = "";
+                            xlWorkSheet.Cells[i, 1] = dritem["Item_Barcode"].ToString();
+                            xlWorkSheet.Cells[i, 2] = dritem["Item_Desc"].ToString();
+                            xlWorkSheet.Cells[i, 3] = finduomdesc(dritem["Item_Uom"].ToString());
+                            xlWorkSheet.Cells[i, 4] = dritem["Item_Cost"].ToString();
+                            xlWorkSheet.Cells[i, 5] = dritem["Cat_Desc"].ToString();
+                            xlWorkSheet.Cells[i, 6] = dritem["Kit_Desc"].ToString();
+                            xlWorkSheet.Cells[i, 8] = dritem["ITEM_SCODE"].ToString();
+                            colc = 9;
+                            foreach (DataRow drp in dpos.Tables[0].Rows)
+                            {
+                                xlWorkSheet.Cells[i, colc] = findrate(dritem["ID"].ToString(), drp["ID"].ToString(), out itemtaxstro);
+                                xlWorkSheet.Cells[i, 7] = findtaxstruName(itemtaxstro);
+                                colc = colc + 1;
+                            }
                             i++;
                         }
                     }
@@ -1250,7 +1246,9 @@ namespace Main
                     i = 2;
                     if (objmain.OperationType == "O")
                     {
-                        DataSet dtitem = globalclass.GetDataset("Select Item_Code,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,SALE_RATE,Tax_Str from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.Item_Cat=b.cat_Code and a.Item_Kit=c.Kit_Code ", "tbl");
+                        // The sale rate and tax are the item's at the first active outlet, as in
+                        // the other branch.
+                        DataSet dtitem = globalclass.GetDataset("Select a.ID as Item_Code,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,r.ITEM_RATE as SALE_RATE,r.TAXID as Tax_Str from POS_item_Mst a join POS_CAT_MST b on a.CATID=b.ID join POS_KIT_Mst c on a.KITID=c.ID left join POS_ITEM_RATE r on r.ID=a.ID and r.POSID=(select top 1 ID from POS_POS_MST where Status='A') ", "tbl");
                         foreach (DataRow dritem in dtitem.Tables[0].Rows)
                         {
                             xlWorkSheet.Cells[i, 1] = dritem["Item_Code"].ToString();

@@ -249,6 +249,33 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The steward report valued at cost: an item with no cost stops it with an error, and once
+        /// the cost is there the report runs again on the same connection.
+        /// </summary>
+        [Fact]
+        public void StewardReportAtCostRunsAgainAfterAnItemWithoutCost()
+        {
+            Sales();
+            Session.Exec("update POS_ITEM_MST set Item_Cost=null where ID=@p0", Session.ItemIds[2]);
+            using (ModalDialogs dialogs = new ModalDialogs())
+            {
+                frmCashierStewardReport form = new frmCashierStewardReport { Text = "Steward Wise Sale Report" };
+                form.Show();
+                Pump();
+                C<ComboBox>(form, "cboValuation").Text = "Cost Price";
+                C<Button>(form, "btnok").PerformClick();
+                Assert.Single(dialogs.Seen);
+                Session.Exec("update POS_ITEM_MST set Item_Cost=10 where ID=@p0", Session.ItemIds[2]);
+                C<Button>(form, "btnok").PerformClick();
+                Assert.Single(dialogs.Seen);
+                DataTable t = Shown()["Table"];
+                form.Close();
+                // Billed orders K1 and K2: 2 x 100 + 60 + 10.
+                Assert.Equal(270.0, Sum(t, "amt"), 6);
+            }
+        }
+
         [Fact]
         public void BillCancellationReportListsTheCancelledBills()
         {

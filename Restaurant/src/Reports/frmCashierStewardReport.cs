@@ -252,19 +252,21 @@ namespace Restaurant.Reports
                             cmd.Parameters.AddWithValue("@itemid", dr["Item_Code"].ToString());
                             cmd.Connection = global.conn;
                             // This reader has to be disposed before the next loop pass opens
-                            // another one on the same shared connection.
-                            SqlDataReader dr1 = cmd.ExecuteReader();
-                            if (dr1.Read())
+                            // another one on the same shared connection, also when a null cost
+                            // makes the conversion throw.
+                            using (SqlDataReader dr1 = cmd.ExecuteReader())
                             {
-                                // Cost value is quantity times item cost. With qty 2 and cost 80,
-                                // amt becomes 160. Items with no master row keep their discounted
-                                // sale amount.
-                                dr["amt"] = Convert.ToDouble(dr["ITEM_QTY"]) * Convert.ToDouble(dr1["ITEM_COST"]);
-                                // This marks the edited rows as unchanged. The DataSet is only
-                                // handed to the report and is never written back.
-                                ds.AcceptChanges();
+                                if (dr1.Read())
+                                {
+                                    // Cost value is quantity times item cost. With qty 2 and cost 80,
+                                    // amt becomes 160. Items with no master row keep their discounted
+                                    // sale amount.
+                                    dr["amt"] = Convert.ToDouble(dr["ITEM_QTY"]) * Convert.ToDouble(dr1["ITEM_COST"]);
+                                    // This marks the edited rows as unchanged. The DataSet is only
+                                    // handed to the report and is never written back.
+                                    ds.AcceptChanges();
+                                }
                             }
-                            dr1.Dispose();
                             cmd.Dispose();
                         }
                     }

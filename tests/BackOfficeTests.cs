@@ -156,6 +156,12 @@ namespace Tests
                 Session.Exec("insert into POS_Ingredient_Master(SAL_CODE,INV_Code,INV_UOM,INV_Qty,SAL_Qty,INV_LOC) values(@p0,@p1,@p2,@p3,1,@p4)", r[0].ToString(), r[1], gm, r[2], store);
             ReportTests.Order("K1", "B", it[0], 2, 250.0, it[1], 1, 180.0);
             ReportTests.Order("K2", "C", it[0], 5, 250.0);
+            // The bar sells two dal makhani the same day.
+            int bar = Session.Insert("POS_POS_MST", "Property_ID", Session.PropertyId, "POS_DESC", "BAR", "POS_TYP", 0, "Status", "A", "Bill_Format", 1,
+                "Order_Format", 1, "COMPANY_CARD", false, "PACK_CHG", 0, "DEL_CHG", 0);
+            ReportTests.Order("K3", "B", it[1], 2, 180.0);
+            Session.Exec("update POS_ORDER_TRN set POSID=@p0 where ORDER_NO='K3'", bar);
+            Session.Exec("update POS_ITEM_TRN set POSID=@p0 where ORDER_NO='K3'", bar);
 
             MdiPos manager = Manager();
             using (ModalDialogs dialogs = new ModalDialogs())
@@ -168,13 +174,25 @@ namespace Tests
 
                 C<Button>(form, "btnPostconsumption").PerformClick();
                 Assert.Empty(Lines(C<DataGridView>(form, "grd")));
-                string refNo = store + DateTime.Today.ToString("ddMMyyyy");
+                string refNo = store + DateTime.Today.ToString("ddMMyyyy") + Session.PosId;
                 Assert.Equal(new[] { paneer + "|0.4", tomato + "|0.2" },
                     Lines(Session.Rows("select CODE,QTY from POS_INV_ITEM_TRN where REF_NO=@p0 and TRN_TYPE='CO' and S_CODE=@p1", refNo, store), "CODE", "QTY"));
                 Assert.Equal(Session.PosId + "-" + DateTime.Today.ToString("ddMMyyyy") + "-" + store,
                     Session.Scalar("select Remark from POS_INV_BILL_TRN where REF_NO=@p0 and TRN_TYPE='CO'", refNo));
                 Assert.Equal(4.6, Convert.ToDouble(Session.Scalar("select QOH from POS_INV_ITEM_QOH where ID=@p0", paneer)), 6);
                 Assert.Equal(9.8, Convert.ToDouble(Session.Scalar("select QOH from POS_INV_ITEM_QOH where ID=@p0", tomato)), 6);
+
+                // The bar's post to the same store and day, from the window opened again on
+                // today, is an entry of its own beside the restaurant's.
+                form.Close();
+                form = Open(manager, "Consumption From Sale");
+                C<ComboBox>(form, "cboPointofSale").Text = "BAR";
+                C<Button>(form, "btnShow").PerformClick();
+                C<Button>(form, "btnPostconsumption").PerformClick();
+                Assert.Equal(new[] { Session.PosId + "-" + DateTime.Today.ToString("ddMMyyyy") + "-" + store, bar + "-" + DateTime.Today.ToString("ddMMyyyy") + "-" + store },
+                    Lines(Session.Rows("select Remark from POS_INV_BILL_TRN where TRN_TYPE='CO'"), "Remark"));
+                Assert.Equal(4.6, Convert.ToDouble(Session.Scalar("select QOH from POS_INV_ITEM_QOH where ID=@p0", paneer)), 6);
+                Assert.Equal(9.6, Convert.ToDouble(Session.Scalar("select QOH from POS_INV_ITEM_QOH where ID=@p0", tomato)), 6);
 
                 // The check list: one line per dish and ingredient.
                 C<ComboBox>(form, "cboPointofSale").Text = "RESTAURANT";

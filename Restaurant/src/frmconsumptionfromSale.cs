@@ -263,8 +263,10 @@ namespace Restaurant
                 // This key (outlet-ddMMyyyy-store) matches the @Remark sent to COSAVENew. An
                 // existing entry with the same remark marks this day, outlet and store as already
                 // posted. In that case the stored REF_NO replaces the generated one so that
-                // posting edits the entry.
+                // posting edits the entry; otherwise the reference number is generated for the
+                // outlet chosen now, which may have changed after the store.
                 string storename = cboPointofSale.SelectedValue.ToString() + "-" + this.dateTimePicker1.Value.ToString("ddMMyyyy") + "-" + cboStore.SelectedValue?.ToString();
+                txtRefno.Text = this.cboStore.SelectedValue.ToString() + this.dateTimePicker1.Value.ToString("ddMMyyyy") + this.cboPointofSale.SelectedValue.ToString();
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandText = "Select * from POS_INV_BILL_TRN where remark=@remark";
                 cmd.Parameters.AddWithValue("@remark", storename);
@@ -297,8 +299,8 @@ namespace Restaurant
                 }
                 else
                 {
-                    // This must run before the blank check, because it may overwrite txtRefno with
-                    // the saved reference number.
+                    // This must run before the blank check, because it fills txtRefno with the
+                    // saved reference number or the one generated for this outlet.
                     editmodecal();
 
                     if (txtRefno.Text == "")
@@ -410,10 +412,11 @@ namespace Restaurant
             {
                 if ((this.cboPointofSale.SelectedValue != null) && (this.cboStore.SelectedValue != null))
                 {
-                    // The reference number is made from store code + ddMMyyyy, for example store
-                    // "S1" on 05/03/2024 gives "S105032024". It is only filled once both combo
-                    // boxes have a selection.
-                    this.txtRefno.Text = this.cboStore.SelectedValue.ToString() + this.dateTimePicker1.Value.ToString("ddMMyyyy");
+                    // The reference number is made from store code + ddMMyyyy + outlet, for
+                    // example store 1 and outlet 2 on 05/03/2024 give "1050320242", so outlets
+                    // posting the same store and day keep entries of their own. It is only filled
+                    // once both combo boxes have a selection.
+                    this.txtRefno.Text = this.cboStore.SelectedValue.ToString() + this.dateTimePicker1.Value.ToString("ddMMyyyy") + this.cboPointofSale.SelectedValue.ToString();
                 }
             }
             catch
@@ -429,7 +432,7 @@ namespace Restaurant
                 {
                     // Same rule as the store change, so the reference number follows the date as
                     // well.
-                    this.txtRefno.Text = this.cboStore.SelectedValue.ToString() + this.dateTimePicker1.Value.ToString("ddMMyyyy");
+                    this.txtRefno.Text = this.cboStore.SelectedValue.ToString() + this.dateTimePicker1.Value.ToString("ddMMyyyy") + this.cboPointofSale.SelectedValue.ToString();
                 }
             }
             catch

@@ -1478,14 +1478,13 @@ namespace NetErpDll
             {
 
                 // Saves a 'CO' document, taking each line off stock by its converted quantity.
-                // @ERefNo and @ORDNO are nvarchar(10), so a longer counter value is cut to ten
-                // characters on assignment. With @EFLAG = 'E' the earlier version is put back into
-                // stock and removed first.
-                clStr = "create  procedure [dbo].[COSAVENEW](@Store nvarchar(10),@propertyid int,@dt datetime,@remark nvarchar(50),@uid nvarchar(10),@EFLAG nvarchar(1),@ERefNo nvarchar(10),@tmpitem POS_TMP_ITEM_TYPE READONLY) \n";
+                // @ERefNo and @ORDNO are nvarchar(20), as wide as REF_NO. With @EFLAG = 'E' the
+                // earlier version is put back into stock and removed first.
+                clStr = "create  procedure [dbo].[COSAVENEW](@Store nvarchar(10),@propertyid int,@dt datetime,@remark nvarchar(50),@uid nvarchar(10),@EFLAG nvarchar(1),@ERefNo nvarchar(20),@tmpitem POS_TMP_ITEM_TYPE READONLY) \n";
                 clStr = clStr + " WITH ENCRYPTION \n";
                 clStr = clStr + " as  \n";
                 clStr = clStr + " declare @ItemCode nvarchar(20),@qty float,@rate float,@taxstru nvarchar(10) \n";
-                clStr = clStr + " DECLARE @ORDNO NVARCHAR(10) \n";
+                clStr = clStr + " DECLARE @ORDNO NVARCHAR(20) \n";
                 clStr = clStr + " DECLARE @TmpItemCode NVARCHAR(20) \n";
                 clStr = clStr + " declare @taxcode nvarchar(10) \n";
                 clStr = clStr + " declare @taxtype int \n";
@@ -1582,11 +1581,11 @@ namespace NetErpDll
             else
             {
 
-                clStr = "create  procedure [dbo].[COSAVENEW](@Store nvarchar(10),@propertyid int,@dt datetime,@remark nvarchar(50),@uid nvarchar(10),@EFLAG nvarchar(1),@ERefNo nvarchar(10),@tmpitem POS_TMP_ITEM_TYPE READONLY) \n";
+                clStr = "create  procedure [dbo].[COSAVENEW](@Store nvarchar(10),@propertyid int,@dt datetime,@remark nvarchar(50),@uid nvarchar(10),@EFLAG nvarchar(1),@ERefNo nvarchar(20),@tmpitem POS_TMP_ITEM_TYPE READONLY) \n";
                 clStr = clStr + " WITH ENCRYPTION \n";
                 clStr = clStr + " as  \n";
                 clStr = clStr + " declare @ItemCode nvarchar(20),@qty float,@rate float,@taxstru nvarchar(10) \n";
-                clStr = clStr + " DECLARE @ORDNO NVARCHAR(10) \n";
+                clStr = clStr + " DECLARE @ORDNO NVARCHAR(20) \n";
                 clStr = clStr + " DECLARE @TmpItemCode NVARCHAR(20) \n";
                 clStr = clStr + " declare @taxcode nvarchar(10) \n";
                 clStr = clStr + " declare @taxtype int \n";

@@ -1126,62 +1126,34 @@ namespace Main
                     }
                    
                     i = 2;
-                    if (objmain.OperationType == "O")
+                    // Only items whose category and kitchen both exist are exported, because
+                    // the join drops any item that has no match.
+                    DataSet dtitem = globalclass.GetDataset("Select a.ID,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,ITEM_SCODE,ITEM_COST from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.CATID=b.ID and a.KITID=c.ID ", "tbl");
+                    foreach (DataRow dritem in dtitem.Tables[0].Rows)
                     {
-                        // Each value goes under its header above, as ReadExcel imports it: the
-                        // unit and tax template by name, one price per active outlet from column 9.
-                        DataSet dtitem = globalclass.GetDataset("Select a.ID,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,ITEM_SCODE from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.CATID=b.ID and a.KITID=c.ID ", "tbl");
-                        foreach (DataRow dritem in dtitem.Tables[0].Rows)
+                        string itemtaxstro = "";
+                        xlWorkSheet.Cells[i, 1] = dritem["Item_Barcode"].ToString();
+                        xlWorkSheet.Cells[i, 2] = dritem["Item_Desc"].ToString();
+                        xlWorkSheet.Cells[i, 3] = finduomdesc(dritem["Item_Uom"].ToString());
+                        xlWorkSheet.Cells[i, 4] = dritem["Item_Cost"].ToString();
+                        xlWorkSheet.Cells[i, 5] = dritem["Cat_Desc"].ToString();
+                        xlWorkSheet.Cells[i, 6] = dritem["Kit_Desc"].ToString();
+                        xlWorkSheet.Cells[i, 8] = dritem["ITEM_SCODE"].ToString();
+                        colc = 9;
+                        // The outlet query runs again for each item, in the same order as the
+                        // header row, so each price falls under its own outlet column.
+                        DataSet ds = globalclass.GetDataset("Select * from POS_POS_MST where Status='A'", "tblp");
+                        foreach (DataRow drp in ds.Tables[0].Rows)
                         {
-                            string itemtaxstro = "";
-                            xlWorkSheet.Cells[i, 1] = dritem["Item_Barcode"].ToString();
-                            xlWorkSheet.Cells[i, 2] = dritem["Item_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 3] = finduomdesc(dritem["Item_Uom"].ToString());
-                            xlWorkSheet.Cells[i, 4] = dritem["Item_Cost"].ToString();
-                            xlWorkSheet.Cells[i, 5] = dritem["Cat_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 6] = dritem["Kit_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 8] = dritem["ITEM_SCODE"].ToString();
-                            colc = 9;
-                            foreach (DataRow drp in dpos.Tables[0].Rows)
-                            {
-                                xlWorkSheet.Cells[i, colc] = findrate(dritem["ID"].ToString(), drp["ID"].ToString(), out itemtaxstro);
-                                xlWorkSheet.Cells[i, 7] = findtaxstruName(itemtaxstro);
-                                colc = colc + 1;
-                            }
-                            i++;
-                        }
-                    }
-                    else
-                    {
-                        // Only items whose category and kitchen both exist are exported, because
-                        // the join drops any item that has no match.
-                        DataSet dtitem = globalclass.GetDataset("Select a.ID,Item_Barcode, Item_Desc ,Item_Uom,Item_Cost,Kit_Desc,Cat_Desc,ITEM_SCODE,ITEM_COST from POS_item_Mst a, POS_CAT_MST b, POS_KIT_Mst c where a.CATID=b.ID and a.KITID=c.ID ", "tbl");
-                        foreach (DataRow dritem in dtitem.Tables[0].Rows)
-                        {
-                            string itemtaxstro = "";
-                            xlWorkSheet.Cells[i, 1] = dritem["Item_Barcode"].ToString();
-                            xlWorkSheet.Cells[i, 2] = dritem["Item_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 3] = finduomdesc(dritem["Item_Uom"].ToString());
-                            xlWorkSheet.Cells[i, 4] = dritem["Item_Cost"].ToString();
-                            xlWorkSheet.Cells[i, 5] = dritem["Cat_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 6] = dritem["Kit_Desc"].ToString();
-                            xlWorkSheet.Cells[i, 8] = dritem["ITEM_SCODE"].ToString();
-                            colc = 9;
-                            // The outlet query runs again for each item, in the same order as the
-                            // header row, so each price falls under its own outlet column.
-                            DataSet ds = globalclass.GetDataset("Select * from POS_POS_MST where Status='A'", "tblp");
-                            foreach (DataRow drp in ds.Tables[0].Rows)
-                            {
 
-                                xlWorkSheet.Cells[i, colc] = findrate(dritem["ID"].ToString(), drp["ID"].ToString(),out itemtaxstro);
-                                // Column 7 is rewritten for every outlet, so it ends up showing
-                                // the tax template of the last active outlet.
-                                xlWorkSheet.Cells[i, 7] = findtaxstruName(itemtaxstro);
-                                xlWorkSheet.Columns[colc].ColumnWidth = 12;
-                                colc = colc + 1;
-                            }
-                            i = i + 1;
+                            xlWorkSheet.Cells[i, colc] = findrate(dritem["ID"].ToString(), drp["ID"].ToString(),out itemtaxstro);
+                            // Column 7 is rewritten for every outlet, so it ends up showing
+                            // the tax template of the last active outlet.
+                            xlWorkSheet.Cells[i, 7] = findtaxstruName(itemtaxstro);
+                            xlWorkSheet.Columns[colc].ColumnWidth = 12;
+                            colc = colc + 1;
                         }
+                        i = i + 1;
                     }
                     // xlWorkbookNormal saves in the .xls format that the .xls import path reads.
                     xlWorkBook.SaveAs(Application.StartupPath + "\\ItemList.xls", Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);

@@ -2,11 +2,12 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>A database built by UpdateDatabase for COMMON and SALES, shared by the routine tests.</summary>
+    /// <summary>A database built by UpdateDatabase for COMMON, SALES and FO, shared by the routine tests.</summary>
     public class SalesDatabase
     {
         public readonly string ConnectionString;
@@ -15,6 +16,7 @@ namespace Tests
             ConnectionString = TestDb.Create("sales");
             new NetErpDll.ErpDll().UpdateDatabase(ConnectionString, "COMMON", "SQL SERVER");
             new NetErpDll.ErpDll().UpdateDatabase(ConnectionString, "SALES", "SQL SERVER");
+            new NetErpDll.ErpDll().UpdateDatabase(ConnectionString, "FO", "SQL SERVER");
         }
     }
 
@@ -79,6 +81,52 @@ namespace Tests
                 Assert.Equal("B", new SqlCommand("select Status from POS_INV_BILL_TRN where REF_NO='CO0009' and TRN_TYPE='CO'", c).ExecuteScalar());
                 Assert.Equal(0.0, Convert.ToDouble(new SqlCommand("select Amount from POS_INV_BILL_TRN where REF_NO='CO0009' and TRN_TYPE='CO'", c).ExecuteScalar()));
                 Assert.Equal("CO0010", new SqlCommand("select REF_NO from POS_INV_REF where S_CODE='S1' and TRN_TYPE='CO'", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void CheckoutBillTaxesTheRegistrationsLiveLinesOnly()
+        {
+            using (var c = new SqlConnection(cs))
+            {
+                c.Open();
+                new SqlCommand("insert into FO_Config(Property_ID,Bill_No,House_Keeping) values(1,'FB001',0)", c).ExecuteNonQuery();
+                // R1's live line L1 and cancelled line L2, and another property's line under the
+                // same number L1.
+                foreach (var line in new[] { "1,'L1','R1','B',1000,25", "1,'L2','R1','C',500,12.5", "2,'L1','R9','B',800,20" })
+                {
+                    var v = line.Split(',');
+                    new SqlCommand("insert into FO_BILL_TRN(Property_ID,TRN_REFNO,REG_NO,Status,DT,Amount,DISC) values(" + string.Join(",", v, 0, 4) + ",'2024/01/31'," + v[4] + ",5)", c).ExecuteNonQuery();
+                    new SqlCommand("insert into FO_TRN_TAX(Property_ID,TRN_REFNO,DT,TAXCODE,TAXONAMT,TAXAMT,TAXPER) values(" + v[0] + "," + v[1] + ",'2024/01/31','CG'," + v[4] + "," + v[5] + ",2.5)", c).ExecuteNonQuery();
+                }
+                var items = new DataTable();
+                foreach (var col in new[] { "ITEMID", "ITEM_QTY", "ITEM_RATE", "DISC", "TAXID", "Remark", "ACT_RATE", "ORD_NO", "SN", "DISCID",
+                    "BILL_NO", "Grp", "ITEM_TYP", "Extra1", "Extra2", "Extra3", "Comp_Type", "STS" })
+                    items.Columns.Add(col);
+                // The registration's live line; its tax structure has no codes.
+                var row = items.NewRow();
+                row["ITEMID"] = "1"; row["ITEM_RATE"] = "1000"; row["DISC"] = "0"; row["TAXID"] = "0"; row["ORD_NO"] = "L1";
+                items.Rows.Add(row);
+                var cmd = new SqlCommand("Checkout", c) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.Add("@propertyid", SqlDbType.Int).Value = 1;
+                cmd.Parameters.Add("@dt", SqlDbType.DateTime).Value = "2024/01/31";
+                cmd.Parameters.Add("@ROOM", SqlDbType.NVarChar).Value = "101";
+                cmd.Parameters.Add("@uid", SqlDbType.NVarChar).Value = "ADMIN";
+                cmd.Parameters.Add("@regno", SqlDbType.NVarChar).Value = "R1";
+                cmd.Parameters.AddWithValue("@tmpitem", items);
+                cmd.Parameters.Add("@ORDNN", SqlDbType.NVarChar, 100).Direction = ParameterDirection.Output;
+                cmd.Parameters.Add("@Status", SqlDbType.NVarChar).Value = "B";
+                cmd.Parameters.Add("@remark", SqlDbType.NVarChar).Value = "";
+                cmd.Parameters.Add("@editmode", SqlDbType.NVarChar).Value = "n";
+                cmd.Parameters.Add("@BillNo", SqlDbType.NVarChar).Value = "";
+                cmd.ExecuteNonQuery();
+                Assert.Equal("FB001", cmd.Parameters["@ORDNN"].Value);
+                var tax = new DataTable();
+                new SqlDataAdapter("select TaxCode,TaxOnAmt,TaxAmt from FO_BILL_TAX where Bill_No='FB001'", c).Fill(tax);
+                Assert.Equal(1, tax.Rows.Count);
+                Assert.Equal(new object[] { "CG", 1000m, 25m }, tax.Rows[0].ItemArray);
+                // The line's new discount is written to this property's L1 only.
+                Assert.Equal("1:0 2:5", string.Join(" ", new[] { 1, 2 }.Select(p => p + ":" + new SqlCommand("select DISC from FO_BILL_TRN where TRN_REFNO='L1' and Property_ID=" + p, c).ExecuteScalar())));
             }
         }
 

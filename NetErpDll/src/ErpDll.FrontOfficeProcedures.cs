@@ -923,9 +923,9 @@ namespace NetErpDll
             text += "           set @tax2tot=@tax2tot+@tax2 \n";
             text += "           set @tax3tot=@tax3tot+@tax3 \n";
             text += "           set @tax4tot=@tax4tot+@tax4 \n";
-            // The line is matched by TRN_REFNo alone. Its Amount is kept; only the discount and
-            // tax columns change.
-            text += "           Update FO_BILL_TRN set DISC=@disc,CGST=@tax1,SGST=@tax2,IGST=@tax3,CESS=@TAX4 where TRN_REFNo=@ORDNO \n";
+            // The line is matched by TRN_REFNo within the property. Its Amount is kept; only the
+            // discount and tax columns change.
+            text += "           Update FO_BILL_TRN set DISC=@disc,CGST=@tax1,SGST=@tax2,IGST=@tax3,CESS=@TAX4 where TRN_REFNo=@ORDNO and Property_ID=@propertyid \n";
             // Grouped by tax code only. Existing FO_TRN_TAX rows of this reference are updated; a
             // code with no row already stored gets no row.
             text += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax) from #temp group by taxcode \n";
@@ -935,7 +935,7 @@ namespace NetErpDll
             text += "       fetch next from taxtrn into @taxcode,@tottaxable,@tottax \n";
             text += "       while @@FETCH_STATUS =0  \n";
             text += "       begin  \n";
-            text += "           update  FO_TRN_TAX set TAXONAMT=@tottaxable,TAXAMT=@tottax where taxcode=@taxcode and trn_refno=@ORDNO \n";
+            text += "           update  FO_TRN_TAX set TAXONAMT=@tottaxable,TAXAMT=@tottax where taxcode=@taxcode and trn_refno=@ORDNO and Property_ID=@propertyid \n";
             text += "           fetch next from taxtrn into @taxcode,@tottaxable,@tottax \n";
             text += "       end  \n";
             text += "       Close taxtrn  \n";
@@ -958,10 +958,10 @@ namespace NetErpDll
             // @BillAmt of 1234.56 stores 1235 and 1234.56.
             text += "   insert into FO_BILL_MST(Bill_No,Reg_No,DT,Amount,Discount,Status,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,UID,TRN_TIME,Total)VALUES(@BillNo,@regno,@DT,round(@BillAmt,0),@Discount,@Status,@tax1tot,@tax2tot,@tax3tot,@tax4tot,@remark,@propertyid,@uid,@dtt,@BillAmt) \n";
             text += "   Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Checkout',@regno+ ' '+ str(@BillAmt),@BillNo,'Update')\n";
-            // Bill tax rows are built from the FO_TRN_TAX rows of every line posted to the
-            // registration, grouped by code and rate. They are not limited to the lines in
-            // @tmpitem.
-            text += "   declare taxtrn cursor for select taxcode,sum(TaxOnAmt),sum(TaxAmt),taxper from FO_TRN_TAX where TRN_RefNo in(Select Trn_refNo from FO_Bill_Trn where reg_No=@regno) group by taxcode,taxper \n";
+            // Bill tax rows are built from the FO_TRN_TAX rows of every line of this property
+            // posted to the registration and not cancelled, grouped by code and rate. They are
+            // not limited to the lines in @tmpitem.
+            text += "   declare taxtrn cursor for select taxcode,sum(TaxOnAmt),sum(TaxAmt),taxper from FO_TRN_TAX where Property_ID=@propertyid and TRN_RefNo in(Select Trn_refNo from FO_Bill_Trn where reg_No=@regno and Property_ID=@propertyid and Status<>'C') group by taxcode,taxper \n";
             text += "       open taxtrn \n";
             text += "       fetch next from taxtrn into @taxcode,@tottaxable,@tottax,@taxper \n";
             text += "       while @@FETCH_STATUS =0  \n";
@@ -1102,7 +1102,7 @@ namespace NetErpDll
             text += "           set @tax2tot=@tax2tot+@tax2 \n";
             text += "           set @tax3tot=@tax3tot+@tax3 \n";
             text += "           set @tax4tot=@tax4tot+@tax4 \n";
-            text += "           Update FO_BILL_TRN set DISC=@disc,CGST=@tax1,SGST=@tax2,IGST=@tax3,CESS=@TAX4 where TRN_REFNo=@ORDNO \n";
+            text += "           Update FO_BILL_TRN set DISC=@disc,CGST=@tax1,SGST=@tax2,IGST=@tax3,CESS=@TAX4 where TRN_REFNo=@ORDNO and Property_ID=@propertyid \n";
             text += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax) from #temp group by taxcode \n";
             text += "       open taxtrn \n";
             text += "       declare @tottaxable money \n";
@@ -1110,7 +1110,7 @@ namespace NetErpDll
             text += "       fetch next from taxtrn into @taxcode,@tottaxable,@tottax \n";
             text += "       while @@FETCH_STATUS =0  \n";
             text += "       begin  \n";
-            text += "           update  FO_TRN_TAX set TAXONAMT=@tottaxable,TAXAMT=@tottax where taxcode=@taxcode and trn_refno=@ORDNO \n";
+            text += "           update  FO_TRN_TAX set TAXONAMT=@tottaxable,TAXAMT=@tottax where taxcode=@taxcode and trn_refno=@ORDNO and Property_ID=@propertyid \n";
             text += "           fetch next from taxtrn into @taxcode,@tottaxable,@tottax \n";
             text += "       end  \n";
             text += "       Close taxtrn  \n";
@@ -1125,7 +1125,7 @@ namespace NetErpDll
             text += "   set @dtt=(select getdate()) \n";
             text += "   insert into FO_BILL_MST(Bill_No,Reg_No,DT,Amount,Discount,Status,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,UID,TRN_TIME,Total)VALUES(@BillNo,@regno,@DT,round(@BillAmt,0),@Discount,@Status,@tax1tot,@tax2tot,@tax3tot,@tax4tot,@remark,@propertyid,@uid,@dtt,@BillAmt) \n";
             text += "   Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Checkout Modify',@regno+ ' '+ str(@BillAmt),@BillNo,'Update')\n";
-            text += "   declare taxtrn cursor for select taxcode,sum(TaxOnAmt),sum(TaxAmt),taxper from FO_TRN_TAX where TRN_RefNo in(Select Trn_refNo from FO_Bill_Trn where reg_No=@regno) group by taxcode,taxper \n";
+            text += "   declare taxtrn cursor for select taxcode,sum(TaxOnAmt),sum(TaxAmt),taxper from FO_TRN_TAX where Property_ID=@propertyid and TRN_RefNo in(Select Trn_refNo from FO_Bill_Trn where reg_No=@regno and Property_ID=@propertyid and Status<>'C') group by taxcode,taxper \n";
             text += "       open taxtrn \n";
             text += "       fetch next from taxtrn into @taxcode,@tottaxable,@tottax,@taxper \n";
             text += "       while @@FETCH_STATUS =0  \n";

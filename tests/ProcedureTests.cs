@@ -101,6 +101,27 @@ namespace Tests
         }
 
         [Fact]
+        public void BillScreenOfAnOutletOtherThanRoomsFindsTheGuestByPhone()
+        {
+            // An outlet of type 1 labels the guest box Guest Phone, as type 0 does.
+            Main.objmain.StrPosType = 1;
+            int guest = Session.Insert("POS_Guest", "GuestName", "ASHA K", "Phone", "9876543210", "Flag", "D");
+            OpenKot("K0100", "T1");
+            Session.Exec("update POS_Config set Stock_Online=0,DISCOUNT_REASON=0,Bill_Settlement=0,STW_MAN=0,CVR_MAN=0");
+            using (ModalDialogs dialogs = new ModalDialogs())
+            using (frmBillGen f = new frmBillGen())
+            {
+                f.Show();
+                Assert.Equal("Guest Phone", f.Controls.Find("label27", true)[0].Text);
+                f.cbotable.SelectedIndex = f.cbotable.Items.IndexOf("T1");
+                f.Controls.Find("txtPhone", true)[0].Text = "9876543210";
+                typeof(frmBillGen).GetMethod("btnsavebill_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Empty(dialogs.Seen);
+            }
+            Assert.Equal(guest.ToString(), One("select GUEST from POS_BILL_TRN where BILL_NO='B0001'")[0]);
+        }
+
+        [Fact]
         public void SettlementCancellationAndTheirUndoGoBackAndForth()
         {
             OrderBillSaveNew(TwoLines(), "", global.Settlement());

@@ -1467,10 +1467,10 @@ namespace Restaurant
 
             }
             int guestn = 0;
-            // POS type 0 looks the guest up by phone: the last matching row's ID wins, and 0 is
-            // sent when none matches. Other POS types take the box as the guest ID, which must be
-            // numeric or Convert.ToInt32 throws.
-            if (@global.objmain.Get_StrPosType() == 0)
+            // Every POS type but rooms (3), whose box is labelled Guest Phone, looks the guest up
+            // by phone: the last matching row's ID wins, and 0 is sent when none matches. Rooms
+            // take the box, labelled Guest ID, as the guest ID.
+            if (@global.objmain.Get_StrPosType() != 3)
             {
                 if (txtPhone.Text != "")
                 {

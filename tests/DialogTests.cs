@@ -179,6 +179,23 @@ namespace Tests
             Assert.Contains("PANEER TIKKA".PadRight(36) + "2".PadLeft(5), kot);
             Assert.Contains("   **LESS SPICY", kot);
             Assert.Contains("BUTTER NAAN".PadRight(36) + "4".PadLeft(5), kot);
+
+            // A kitchen printer that cannot take the job shows the error.
+            string file = SpoolFile("KITCHEN");
+            File.Delete(file);
+            Directory.CreateDirectory(file);
+            try
+            {
+                using (ModalDialogs dialogs = new ModalDialogs())
+                {
+                    printOrder.Invoke(orderPrint, new object[] { objmain.SYSDATE, Session.PosId.ToString(), "7", false, "N" });
+                    Assert.Single(dialogs.Seen, x => x.StartsWith("Error: "));
+                }
+            }
+            finally
+            {
+                Directory.Delete(file);
+            }
         }
 
         [Fact]

@@ -1037,7 +1037,8 @@ namespace Restaurant
                         foreach (DataRow drpr in dspr.Tables[0].Rows)
                         {
                             // A failure on one printer throws out of the whole method, so the
-                            // kitchens after it are not printed and false is returned.
+                            // kitchens after it are not printed; the error is shown and false is
+                            // returned.
                             Print(drpr["Printer"].ToString(), notifDetails.ToArray());
                         }
                     }
@@ -1048,9 +1049,10 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
-                // Any error makes this return false; the caller ignores the value.
+                // Any error is shown and makes this return false; the caller ignores the value.
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1157,8 +1159,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1231,8 +1234,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1347,8 +1351,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1465,8 +1470,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1604,8 +1610,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1723,8 +1730,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1806,8 +1814,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1900,8 +1909,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1990,8 +2000,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -2081,8 +2092,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -2177,8 +2189,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -2255,8 +2268,9 @@ namespace Restaurant
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }

@@ -99,13 +99,11 @@ namespace Tests
                     new SqlCommand("insert into FO_BILL_TRN(Property_ID,TRN_REFNO,REG_NO,Status,DT,Amount,DISC) values(" + string.Join(",", v, 0, 4) + ",'2024/01/31'," + v[4] + ",5)", c).ExecuteNonQuery();
                     new SqlCommand("insert into FO_TRN_TAX(Property_ID,TRN_REFNO,DT,TAXCODE,TAXONAMT,TAXAMT,TAXPER) values(" + v[0] + "," + v[1] + ",'2024/01/31','CG'," + v[4] + "," + v[5] + ",2.5)", c).ExecuteNonQuery();
                 }
-                var items = new DataTable();
-                foreach (var col in new[] { "ITEMID", "ITEM_QTY", "ITEM_RATE", "DISC", "TAXID", "Remark", "ACT_RATE", "ORD_NO", "SN", "DISCID",
-                    "BILL_NO", "Grp", "ITEM_TYP", "Extra1", "Extra2", "Extra3", "Comp_Type", "STS" })
-                    items.Columns.Add(col);
-                // The registration's live line; its tax structure has no codes.
+                // The registration's live line, in the program's @tmpitem table; its tax structure
+                // has no codes.
+                var items = Restaurant.global.Item();
                 var row = items.NewRow();
-                row["ITEMID"] = "1"; row["ITEM_RATE"] = "1000"; row["DISC"] = "0"; row["TAXID"] = "0"; row["ORD_NO"] = "L1";
+                row["ITEMID"] = 1; row["ITEM_RATE"] = 1000; row["DISC"] = 0; row["TAXID"] = 0; row["ORD_NO"] = "L1";
                 items.Rows.Add(row);
                 var cmd = new SqlCommand("Checkout", c) { CommandType = CommandType.StoredProcedure };
                 cmd.Parameters.Add("@propertyid", SqlDbType.Int).Value = 1;
